@@ -1,0 +1,114 @@
+using System;
+using System.IO;
+using System.Windows;
+using System.Xml.Serialization;
+using ScheduleEdit2.Controller.Collection;
+
+namespace ScheduleEdit2.Controller.Undo
+{
+    /// <summary>
+    /// Undo history kept as numbered XML snapshots in a temp folder; UndoStep is the next file to
+    /// write and MaxUndoStep the highest reachable step.
+    /// </summary>
+    internal static class UndoRedoController
+    {
+        public static int UndoStep { get; set; }
+        public static int MaxUndoStep { get; set; }
+        public static void Undo()
+        {
+            // Step 0 means there is nothing earlier to restore.
+            if (UndoStep == 0)
+                return;
+            try
+            {
+                // Restores the snapshot just below the current step; the step only moves if
+                // loading did not throw.
+                ElementCollection.Instance = Load(UndoStep - 1);
+            }
+            catch (Exception)
+            {
+                return;
+            }
+            UndoStep--;
+        }
+
+        public static void Clear()
+        {
+            MaxUndoStep = UndoStep = 0;
+        }
+
+        public static void Redo()
+        {
+            // At the top of the history there is nothing to redo.
+            if (UndoStep == MaxUndoStep)
+                return;
+            try
+            {
+                ElementCollection.Instance = Load(UndoStep);
+            }
+            catch (Exception)
+            {
+                return;
+            }
+            UndoStep++;
+        }
+
+        /// <summary>
+        /// Reads snapshot nStep; on a read error it shows the message and returns null instead of
+        /// throwing.
+        /// </summary>
+        private static ScheduleData Load(int nStep)
+        {
+            var s = Path.Combine(Path.GetTempPath(), "ScheduleEdit2");
+            s = Path.Combine(s, "" + nStep + ".undo");
+
+            ScheduleData res = null;
+            try
+            {
+                using (TextReader reader = new StreamReader(s))
+                {
+                    XmlSerializer serializer = new XmlSerializer(typeof(ScheduleData));
+                    res = (ScheduleData)serializer.Deserialize(reader);
+                }
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message);
+                return null;
+            }
+
+            // Hour parent links are rebuilt after deserializing, since each hour must point back
+            // to its own day.
+            foreach (var day in res.Days)
+                foreach (var hour in day.Hours)
+                    hour.Parent = day;
+
+            return res;
+        }
+
+        /// <summary>
+        /// Writes the current state as snapshot UndoStep and cuts off any redo history above it.
+        /// </summary>
+        public static void Save(ScheduleData coll)
+        {
+            var s = Path.Combine(Path.GetTempPath(), "ScheduleEdit2");
+            Directory.CreateDirectory(s);
+            s = Path.Combine(s, "" + UndoStep + ".undo");
+            try
+            {
+                using (TextWriter writer = new StreamWriter(s))
+                {
+                    XmlSerializer serializer = new XmlSerializer(coll.GetType());
+                    serializer.Serialize(writer, coll);
+                }
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message);
+            }
+            // The step advances even if writing failed.
+            UndoStep++;
+            MaxUndoStep = UndoStep;
+        }
+    }
+}

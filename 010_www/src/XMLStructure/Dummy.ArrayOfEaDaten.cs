@@ -1,0 +1,26 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace XMLStructure
+{
+    [GeneratedCode("xsd", "4.8.3928.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace = "http://www.syverex.gv.at/SendEnergieausweis/2023/V07")]
+    [XmlRoot(Namespace = "http://www.syverex.gv.at/SendEnergieausweis/2023/V07", IsNullable = true)]
+    public class ArrayOfEaDaten
+    {
+        private EaDaten[] eaDatenField;
+
+        [XmlElement("EaDaten", IsNullable = true)]
+        public EaDaten[] EaDaten
+        {
+            get { return this.eaDatenField; }
+            set { this.eaDatenField = value; }
+        }
+    }
+}

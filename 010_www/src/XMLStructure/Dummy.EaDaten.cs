@@ -1,0 +1,26 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace XMLStructure
+{
+    [GeneratedCode("xsd", "4.8.3928.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace = "http://www.syverex.gv.at/SendEnergieausweis/2023/V07")]
+    [XmlRoot(Namespace = "http://www.syverex.gv.at/SendEnergieausweis/2023/V07", IsNullable = true)]
+    public class EaDaten
+    {
+        private byte[] m14z18eadatenField;
+
+        [XmlElement(DataType = "base64Binary")]
+        public byte[] m14z18eadaten
+        {
+            get { return this.m14z18eadatenField; }
+            set { this.m14z18eadatenField = value; }
+        }
+    }
+}

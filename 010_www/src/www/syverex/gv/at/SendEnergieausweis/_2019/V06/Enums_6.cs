@@ -1,0 +1,220 @@
+#pragma warning disable 1591
+
+namespace www.syverex.gv.at.SendEnergieausweis._2019.V06 {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="EnergieausweisUmfang", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2019/V06")]
+    public enum EnergieausweisUmfang {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ErfuelltJaNeinKA", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2019/V06")]
+    public enum ErfuelltJaNeinKA {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="a13kellergeschoss", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2019/V06")]
+    public enum a13kellergeschoss {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="a16umsetzungsstand", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2019/V06")]
+    public enum a16umsetzungsstand {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="c08bauweise", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2019/V06")]
+    public enum c08bauweise {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="c09sommertauglichkeit", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2019/V06")]
+    public enum c09sommertauglichkeit {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="04")]
+        _04 = 4,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="k01artbelueftung", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2019/V06")]
+    public enum k01artbelueftung {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="04")]
+        _04 = 4,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="k02raumluftanlage", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2019/V06")]
+    public enum k02raumluftanlage {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="04")]
+        _04 = 4,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="m14z15erhwuerd", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2019/V06")]
+    public enum m14z15erhwuerd {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="04")]
+        _04 = 4,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="05")]
+        _05 = 5,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="m14z17wbf", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2019/V06")]
+    public enum m14z17wbf {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="q01nutzunganlage", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2019/V06")]
+    public enum q01nutzunganlage {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="04")]
+        _04 = 4,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="05")]
+        _05 = 5,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="06")]
+        _06 = 6,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="q03energiebereitstellungsystem", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2019/V06")]
+    public enum q03energiebereitstellungsystem {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="04")]
+        _04 = 4,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="05")]
+        _05 = 5,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="06")]
+        _06 = 6,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="07")]
+        _07 = 7,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="08")]
+        _08 = 8,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="09")]
+        _09 = 9,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="10")]
+        _10 = 10,
+    }
+}
+
+#pragma warning restore 1591

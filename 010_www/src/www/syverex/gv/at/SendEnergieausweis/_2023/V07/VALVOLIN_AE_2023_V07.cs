@@ -1,0 +1,396 @@
+namespace www.syverex.gv.at.SendEnergieausweis._2023.V07 {
+    #pragma warning disable // disable all warnings
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="m14z15erhwuerd", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2023/V07")]
+    public enum m14z15erhwuerd : int {
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="04")]
+        _04 = 4,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="05")]
+        _05 = 5,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="m14z17wbf", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2023/V07")]
+    public enum m14z17wbf : int {
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="q01nutzunganlage", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2023/V07")]
+    public enum q01nutzunganlage : int {
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="04")]
+        _04 = 4,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="05")]
+        _05 = 5,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="06")]
+        _06 = 6,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="q03energiebereitstellungsystem", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2023/V07")]
+    public enum q03energiebereitstellungsystem : int {
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="04")]
+        _04 = 4,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="05")]
+        _05 = 5,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="06")]
+        _06 = 6,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="07")]
+        _07 = 7,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="08")]
+        _08 = 8,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="09")]
+        _09 = 9,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="10")]
+        _10 = 10,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="q05beschickungkessel", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2023/V07")]
+    public enum q05beschickungkessel : int {
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="04")]
+        _04 = 4,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="05")]
+        _05 = 5,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="q07baujahrkategorieanlage", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2023/V07")]
+    public enum q07baujahrkategorieanlage : int {
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="04")]
+        _04 = 4,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="06")]
+        _06 = 6,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="08")]
+        _08 = 8,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="09")]
+        _09 = 7,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="q10gebaeudeintegrationphotovoltaik", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2023/V07")]
+    public enum q10gebaeudeintegrationphotovoltaik : int {
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="q12energiebereitstellungbetriebsart", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2023/V07")]
+    public enum q12energiebereitstellungbetriebsart : int {
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="04")]
+        _04 = 4,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="05")]
+        _05 = 5,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="06")]
+        _06 = 6,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="07")]
+        _07 = 7,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="08")]
+        _08 = 8,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="09")]
+        _09 = 9,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="q14artwermespeicher", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2023/V07")]
+    public enum q14artwermespeicher : int {
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="04")]
+        _04 = 4,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="05")]
+        _05 = 5,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="06")]
+        _06 = 6,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="07")]
+        _07 = 7,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="08")]
+        _08 = 8,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="09")]
+        _09 = 9,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="q16artwaermesystemheiz", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2023/V07")]
+    public enum q16artwaermesystemheiz : int {
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="04")]
+        _04 = 4,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="q18artkuehlsystem", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2023/V07")]
+    public enum q18artkuehlsystem : int {
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="04")]
+        _04 = 4,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="05")]
+        _05 = 5,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="06")]
+        _06 = 6,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="q19artkuehlsystemdetail", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2023/V07")]
+    public enum q19artkuehlsystemdetail : int {
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="04")]
+        _04 = 4,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="05")]
+        _05 = 5,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="06")]
+        _06 = 6,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="07")]
+        _07 = 7,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="08")]
+        _08 = 8,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="09")]
+        _09 = 9,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="q21artkaeltemittel", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2023/V07")]
+    public enum q21artkaeltemittel : int {
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="04")]
+        _04 = 4,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="05")]
+        _05 = 5,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="06")]
+        _06 = 6,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="07")]
+        _07 = 7,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="q22artkaeltemaschinedetail", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2023/V07")]
+    public enum q22artkaeltemaschinedetail : int {
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="x05vorhabenkennung", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2023/V07")]
+    public enum x05vorhabenkennung : int {
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="x08energieausweis_kategorie", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2023/V07")]
+    public enum x08energieausweis_kategorie : int {
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="x10erstellungsmethodedetail", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2023/V07")]
+    public enum x10erstellungsmethodedetail : int {
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="04")]
+        _04 = 4,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="05")]
+        _05 = 5,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="06")]
+        _06 = 6,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="x14eaart", Namespace="http://www.syverex.gv.at/SendEnergieausweis/2023/V07")]
+    public enum x14eaart : int {
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="01")]
+        _01 = 1,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="02")]
+        _02 = 2,
+
+        [System.Runtime.Serialization.EnumMemberAttribute(Value="03")]
+        _03 = 3,
+    }
+}
