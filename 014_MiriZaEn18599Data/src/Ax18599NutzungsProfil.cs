@@ -1,4 +1,3 @@
-using MiriZa.En18599.Data.Calculation;
 using System;
 using System.Xml.Serialization;
 

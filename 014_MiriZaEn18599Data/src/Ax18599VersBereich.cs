@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Collections.Specialized;
-using MiriZa.En18599.Data.Calculation;
 
 namespace MiriZa.En18599.Data
 {
@@ -12,7 +11,7 @@ namespace MiriZa.En18599.Data
     /// bound view refreshes on edits.
     /// </summary>
     [Serializable]
-    internal class Ax18599VersBereich : INotifyPropertyChanged
+    public class Ax18599VersBereich : INotifyPropertyChanged
     {
         string m_csName;
         [XmlElement("csName")]

@@ -1,4 +1,3 @@
-using MiriZa.Calculation;
 using MiriZa.Extensions;
 using System;
 using System.Collections.ObjectModel;

@@ -13,7 +13,7 @@ namespace MiriZa.En18599.Data
     /// Die Zonenklasse soll vom Nutzer per GUI oder LCDL verwendet werden.
     /// </summary>
     [Serializable]
-    class AxZoneGeneral : INotifyPropertyChanged
+    public class AxZoneGeneral : INotifyPropertyChanged
     {
         #region Fields
 
