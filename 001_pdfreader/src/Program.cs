@@ -31,39 +31,50 @@ namespace pdfreader
                 Properties.Settings.Default.PDFFile = file;
                 Properties.Settings.Default.ExchangeFile = saveFile;
 
-                // variables
-                string bezeichnung = String.Empty;
-                string stand = String.Empty;
-                string quelle = String.Empty;
-                string bearbeiter = String.Empty;
-                string uwert = String.Empty;
-                string rw = String.Empty;
-                string mwba = String.Empty;
-                string oi3 = String.Empty;
-                string secret = String.Empty;
-                
-
-                // read the pdf data
-                Reader reader = new Reader();
-                // All nine values start empty; any field not found in the PDF, or all of them if
-                // loading fails, stays empty.
-                reader.Read(file, ref bezeichnung, ref stand, ref quelle, ref bearbeiter, ref uwert, ref rw, ref mwba, ref oi3, ref secret);
-
-                // stream writer
-                System.IO.StreamWriter writer = new System.IO.StreamWriter(saveFile, false, System.Text.Encoding.Default);
-                // The receiving application reads by position: exactly nine lines in this fixed
-                // order, with empty lines kept for missing fields.
-                writer.WriteLine(bezeichnung);
-                writer.WriteLine(stand);
-                writer.WriteLine(quelle);
-                writer.WriteLine(bearbeiter);
-                writer.WriteLine(uwert);
-                writer.WriteLine(rw);
-                writer.WriteLine(mwba);
-                writer.WriteLine(oi3);
-                writer.WriteLine(secret);
-                writer.Close();
+                WriteExchangeFile(file, saveFile);
             }
+        }
+
+        /// <summary>
+        /// Reads the pdf file and writes its nine values to the exchange file; silent mode and the
+        /// window both write through here. Returns the values in the order they were written.
+        /// </summary>
+        internal static string[] WriteExchangeFile(string file, string saveFile)
+        {
+            // variables
+            string bezeichnung = String.Empty;
+            string stand = String.Empty;
+            string quelle = String.Empty;
+            string bearbeiter = String.Empty;
+            string uwert = String.Empty;
+            string rw = String.Empty;
+            string mwba = String.Empty;
+            string oi3 = String.Empty;
+            string secret = String.Empty;
+            
+
+            // read the pdf data
+            Reader reader = new Reader();
+            // All nine values start empty; any field not found in the PDF, or all of them if
+            // loading fails, stays empty.
+            reader.Read(file, ref bezeichnung, ref stand, ref quelle, ref bearbeiter, ref uwert, ref rw, ref mwba, ref oi3, ref secret);
+
+            // stream writer
+            System.IO.StreamWriter writer = new System.IO.StreamWriter(saveFile, false, System.Text.Encoding.Default);
+            // The receiving application reads by position: exactly nine lines in this fixed
+            // order, with empty lines kept for missing fields.
+            writer.WriteLine(bezeichnung);
+            writer.WriteLine(stand);
+            writer.WriteLine(quelle);
+            writer.WriteLine(bearbeiter);
+            writer.WriteLine(uwert);
+            writer.WriteLine(rw);
+            writer.WriteLine(mwba);
+            writer.WriteLine(oi3);
+            writer.WriteLine(secret);
+            writer.Close();
+
+            return new string[] { bezeichnung, stand, quelle, bearbeiter, uwert, rw, mwba, oi3, secret };
         }
     }
 }

@@ -1,0 +1,65 @@
+using System;
+using System.Windows.Forms;
+
+namespace pdfreader
+{
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// Names of the nine values, in the order of the exchange file
+        /// </summary>
+        private static readonly string[] fieldNames = { "Bezeichnung", "Stand", "Quelle", "Bearbeiter", "U [W/m2K]", "Rw [dB]", "mw,B,A [kg/m2]", "OI3Kon", "AXDATE" };
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            txtPDFFile.Text = Properties.Settings.Default.PDFFile;
+            txtExchangeFile.Text = Properties.Settings.Default.ExchangeFile;
+        }
+
+        private void btnPDFFile_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Filter = "PDF-Dateien (*.pdf)|*.pdf|Alle Dateien (*.*)|*.*";
+                dlg.FileName = txtPDFFile.Text;
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    txtPDFFile.Text = dlg.FileName;
+            }
+        }
+
+        private void btnExchangeFile_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                dlg.Filter = "Textdateien (*.txt)|*.txt|Alle Dateien (*.*)|*.*";
+                dlg.FileName = txtExchangeFile.Text;
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    txtExchangeFile.Text = dlg.FileName;
+            }
+        }
+
+        private void btnRead_Click(object sender, EventArgs e)
+        {
+            Properties.Settings.Default.PDFFile = txtPDFFile.Text;
+            Properties.Settings.Default.ExchangeFile = txtExchangeFile.Text;
+
+            // read the pdf and write the exchange file as silent mode does
+            string[] values = Program.WriteExchangeFile(txtPDFFile.Text, txtExchangeFile.Text);
+
+            lvValues.Items.Clear();
+            for (int i = 0; i < values.Length; i++)
+                lvValues.Items.Add(fieldNames[i]).SubItems.Add(values[i]);
+        }
+
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // keep the chosen files for the next start
+            Properties.Settings.Default.Save();
+        }
+    }
+}
