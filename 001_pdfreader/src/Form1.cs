@@ -23,23 +23,25 @@ namespace pdfreader
 
         private void btnPDFFile_Click(object sender, EventArgs e)
         {
-            using (OpenFileDialog dlg = new OpenFileDialog())
-            {
-                dlg.Filter = "PDF-Dateien (*.pdf)|*.pdf|Alle Dateien (*.*)|*.*";
-                dlg.FileName = txtPDFFile.Text;
-                if (dlg.ShowDialog(this) == DialogResult.OK)
-                    txtPDFFile.Text = dlg.FileName;
-            }
+            ChooseFile(new OpenFileDialog(), txtPDFFile, "PDF-Dateien (*.pdf)|*.pdf|Alle Dateien (*.*)|*.*");
         }
 
         private void btnExchangeFile_Click(object sender, EventArgs e)
         {
-            using (SaveFileDialog dlg = new SaveFileDialog())
+            ChooseFile(new SaveFileDialog(), txtExchangeFile, "Textdateien (*.txt)|*.txt|Alle Dateien (*.*)|*.*");
+        }
+
+        /// <summary>
+        /// Shows the dialog on the file of the text box and puts the chosen file there
+        /// </summary>
+        private void ChooseFile(FileDialog dlg, TextBox txt, string filter)
+        {
+            using (dlg)
             {
-                dlg.Filter = "Textdateien (*.txt)|*.txt|Alle Dateien (*.*)|*.*";
-                dlg.FileName = txtExchangeFile.Text;
+                dlg.Filter = filter;
+                dlg.FileName = txt.Text;
                 if (dlg.ShowDialog(this) == DialogResult.OK)
-                    txtExchangeFile.Text = dlg.FileName;
+                    txt.Text = dlg.FileName;
             }
         }
 
