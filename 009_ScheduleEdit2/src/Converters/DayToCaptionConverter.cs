@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Windows.Data;
 using ScheduleEdit2.Controller.Collection;
 using ScheduleEdit2.Model;
+using Type = System.Type;
 using ScheduleEdit2.Translation;
 
 namespace ScheduleEdit2.Converters

@@ -5,6 +5,7 @@ using System.Windows.Data;
 using System.Windows.Media;
 using ScheduleEdit2.Controller.Collection;
 using ScheduleEdit2.Model;
+using Type = System.Type;
 
 namespace ScheduleEdit2.Converters
 {

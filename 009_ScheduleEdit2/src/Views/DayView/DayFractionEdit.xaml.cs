@@ -15,14 +15,14 @@ namespace ScheduleEdit2.Views.DayView
     /// </summary>
     public partial class DayFractionEdit : System.Windows.Controls.UserControl
     {
-        private Day m_CurDay;
+        private Model.Day m_CurDay;
 
         public DayFractionEdit()
         {
             InitializeComponent();
         }
 
-        public void SetData(Day curDay)
+        public void SetData(Model.Day curDay)
         {
             m_CurDay = curDay;
         }

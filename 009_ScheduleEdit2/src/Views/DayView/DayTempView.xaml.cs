@@ -16,7 +16,7 @@ namespace ScheduleEdit2.Views.DayView
 			InitializeComponent();
 		}
 
-		public void SetData(Day curDay)
+		public void SetData(Model.Day curDay)
 		{
 			// DataContext is set before the bindings are rebuilt so the hour and MaxHour paths
 			// resolve against this day.

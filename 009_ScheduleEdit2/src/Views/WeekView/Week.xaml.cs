@@ -11,11 +11,7 @@ using ScheduleEdit2.Views.DayView;
 using ScheduleEdit2.Translation;
 using ScheduleEdit2.EventHandler;
 using Trans = ScheduleEdit2.Translation.Global;
-using ScheduleEdit2.Controller.Decompile;
-using ScheduleEdit2.Controller.Compile;
 using ScheduleEdit2.Controller.Collection;
-using ScheduleEdit2.Exceptions;
-using ScheduleEdit2.Controller.FileIO;
 using ScheduleEdit2.Model;
 
 namespace ScheduleEdit2.Views.WeekView

@@ -9,12 +9,8 @@ using ScheduleEdit2.Extensions;
 using ScheduleEdit2.Views.DayView;
 using ScheduleEdit2.Translation;
 using Trans = ScheduleEdit2.Translation.Global;
-using ScheduleEdit2.Controller.Decompile;
-using ScheduleEdit2.Controller.Compile;
 using ScheduleEdit2.Controller.Collection;
-using ScheduleEdit2.Exceptions;
-using ScheduleEdit2.Controller.FileIO;
-using ScheduleEdit2.Model.Constants;
+using static ScheduleEdit2.Model.Constants;
 using ScheduleEdit2.EventHandler;
 
 namespace ScheduleEdit2.Views.WeekView

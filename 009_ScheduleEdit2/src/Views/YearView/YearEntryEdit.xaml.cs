@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using ScheduleEdit2.Controller.Collection;
 using ScheduleEdit2.Model;
 using ScheduleEdit2.Tools;
-using Microsoft.Windows.Controls;
 
 namespace ScheduleEdit2.Views.YearView
 {

@@ -22,14 +22,14 @@ namespace ScheduleEdit2.Views.YearView
         /// Year whose entries are drawn. It may be null, and then DrawYear only clears the twelve
         /// month grids.
         /// </summary>
-        private Year m_CurYear;
+        private Model.Year m_CurYear;
 
         public YearMonthView()
         {
             InitializeComponent();
         }
 
-        public void SetData(Year curYear)
+        public void SetData(Model.Year curYear)
         {
             m_CurYear = curYear;
             DrawYear();

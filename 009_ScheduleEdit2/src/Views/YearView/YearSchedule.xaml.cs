@@ -20,7 +20,7 @@ namespace ScheduleEdit2.Views.YearView
     /// </summary>
     public partial class YearSchedule : UserControl
     {
-        private Year m_CurYear;
+        private Model.Year m_CurYear;
         /// <summary>
         /// Canvas width per day of the year, recalculated on each draw. The resize and tooltip
         /// handlers use it to turn a pixel delta back into days.
@@ -32,7 +32,7 @@ namespace ScheduleEdit2.Views.YearView
             InitializeComponent();
         }
 
-        public void SetData(Year curYear)
+        public void SetData(Model.Year curYear)
         {
             m_CurYear = curYear;
 
