@@ -23,6 +23,7 @@ namespace ScheduleEdit2.Dialogs
       ScheduleEdit2.Properties.Settings.Default.MaxHour = ScheduleEdit2.Tools.Converter.ToDouble(txtMaxTemp.Text);
       // IsChecked is nullable, but the checkbox here is not three-state, so Value is set.
       ScheduleEdit2.Properties.Settings.Default.ShowTipps = chkShowTipps.IsChecked.Value;
+      this.DialogResult = true;
       this.Close();
     }
 

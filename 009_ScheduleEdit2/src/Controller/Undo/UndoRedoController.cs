@@ -19,6 +19,10 @@ namespace ScheduleEdit2.Controller.Undo
             // Step 0 means there is nothing earlier to restore.
             if (UndoStep == 0)
                 return;
+            // At the top of the history the current state is not yet written: it becomes the
+            // snapshot that Redo brings back.
+            if (UndoStep == MaxUndoStep)
+                Write(ElementCollection.Instance, UndoStep);
             try
             {
                 // Restores the snapshot just below the current step; the step only moves if
@@ -44,7 +48,7 @@ namespace ScheduleEdit2.Controller.Undo
                 return;
             try
             {
-                ElementCollection.Instance = Load(UndoStep);
+                ElementCollection.Instance = Load(UndoStep + 1);
             }
             catch (Exception)
             {
@@ -78,10 +82,27 @@ namespace ScheduleEdit2.Controller.Undo
             }
 
             // Hour parent links are rebuilt after deserializing, since each hour must point back
-            // to its own day.
+            // to its own day. The snapshot holds copies of days, weeks and types where they are
+            // used: they are pointed back at the list entries of the same name.
             foreach (var day in res.Days)
+            {
                 foreach (var hour in day.Hours)
                     hour.Parent = day;
+                if (day.ScheduleType != null)
+                    day.ScheduleType = res.GetType(day.ScheduleType.Name);
+            }
+            foreach (var week in res.Weeks)
+                for (int i = 0; i < Model.Week.DayCount; i++)
+                    if (week.GetDayByIndex(i) != null)
+                        week.SetDayByIndex(i, res.GetDay(week.GetDayByIndex(i).Name + week.GetDayByIndex(i).Extension));
+            foreach (var year in res.Years)
+            {
+                if (year.ScheduleType != null)
+                    year.ScheduleType = res.GetType(year.ScheduleType.Name);
+                foreach (var entry in year.Entries)
+                    if (entry.Week != null)
+                        entry.Week = res.GetWeek(entry.Week.Name + entry.Week.Extension);
+            }
 
             return res;
         }
@@ -91,9 +112,17 @@ namespace ScheduleEdit2.Controller.Undo
         /// </summary>
         public static void Save(ScheduleData coll)
         {
+            Write(coll, UndoStep);
+            // The step advances even if writing failed.
+            UndoStep++;
+            MaxUndoStep = UndoStep;
+        }
+
+        private static void Write(ScheduleData coll, int nStep)
+        {
             var s = Path.Combine(Path.GetTempPath(), "ScheduleEdit2");
             Directory.CreateDirectory(s);
-            s = Path.Combine(s, "" + UndoStep + ".undo");
+            s = Path.Combine(s, "" + nStep + ".undo");
             try
             {
                 using (TextWriter writer = new StreamWriter(s))
@@ -106,9 +135,6 @@ namespace ScheduleEdit2.Controller.Undo
             {
                 MessageBox.Show(e.Message);
             }
-            // The step advances even if writing failed.
-            UndoStep++;
-            MaxUndoStep = UndoStep;
         }
     }
 }

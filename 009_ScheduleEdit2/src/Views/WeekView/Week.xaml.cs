@@ -36,32 +36,6 @@ namespace ScheduleEdit2.Views.WeekView
         public Week()
         {
             InitializeComponent();
-        }
-
-        public delegate void JumpDayEventHandler(object sender, JumpDayEventArgs e);
-        /// <summary>
-        /// Declared with WeekDay's delegate type, so the nested JumpDayEventHandler here goes
-        /// unused; handlers receive the WeekDay control as sender.
-        /// </summary>
-        public event WeekDay.JumpDayEventHandler JumpDay;
-
-        /// <summary>
-        /// Expected once: every call adds another set of the 21 handlers, so a second call would
-        /// make each drop, clear or jump run twice.
-        /// </summary>
-        public void SetData()
-        {
-            this.lstWeekDayList.DataContext = ElementCollection.Instance.Days;
-            this.lstWeeks.DataContext = ElementCollection.Instance.Weeks;
-
-            wvMo.DayName = Trans.GetString("Monday");
-            wvTu.DayName = Trans.GetString("Tuesday");
-            wvWe.DayName = Trans.GetString("Wednesday");
-            wvTh.DayName = Trans.GetString("Thursday");
-            wvFr.DayName = Trans.GetString("Friday");
-            wvSa.DayName = Trans.GetString("Saturday");
-            wvSu.DayName = Trans.GetString("Sunday");
-
 
             // All seven rows share one handler each, which tells the weekday apart by comparing
             // sender with the row fields.
@@ -88,6 +62,32 @@ namespace ScheduleEdit2.Views.WeekView
             wvFr.JumpDay += new WeekDay.JumpDayEventHandler(wvMo_JumpDay);
             wvSa.JumpDay += new WeekDay.JumpDayEventHandler(wvMo_JumpDay);
             wvSu.JumpDay += new WeekDay.JumpDayEventHandler(wvMo_JumpDay);
+        }
+
+        public delegate void JumpDayEventHandler(object sender, JumpDayEventArgs e);
+        /// <summary>
+        /// Declared with WeekDay's delegate type, so the nested JumpDayEventHandler here goes
+        /// unused; handlers receive the WeekDay control as sender.
+        /// </summary>
+        public event WeekDay.JumpDayEventHandler JumpDay;
+
+        /// <summary>
+        /// Called after every load, copy, rename and undo; the row handlers are attached once, in the
+        /// constructor.
+        /// </summary>
+        public void SetData()
+        {
+            this.lstWeekDayList.DataContext = ElementCollection.Instance.Days;
+            this.lstWeeks.DataContext = ElementCollection.Instance.Weeks;
+
+            wvMo.DayName = Trans.GetString("Monday");
+            wvTu.DayName = Trans.GetString("Tuesday");
+            wvWe.DayName = Trans.GetString("Wednesday");
+            wvTh.DayName = Trans.GetString("Thursday");
+            wvFr.DayName = Trans.GetString("Friday");
+            wvSa.DayName = Trans.GetString("Saturday");
+            wvSu.DayName = Trans.GetString("Sunday");
+
 
             // Selecting the first week raises SelectionChanged, which fills the seven rows; with
             // no weeks the rows stay as they are.

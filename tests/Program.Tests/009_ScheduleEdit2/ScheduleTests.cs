@@ -1,0 +1,178 @@
+using System.IO;
+using System.Linq;
+using ScheduleEdit2.Controller.Collection;
+using ScheduleEdit2.Controller.IO;
+using ScheduleEdit2.Controller.Undo;
+using ScheduleEdit2.Model;
+using ScheduleEdit2.Tools;
+using Xunit;
+
+namespace Program.Tests.ScheduleEdit2
+{
+    /// <summary>
+    /// A test that loads the schedule model, whose weeks hold WPF colours: it runs where WPF does
+    /// (Windows) and is skipped under Mono, which has no WPF.
+    /// </summary>
+    class WpfFactAttribute : FactAttribute
+    {
+        public WpfFactAttribute()
+        {
+            if (System.Type.GetType("System.Windows.Media.Color, PresentationCore, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35") == null)
+                Skip = "needs WPF, which runs on Windows only";
+        }
+    }
+
+    public class ScheduleTests
+    {
+        const string Types = @"! types
+ScheduleTypeLimits,
+    Temperatur,  !- Name
+    -60,         !- Lower Limit Value
+    200,         !- Upper Limit Value
+    Continuous;  !- Numeric Type
+
+ScheduleTypeLimits,
+    Fraktion,    !- Name
+    0,           !- Lower Limit Value
+    1,           !- Upper Limit Value
+    Continuous;  !- Numeric Type
+";
+
+        static string Day(string name, string type, string first, string rest)
+        {
+            return "Schedule:Day:Hourly,\n    " + name + ", !- Name\n    " + type + ", !- ScheduleType\n    " + first + ",\n"
+                + string.Concat(Enumerable.Repeat("    " + rest + ",\n", 22)) + "    " + rest + "; !- Hour 24\n\n";
+        }
+
+        static string Week(string name, string colour, string sunday, string weekday)
+        {
+            return "Schedule:Week:Daily,\n    " + name + ", !- Name --" + colour + "--\n    " + sunday + ",\n"
+                + string.Concat(Enumerable.Repeat("    " + weekday + ",\n", 10)) + "    " + weekday + "; !- CustomDay2\n\n";
+        }
+
+        static readonly string Schedule = "! schedule\n"
+            + Day("Buero", "Temperatur", "16", "21.5")
+            + Day("Nacht<<NUMBER>>", "Temperatur", "12.5", "12.5")
+            + Day("Belegt", "Fraktion", "0.00", "1.00")
+            + Week("Arbeitswoche", "#FF3366CC", "Nacht<<NUMBER>>", "Buero")
+            + Week("Ferien", "#FFFFA500", "Nacht<<NUMBER>>", "Nacht<<NUMBER>>")
+            + "Schedule:Year,\n    Jahr, !- Name\n    Temperatur, !- ScheduleType\n"
+            + "    Arbeitswoche,\n    1,\n    1,\n    7,\n    14,\n"
+            + "    Ferien,\n    7,\n    15,\n    8,\n    31,\n"
+            + "    Arbeitswoche,\n    9,\n    1,\n    12,\n    31; !- End Day 3\n";
+
+        /// <summary>
+        /// What the program does on start: App reads the types, MainWindow clears the undo history
+        /// and reads the schedule file.
+        /// </summary>
+        static string Load()
+        {
+            string folder = Programs.TempFolder();
+            File.WriteAllText(Path.Combine(folder, "types.idf"), Types);
+            File.WriteAllText(Path.Combine(folder, "schedule.idf"), Schedule);
+            ElementCollection.Reset();
+            new TypeReader(Path.Combine(folder, "types.idf")).ReadTypes();
+            UndoRedoController.Clear();
+            new EPReader(Path.Combine(folder, "schedule.idf")).Read();
+            return folder;
+        }
+
+        [WpfFact]
+        public void ScheduleFileRoundTripsThroughReaderAndWriter()
+        {
+            string folder = Load();
+            ScheduleData data = ElementCollection.Instance;
+            Assert.Equal(new[] { "Buero", "Nacht", "Belegt" }, data.Days.Select(d => d.Name));
+            Assert.Equal("<<NUMBER>>", data.Days[1].Extension);
+            Assert.Same(data.GetType("Fraktion"), data.Days[2].ScheduleType);
+            Assert.Equal(24, data.Days[0].Hours.Count);
+            Assert.Equal("21.5", data.Days[0].Hours[23].Hour);
+            Week work = data.GetWeek("Arbeitswoche");
+            Assert.Same(data.Days[1], work.Sunday);
+            Assert.Same(data.Days[0], work.Monday);
+            Year year = data.Years.Single();
+            Assert.Equal(new[] { "Arbeitswoche", "Ferien", "Arbeitswoche" }, year.Entries.Select(e => e.Week.Name));
+            Assert.Equal(new[] { 15, 7, 31, 8 }, new[] { year.Entries[1].StartDay, year.Entries[1].StartMonth, year.Entries[1].EndDay, year.Entries[1].EndMonth });
+
+            string first = Path.Combine(folder, "first.idf"), second = Path.Combine(folder, "second.idf");
+            new EPWriter(first).Write();
+            string written = File.ReadAllText(first);
+            Assert.Contains("Arbeitswoche, !- Name --#FF3366CC--", written);
+            Assert.Contains("Ferien, !- Name --#FFFFA500--", written);
+            Assert.Contains("    12.5; !- Hour 24", written);
+            new EPReader(first).Read();
+            new EPWriter(second).Write();
+            Assert.Equal(written, File.ReadAllText(second));
+        }
+
+        [WpfFact]
+        public void UndoThenRedoGivesBackTheEdit()
+        {
+            Load();
+            Year year = ElementCollection.Instance.Years[0];
+            year.ChangeEntry(year.Entries[1], 15, 7, 15, 8);
+            Assert.Equal(new[] { 15, 8, 16, 8 }, new[] { year.Entries[1].EndDay, year.Entries[1].EndMonth, year.Entries[2].StartDay, year.Entries[2].StartMonth });
+
+            UndoRedoController.Undo();
+            ScheduleData data = ElementCollection.Instance;
+            year = data.Years[0];
+            Assert.Equal(new[] { 31, 8, 1, 9 }, new[] { year.Entries[1].EndDay, year.Entries[1].EndMonth, year.Entries[2].StartDay, year.Entries[2].StartMonth });
+            Assert.Same(data.GetWeek("Ferien"), year.Entries[1].Week);
+            Assert.Same(data.GetDay("Buero"), data.GetWeek("Arbeitswoche").Monday);
+            Assert.True(data.DayInUse(data.GetDay("Buero")));
+
+            UndoRedoController.Redo();
+            year = ElementCollection.Instance.Years[0];
+            Assert.Equal(new[] { 15, 8, 16, 8 }, new[] { year.Entries[1].EndDay, year.Entries[1].EndMonth, year.Entries[2].StartDay, year.Entries[2].StartMonth });
+        }
+
+        [Fact]
+        public void ScheduleLinesSplitIntoValueNameExtensionAndColour()
+        {
+            bool end = false;
+            Assert.Equal("Buero", ReadHelper.CleanUp("    Buero, !- Name", ref end));
+            Assert.False(end);
+            Assert.Equal("12.5", ReadHelper.CleanUp("    12.5; !- Hour 24", ref end));
+            Assert.True(end);
+
+            string name, extension;
+            ReadHelper.GetNameExtension("Nacht<<NUMBER>>", out name, out extension);
+            Assert.Equal(new[] { "Nacht", "<<NUMBER>>" }, new[] { name, extension });
+            ReadHelper.GetNameExtension("Buero", out name, out extension);
+            Assert.Equal(new[] { "Buero", "" }, new[] { name, extension });
+
+            System.Collections.Generic.List<string> parameters;
+            ReadHelper.GetParams("    Arbeitswoche, !- Name --#FF3366CC--", out parameters);
+            Assert.Equal(new[] { "#FF3366CC" }, parameters);
+            ReadHelper.GetParams("    Buero, !- Name", out parameters);
+            Assert.Null(parameters);
+        }
+
+        [Fact]
+        public void DaysOfTheYearAndTheirNeighboursFollowANonLeapYear()
+        {
+            Assert.Equal(new[] { 1, 60, 365 }, new[] { EPHelper.DayAndMonthToDay(1, 1), EPHelper.DayAndMonthToDay(1, 3), EPHelper.DayAndMonthToDay(31, 12) });
+            int day, month;
+            EPHelper.DayToDayAndMonth(59, out day, out month);
+            Assert.Equal(new[] { 1, 3 }, new[] { day, month });
+            EPHelper.DayToDayAndMonth(364, out day, out month);
+            Assert.Equal(new[] { 31, 12 }, new[] { day, month });
+
+            Assert.Equal(new[] { 1, 3 }, new[] { EPHelper.GetStartDay(28, 2), EPHelper.GetStartMonth(28, 2) });
+            Assert.Equal(new[] { 1, 1 }, new[] { EPHelper.GetStartDay(31, 12), EPHelper.GetStartMonth(31, 12) });
+            Assert.Equal(new[] { 28, 2 }, new[] { EPHelper.GetEndDay(1, 3), EPHelper.GetEndMonth(1, 3) });
+            Assert.Equal(new[] { 31, 12 }, new[] { EPHelper.GetEndDay(1, 1), EPHelper.GetEndMonth(1, 1) });
+        }
+
+        [Fact]
+        public void DatesAreValidWithinTheirMonthAndMonthsEndOnTheirLastDay()
+        {
+            Assert.True(EPHelper.ValidDate(28, 2));
+            Assert.False(EPHelper.ValidDate(29, 2));
+            Assert.False(EPHelper.ValidDate(31, 4));
+            Assert.False(EPHelper.ValidDate(0, 1));
+            Assert.False(EPHelper.ValidDate(1, 13));
+            Assert.Equal(new[] { true, true, false, true }, new[] { 31, 59, 60, 365 }.Select(EPHelper.IsMonthEnd));
+        }
+    }
+}
