@@ -87,6 +87,7 @@ namespace XMLStructure06 {
 
     [XmlType(Namespace="http://www.syverex.gv.at/SendEnergieausweis/2019/V06")]
     public enum m14z23pvbo {
+        [XmlEnum("01")] Item01, [XmlEnum("02")] Item02,
     }
 
     [XmlType(Namespace="http://www.syverex.gv.at/SendEnergieausweis/2019/V06")]

@@ -297,6 +297,7 @@ namespace TorroBex.Helper
             // Unlike the other optional q fields, this one is copied as is, with no mapping step.
             if (energie.q25stromspeicher != null)
                 energieresult.q25stromspeicher = energie.q25stromspeicher;
+            energieresult.q26photovoltaik = energie.q26photovoltaik;
 
 
             return energieresult;

@@ -131,6 +131,7 @@ namespace www.syverex.gv.at.SendEnergieausweis._2019.V06 {
 
     [DataContract(Namespace="http://www.syverex.gv.at/SendEnergieausweis/2019/V06")]
     public enum m14z23pvbo {
+        [EnumMember(Value="01")] _01, [EnumMember(Value="02")] _02,
     }
 
     [DataContract(Namespace="http://www.syverex.gv.at/SendEnergieausweis/2019/V06")]
