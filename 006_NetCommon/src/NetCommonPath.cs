@@ -25,13 +25,14 @@ namespace NetCommon
         {
             // BasePath already ends in "\NET", so this yields ...\NET\NET\assName\image.
             string fullpath = String.Format(BasePath +  "\\NET\\{0}\\{1}", assName, image);
-            fullpath = System.IO.Path.GetFullPath(fullpath);
+            // The image is opened natively (GDI+), so the separators must be the system's own.
+            fullpath = System.IO.Path.GetFullPath(fullpath.Replace('\\', Path.DirectorySeparatorChar));
             return fullpath;
         }
         public static string GetTempFolder()
         {
-            // Return the value of the TEMP environment variable.
-            string folder = Environment.GetEnvironmentVariable("Temp");
+            // Return the value of the TEMP environment variable, else the system's temp folder.
+            string folder = Environment.GetEnvironmentVariable("Temp") ?? Path.GetTempPath().TrimEnd(Path.DirectorySeparatorChar);
             
             return folder;
         }

@@ -136,10 +136,11 @@ namespace NetCommon
 				sNew.Trim();
 				double d = ConvertHelper.ToDouble(sNew);
 				PropertyBeforeChange(this, new PropertyBeforceChangeEventArgs());
-				// The top is set relative to the bottom at each end. Point 4 repeats point 0 to
-				// close the outline, yet index 4 is written after a check for only 4 points.
+				// The top is set relative to the bottom at each end. Point 4, where there is one,
+				// repeats point 0 to close the outline.
 				m_w.Grafic[0].Z = m_w.Grafic[1].Z + d;
-				m_w.Grafic[4].Z = m_w.Grafic[0].Z;
+				if (m_w.Grafic.Count > 4)
+					m_w.Grafic[4].Z = m_w.Grafic[0].Z;
 				m_w.Grafic[3].Z = m_w.Grafic[2].Z + d;
 			}
 		}

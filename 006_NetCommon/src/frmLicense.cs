@@ -6,6 +6,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using NetCommon.BRINERIO;
+using AX3000Imports = NetCommon.BRINERIO.AX3000Imports;
 using NetCommon.Properties;
 
 namespace NetCommon
@@ -1279,9 +1280,11 @@ namespace NetCommon
             var oType = dlg.GetType();
             // FolderBrowserDialog does not let the root be set to the network folder, so its
             // non-public rootFolder field is set by reflection. The id is cast because
-            // SpecialFolder has no named member for it.
+            // SpecialFolder has no named member for it. Only Windows has that folder; elsewhere
+            // the dialog keeps its own root.
             FieldInfo vmi = oType.GetField("rootFolder", BindingFlags.Instance | BindingFlags.NonPublic);
-            vmi.SetValue(dlg, (Environment.SpecialFolder)NetworkFolderId);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                vmi.SetValue(dlg, (Environment.SpecialFolder)NetworkFolderId);
 
             if (dlg.ShowDialog() != DialogResult.OK)
                 return;
