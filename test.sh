@@ -18,6 +18,7 @@ fi
 dotnet build Program.sln -nologo -v minimal
 
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+export K_DATA="${K_DATA:-$PWD/stubs/K_DATA}"
 result=$(mktemp)
 set +e
 MONO_IOMAP=all xvfb-run -a mono "$runner" tests/Program.Tests/bin/Debug/net48/Program.Tests.dll -noshadow -xml "$result"

@@ -266,19 +266,20 @@ namespace NetCommon.Room
             Double nVolRoom = 0;
             for (Int32 j = 0; j < n; j++)
             {
-                AREA_Z a = AreaArray[j];
-                // a and dWallPoint refer to the same AREA_Z, so the ceiling Z written to it
-                // overwrites the floor Z just set.
+                // The ceiling triangle keeps its own Z; a is its copy with the Z of the floor point
+                // below each corner. The ceiling outline was cut up above, so the floor is searched.
                 AREA_Z dWallPoint = AreaArray[j];
+                AREA_Z a = new AREA_Z();
+                for (Int32 m = 0; m < a.dPoint.Length; m++)
+                    a.dPoint[m] = new DrawerPoint(dWallPoint.dPoint[m]);
                 for (Int32 m = 0; m < 3; m++)
                 {
                     for (Int32 k = 0; k < nP; k++)
                     {
-                        if (((Math.Abs(dWallPoint.dPoint[m][0] - dX_DE[k][0])) <= NetMath.dSchr_mm) &&
-                            ((Math.Abs(dWallPoint.dPoint[m][1] - dX_DE[k][1])) <= NetMath.dSchr_mm))
+                        if (((Math.Abs(dWallPoint.dPoint[m][0] - dX_FB[k][0])) <= NetMath.dSchr_mm) &&
+                            ((Math.Abs(dWallPoint.dPoint[m][1] - dX_FB[k][1])) <= NetMath.dSchr_mm))
                         {
                             a.dPoint[m][2] = dX_FB[k][2];
-                            dWallPoint.dPoint[m][2] = dX_DE[k][2];
                             break;
                         }
                     }
