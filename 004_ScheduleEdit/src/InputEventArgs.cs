@@ -4,6 +4,4 @@ namespace ScheduleEdit
 	/// Kinds of value a schedule holds; the names are used as they stand.
 	/// </summary>
 	public enum ScheduleType { Beliebig, Fraktion, Temperatur, Regelung };
-
-	public delegate void InputValueChanged(object sender, InputEventArgs e);
 }

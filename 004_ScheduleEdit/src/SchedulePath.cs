@@ -13,7 +13,8 @@ namespace ScheduleEdit
         public static string GetImageFile(string name)
         {
             string s = String.Format(BasePath + "\\{0}", name);
-            s = System.IO.Path.GetFullPath(s);
+            // Bitmap hands the path to GDI+ as it stands, so the separators are made native here.
+            s = System.IO.Path.GetFullPath(s.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             return s;
         }
     }
