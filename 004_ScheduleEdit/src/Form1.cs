@@ -285,10 +285,8 @@ namespace ScheduleEdit
             if (lvWeeks.SelectedItems.Count == 0)
                 return;
             m_Week = (ScheduleWeek)lvWeeks.SelectedItems[0].Tag;
-            m_bFilling = true;
             txtWeekName.Text = m_Week.Name;
             btnWeekColor.BackColor = m_Week.WeekColor;
-            m_bFilling = false;
             m_WeekGraph.SetWeek(m_Week);
             m_WeekGraph.Draw();
         }
@@ -440,7 +438,10 @@ namespace ScheduleEdit
             else if (shown == m_Week)
                 m_Week.Name = txt.Text;
             else
+            {
                 m_Sched.Name = txt.Text;
+                DrawYear();
+            }
             item.Text = txt.Text;
             FillCombos();
         }
