@@ -92,7 +92,7 @@ namespace MaterialLib
 
         public Decorator Container { get; set; }
 
-        public Microsoft.Windows.Controls.DataGrid MyDG { get; set; }
+        public System.Windows.Controls.DataGrid MyDG { get; set; }
 
         /// <summary>
         /// Static and shared across instances; the reset button reselects and expands this item

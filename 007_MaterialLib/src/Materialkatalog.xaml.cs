@@ -315,7 +315,7 @@ namespace MaterialLib
 		/// This extracts zipPath into destination and refuses any entry whose resolved path lies
 		/// outside it.
 		/// </summary>
-		private static void ExtractCatalogArchive(string zipPath, string destination)
+		internal static void ExtractCatalogArchive(string zipPath, string destination)
 		{
 			// The trailing separator keeps the prefix check from accepting a sibling folder. For
 			// example, "C:\Kat\AB\x" must not pass as being inside "C:\Kat\A".
@@ -557,7 +557,7 @@ namespace MaterialLib
 			m_r = new CatalogReader();
 
 			m_r.FilePath = KatalogPfad;
-			m_r.isPoroton = SetReader.IsPoroton;
+			m_r.isGallalin = SetReader.IsPoroton;
 
 			bool bFound = false;
 			foreach (Catalog csCatIt in m_r.Catalogs)
@@ -731,7 +731,7 @@ namespace MaterialLib
 			csNewCata.Icon = new Image()
 			{
 				Source =
-					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.catalog, UriKind.Relative))
+					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.catalog, UriKind.Absolute))
 			};
 			csNewCata.Click += new RoutedEventHandler(newCata_Click);
 			m_TreeMenu.Items.Add(csNewCata);
@@ -740,7 +740,7 @@ namespace MaterialLib
 			csDeleteCata.Icon = new Image()
 			{
 				Source =
-					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.rem_icon, UriKind.Relative))
+					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.rem_icon, UriKind.Absolute))
 			};
 			csDeleteCata.Click += new RoutedEventHandler(delCata_Click);
 			m_TreeMenu.Items.Add(csDeleteCata);
@@ -749,7 +749,7 @@ namespace MaterialLib
 			csRenameCataItem.Icon = new Image()
 			{
 				Source =
-					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.rename, UriKind.Relative))
+					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.rename, UriKind.Absolute))
 			};
 			csRenameCataItem.Click += new RoutedEventHandler(renCata_Click);
 			m_TreeMenu.Items.Add(csRenameCataItem);
@@ -760,7 +760,7 @@ namespace MaterialLib
 			csNewGroup.Icon = new Image()
 			{
 				Source =
-					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.plus, UriKind.Relative))
+					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.plus, UriKind.Absolute))
 			};
 			csNewGroup.Click += new RoutedEventHandler(newGroup_Click);
 			m_TreeMenu.Items.Add(csNewGroup);
@@ -769,7 +769,7 @@ namespace MaterialLib
 			csDeleteGroup.Icon = new Image()
 			{
 				Source =
-					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.rem_icon, UriKind.Relative))
+					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.rem_icon, UriKind.Absolute))
 			};
 			csDeleteGroup.Click += new RoutedEventHandler(delGroup_Click);
 			m_TreeMenu.Items.Add(csDeleteGroup);
@@ -778,7 +778,7 @@ namespace MaterialLib
 			csRenameGroup.Icon = new Image()
 			{
 				Source =
-					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.rename, UriKind.Relative))
+					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.rename, UriKind.Absolute))
 			};
 			csRenameGroup.Click += new RoutedEventHandler(renGroup_Click);
 			m_TreeMenu.Items.Add(csRenameGroup);
@@ -790,7 +790,7 @@ namespace MaterialLib
 				csUploadCata.Icon = new Image()
 				{
 					Source =
-						new BitmapImage(new Uri(DATAPATH + MaterialLibRes.upload, UriKind.Relative))
+						new BitmapImage(new Uri(DATAPATH + MaterialLibRes.upload, UriKind.Absolute))
 				};
 				csUploadCata.Click += UploadCata_Click;
 				m_TreeMenu.Items.Add(csUploadCata);
@@ -806,7 +806,7 @@ namespace MaterialLib
 			csCopyMenu.Icon = new Image()
 			{
 				Source =
-					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.copyico, UriKind.Relative))
+					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.copyico, UriKind.Absolute))
 			};
 			csCopyMenu.Click += new RoutedEventHandler(CopyClick);
 			m_DGTreeMenu.Items.Add(csCopyMenu);
@@ -815,7 +815,7 @@ namespace MaterialLib
 			csPasteMenu.Icon = new Image()
 			{
 				Source =
-					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.pasteico, UriKind.Relative))
+					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.pasteico, UriKind.Absolute))
 			};
 			csPasteMenu.Click += new RoutedEventHandler(PasteClick);
 			m_DGTreeMenu.Items.Add(csPasteMenu);
@@ -824,7 +824,7 @@ namespace MaterialLib
 			csDeleteMenu.Icon = new Image()
 			{
 				Source =
-					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.rem_icon, UriKind.Relative))
+					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.rem_icon, UriKind.Absolute))
 			};
 			csDeleteMenu.Click += new RoutedEventHandler(DeleteClick);
 			m_DGTreeMenu.Items.Add(csDeleteMenu);
@@ -835,7 +835,7 @@ namespace MaterialLib
 			csCopyValMenu.Icon = new Image()
 			{
 				Source =
-					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.copyico, UriKind.Relative))
+					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.copyico, UriKind.Absolute))
 			};
 			csCopyValMenu.Click += new RoutedEventHandler(CopyValClick);
 			m_DGTreeMenu.Items.Add(csCopyValMenu);
@@ -844,7 +844,7 @@ namespace MaterialLib
 			csPasteValMenu.Icon = new Image()
 			{
 				Source =
-					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.pasteico, UriKind.Relative))
+					new BitmapImage(new Uri(DATAPATH + MaterialLibRes.pasteico, UriKind.Absolute))
 			};
 			csPasteValMenu.Click += new RoutedEventHandler(PasteValClick);
 			m_DGTreeMenu.Items.Add(csPasteValMenu);
@@ -861,7 +861,7 @@ namespace MaterialLib
 				csMarkBaubook.Icon = new Image()
 				{
 					Source =
-						new BitmapImage(new Uri(DATAPATH + MaterialLibRes.pasteico, UriKind.Relative))
+						new BitmapImage(new Uri(DATAPATH + MaterialLibRes.pasteico, UriKind.Absolute))
 				};
 				csMarkBaubook.Click += new RoutedEventHandler(BaubookConnClick);
 				m_DGTreeMenu.Items.Add(csMarkBaubook);
@@ -974,7 +974,7 @@ namespace MaterialLib
 		{
 			dgMain.Columns[0].Visibility = Visibility.Hidden;
 			dgMain.Columns[1].Visibility = Visibility.Hidden;
-			foreach (Microsoft.Windows.Controls.DataGridColumn c in dgMain.Columns)
+			foreach (System.Windows.Controls.DataGridColumn c in dgMain.Columns)
 			{
 				c.IsReadOnly = false;
 			}
@@ -984,7 +984,7 @@ namespace MaterialLib
 		{
 			dgMain.Columns[0].Visibility = Visibility.Hidden;
 			dgMain.Columns[1].Visibility = Visibility.Hidden;
-			foreach (Microsoft.Windows.Controls.DataGridColumn c in dgMain.Columns)
+			foreach (System.Windows.Controls.DataGridColumn c in dgMain.Columns)
 			{
 				c.IsReadOnly = false;
 			}
@@ -998,7 +998,7 @@ namespace MaterialLib
 		{
 			dgMain.Columns[0].Visibility = Visibility.Visible;
 			dgMain.Columns[1].Visibility = Visibility.Visible;
-			foreach (Microsoft.Windows.Controls.DataGridColumn c in dgMain.Columns)
+			foreach (System.Windows.Controls.DataGridColumn c in dgMain.Columns)
 			{
 				c.IsReadOnly = true;
 			}
@@ -1354,6 +1354,7 @@ namespace MaterialLib
 		{
 			if (Copy == null)
 				return;
+			PasteClick(sender, e);
 		}
 		#endregion
 
@@ -1480,15 +1481,15 @@ namespace MaterialLib
 
 					if (Directory.Exists(KatalogPfad + "\\" + SelectedName))
 					{
-						if (File.Exists(KatalogPfad + "\\" + SelectedName + "\\" + dlg.Name) == false)
+						if (File.Exists(KatalogPfad + "\\" + SelectedName + "\\" + dlg.NewGroupName) == false)
 						{
 							// A new group file holds a single header line, "G|<type>|", followed
 							// by a newline.
-							File.WriteAllText(KatalogPfad + "\\" + SelectedName + "\\" + dlg.Name + dlg.NewGroupName, "G|" + dlg.Typ.ToString() + "|\n");
+							File.WriteAllText(KatalogPfad + "\\" + SelectedName + "\\" + dlg.NewGroupName, "G|" + dlg.Typ.ToString() + "|\n");
 						}
 						else
 						{
-							MessageBox.Show(string.Format(TranslateHelper.Get("selitem", "Content"), (KatalogPfad + "\\" + SelectedName + "\\" + dlg.Name))
+							MessageBox.Show(string.Format(TranslateHelper.Get("DirExists", "Content"), (KatalogPfad + "\\" + SelectedName + "\\" + dlg.NewGroupName))
 								, TranslateHelper.Get("Info"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
 						}
 					}
@@ -1511,7 +1512,7 @@ namespace MaterialLib
 			SubCatalog sc = tviSel.Tag as SubCatalog;
 			string root = sc.ParentRef.Name;
 			string oldName = sc.Name;
-			string iconGroup = sc.Grafik;
+			int iconGroup = sc.Grafik;
 			NewGroup dlg = new NewGroup();
 			// Configure the dialog box
 
@@ -1618,6 +1619,11 @@ namespace MaterialLib
 
 			System.Drawing.Bitmap bm = new System.Drawing.Bitmap(DATAPATH + MaterialLibRes.dibt);
 			bm.MakeTransparent(System.Drawing.Color.Fuchsia);
+			iDibt.Source = Imaging.CreateBitmapSourceFromHBitmap(
+				bm.GetHbitmap(),
+				IntPtr.Zero,
+				Int32Rect.Empty,
+				BitmapSizeOptions.FromWidthAndHeight(bm.Width, bm.Height));
 		}
 		#endregion
 
@@ -1718,7 +1724,7 @@ namespace MaterialLib
 				realOriginalSource_for_mouse_double_click is FrameworkElement &&
 				((FrameworkElement)realOriginalSource_for_mouse_double_click).Parent == null)
 			{
-				Microsoft.Windows.Controls.DataGrid dg = sender as Microsoft.Windows.Controls.DataGrid;
+				System.Windows.Controls.DataGrid dg = sender as System.Windows.Controls.DataGrid;
 				if (dg != null && dg.SelectedItems != null && dg.SelectedItems.Count == 1 && dg.SelectedItem is Material)
 				{
 					btnAuswahl_Click(sender, e);
@@ -2074,9 +2080,10 @@ namespace MaterialLib
 			// if all settings availible use it automatically
 			SetReader = new Dialog.SettingsReader();
 			XmlSerializer deserializer = new XmlSerializer(typeof(Dialog.SettingsReader));
-			StreamReader reader = new StreamReader(DATAPATH + "\\favs.xml");
+			StreamReader reader = null;
 			try
 			{
+				reader = new StreamReader(DATAPATH + "\\favs.xml");
 				SetReader = (Dialog.SettingsReader)deserializer.Deserialize(reader);
 				reader.Close();
 				if (SetReader.Width > 0)
@@ -2135,7 +2142,7 @@ namespace MaterialLib
 		/// open the thickness-variant dialog, and the inline edit is cancelled. Columns are
 		/// recognised by their translated header text.
 		/// </summary>
-		private void dgMain_BeginningEdit(object sender, Microsoft.Windows.Controls.DataGridBeginningEditEventArgs e)
+		private void dgMain_BeginningEdit(object sender, System.Windows.Controls.DataGridBeginningEditEventArgs e)
 		{
 			g_bIsEditing = true;
 			string nHeader = e.Column.Header.ToString();
@@ -2193,7 +2200,7 @@ namespace MaterialLib
 			}
 		}
 
-		private void dgMain_CellEditEnding(object sender, Microsoft.Windows.Controls.DataGridCellEditEndingEventArgs e)
+		private void dgMain_CellEditEnding(object sender, System.Windows.Controls.DataGridCellEditEndingEventArgs e)
 		{
 			try
 			{

@@ -8,10 +8,10 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media.Imaging;
 using System.Xml.Serialization;
-using Microsoft.Windows.Controls;
 using MaterialLib.CatalogTool;
 using MaterialLib.Helper;
 using NetCommon.BRINERIO;
+using AX3000Imports = NetCommon.BRINERIO.AX3000Imports;
 using NetCommon.BRINERIO.AWin;
 using NetDlg;
 using NetDlg.Localization;
@@ -116,7 +116,7 @@ namespace MaterialLib
             dgMain.Columns[0].Visibility = System.Windows.Visibility.Visible;
             dgMain.Columns[1].Visibility = System.Windows.Visibility.Visible;
 
-            foreach (Microsoft.Windows.Controls.DataGridColumn dc in dgMain.Columns)
+            foreach (System.Windows.Controls.DataGridColumn dc in dgMain.Columns)
             {
                 dc.IsReadOnly = true;
             }
@@ -129,7 +129,7 @@ namespace MaterialLib
             dgMain.Columns[0].Visibility = System.Windows.Visibility.Hidden;
             dgMain.Columns[1].Visibility = System.Windows.Visibility.Hidden;
 
-            foreach (Microsoft.Windows.Controls.DataGridColumn dc in dgMain.Columns)
+            foreach (System.Windows.Controls.DataGridColumn dc in dgMain.Columns)
             {
                 dc.IsReadOnly = false;
             }
@@ -142,7 +142,7 @@ namespace MaterialLib
             dgMain.Columns[0].Visibility = System.Windows.Visibility.Hidden;
             dgMain.Columns[1].Visibility = System.Windows.Visibility.Hidden;
 
-            foreach (Microsoft.Windows.Controls.DataGridColumn dc in dgMain.Columns)
+            foreach (System.Windows.Controls.DataGridColumn dc in dgMain.Columns)
             {
                 dc.IsReadOnly = false;
             }

@@ -5,6 +5,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using MaterialLib.CatalogTool;
 using NetCommon.BRINERIO;
+using AX3000Imports = NetCommon.BRINERIO.AX3000Imports;
 using System.Globalization;
 
 
@@ -28,6 +29,10 @@ namespace MaterialLib
     public Placeholder(String csCat, String csSub, String csMat)
     {
       InitializeComponent();
+
+      // The data folder (pictures and the language file that Window_Initialized reads) is the
+      // current folder; the materials built for the catalogue control find their pictures there.
+      Material.DATAPATH = Baustoffart.DATAPATH = Materialsuche.DATAPATH = System.IO.Directory.GetCurrentDirectory() + "\\";
 
       try
       {

@@ -377,7 +377,13 @@ namespace NetCommon.BRINERIO
         axiBauAbdichtung,
         axiBauAbdichtungSelect,
         axiBauSonstiges,
-        axiBauSonstigesSelect
+        axiBauSonstigesSelect,
+        // The older names that the catalogue control of the material library uses for the same icons.
+        IDB_FOLDER = axiFolderClose,
+        IDB_CREATE_FOLB = axiFolderNew,
+        IDB_OEBOX_ACTIVE = axiOebox,
+        DELETE_SEL_ICON = axiDeleteSymbol,
+        RENAME_FOLDER = axiRename
     };
     /// <summary>
     /// The single-trade values are bit flags (1, 2, 4 … 128) and can be OR-combined. The hex-style
