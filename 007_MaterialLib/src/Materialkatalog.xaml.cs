@@ -204,6 +204,8 @@ namespace MaterialLib
 					// InitializeComponent.
 					suchControl.Container = borderSuche;
 					suchControl.MyDG = dgMain;
+					suchControl.OnShowSearch += ShowSearch;
+					suchControl.OnSearchFinished += SearchFinished;
 					btnSpeichern.IsEnabled = false;
 					btnAuswahl.IsEnabled = false;
 					// The FileEncoding setter also sets fh.FileEncoding. The later line then
@@ -1386,6 +1388,14 @@ namespace MaterialLib
 					{
 						Directory.Move(KatalogPfad + "\\" + c.Name, KatalogPfad + "\\" + dlg.NewKatName);
 						c.Name = dlg.NewKatName;
+						c.FullPath = KatalogPfad + "\\" + c.Name;
+						// The groups and materials already read carry the new name too.
+						foreach (SubCatalog sc in c.SubCatalogs)
+						{
+							sc.FullPath = c.FullPath + "\\" + sc.Name;
+							if (sc.ReadValid)
+								sc.Materials.ForEach(m => m.CatalogName = c.Name);
+						}
 						UpdateCatalogTreeItem(tviSel, c);
 					}
 					catch (Exception msg)
@@ -1536,6 +1546,9 @@ namespace MaterialLib
 					//umbenennen
 					File.Move(k, ka);
 					sc.Name = dlg.NewGroupName;
+					sc.FullPath = ka;
+					if (sc.ReadValid)
+						sc.Materials.ForEach(m => m.SubCatalogName = sc.Name);
 					sc.Grafik = dlg.Typ;
 
 					//neue Grafik einlesen

@@ -159,6 +159,8 @@ namespace MaterialLib
 				this.InitializeComponent();
                 this.suchControl.Container = this.borderSuche;
                 this.suchControl.MyDG = this.dgMain;
+                this.suchControl.OnShowSearch += this.ShowSearch;
+                this.suchControl.OnSearchFinished += this.SearchFinished;
                 // Overrides the FileHelper encoding set by the field initializer; the FileEncoding
                 // property later replaces it again, while the encoding field stays at code page
                 // 437 until that property is set.
