@@ -1,5 +1,9 @@
 using System.IO;
 using System.Reflection;
+using Xunit;
+
+// The parts share process-wide state (environment, statics, WinForms): their tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Program.Tests
 {

@@ -15,9 +15,15 @@ namespace Program.Tests.ScheduleEdit
     /// The part reads K_DATA from the environment, so its tests run one after another.
     /// </summary>
     [Collection("K_DATA")]
-    public class ScheduleEditTests
+    public class ScheduleEditTests : IDisposable
     {
         string m_Schedules;
+        readonly string m_KData = Environment.GetEnvironmentVariable("K_DATA");
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("K_DATA", m_KData);
+        }
 
         /// <summary>
         /// A K_DATA folder with the arrow images the day editor loads, and the three editor folders.
