@@ -22,11 +22,18 @@ namespace MaterialEdit
         double m_dkgStk_pol;
          
         /// <summary>
-        /// Only one angle is accepted, and it goes to Winkel1. Winkel2, the Z values and kgStk_pol
-        /// are not set here and start at 0 until assigned through their properties.
+        /// The first angle goes to Winkel1. Winkel2, the Z values and kgStk_pol, which only the
+        /// catalogue-part record holds, start at 0 unless given.
         /// </summary>
-        public Item_Hosenstuck(double dDN_1, double dDN_2, double dDN_3, double dLength, double dZeta, double dWinkel, string stlb, string datanorm, string artnr, bool bPoloPart, string lvznr, string dwg, string block, List<string> Atts, MaterialItem ItemRef) : base(stlb, datanorm, artnr, bPoloPart, lvznr, dwg, block, Atts, ItemRef)
+        public Item_Hosenstuck(double dDN_1, double dDN_2, double dDN_3, double dLength, double dZeta, double dWinkel, string stlb, string datanorm, string artnr, bool bPoloPart, string lvznr, string dwg, string block, List<string> Atts, MaterialItem ItemRef,
+                                double dWinkel2 = 0, double dZ1 = 0, double dZ2 = 0, double dZ3 = 0, double dZ4 = 0, double dkgStk_pol = 0) : base(stlb, datanorm, artnr, bPoloPart, lvznr, dwg, block, Atts, ItemRef)
         {
+            this.m_dWinkel2 = dWinkel2;
+            this.m_dZ1 = dZ1;
+            this.m_dZ2 = dZ2;
+            this.m_dZ3 = dZ3;
+            this.m_dZ4 = dZ4;
+            this.m_dkgStk_pol = dkgStk_pol;
             this.m_dDN_1 = dDN_1;
             this.m_dDN_2 = dDN_2;
             this.m_dDN_3 = dDN_3;

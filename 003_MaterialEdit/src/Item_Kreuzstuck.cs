@@ -207,12 +207,10 @@ namespace MaterialEdit
             }
             else
             {
-                // Catalogue-part format, 15 fields: DN, Abgang1, Abgang2, Winkel1, Winkel2, ArtNr,
-                // Z1 to Z4, L, kg per piece, DWG, Block, attributes. No LVZNR field is written
-                // between kg per piece and DWG, so this layout differs from the other
-                // catalogue-part records here.
-                strTemp = string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}|{9}|{10}|{11}|{12}|{13}|{14}", m_dDN, m_dAbgang1, m_dAbgang2, m_dWinkel1, m_dWinkel2, m_ArtNr,
-                                                                        m_dZ1, m_dZ2, m_dZ3, m_dZ4, m_dL, m_dkgStk_pol, m_DWG, m_Block, GetAttsAsString());
+                // Catalogue-part format, 16 fields: DN, Abgang1, Abgang2, Winkel1, Winkel2, ArtNr,
+                // Z1 to Z4, L, kg per piece, LVZNR, DWG, Block, attributes.
+                strTemp = string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}|{9}|{10}|{11}|{12}|{13}|{14}|{15}", m_dDN, m_dAbgang1, m_dAbgang2, m_dWinkel1, m_dWinkel2, m_ArtNr,
+                                                                        m_dZ1, m_dZ2, m_dZ3, m_dZ4, m_dL, m_dkgStk_pol, m_LVZNR, m_DWG, m_Block, GetAttsAsString());
             }
             return strTemp;
         }

@@ -39,8 +39,8 @@ namespace MaterialEdit
         }
 
         /// <summary>
-        /// This copy never takes m_bPoloPart, m_Atts or m_bNewItem from rhs, so the copy starts
-        /// with no attribute list and both flags false.
+        /// The copy keeps the record format and its own copy of the attribute list; it never takes
+        /// m_bNewItem from rhs.
         /// </summary>
         public Item_Main(Item_Main rhs, MaterialItem ItemRef)
         {
@@ -51,6 +51,8 @@ namespace MaterialEdit
             m_DWG = rhs.m_DWG;
             m_Block = rhs.m_Block;
             m_ItemRef = ItemRef;
+            m_bPoloPart = rhs.m_bPoloPart;
+            m_Atts = rhs.m_Atts == null ? null : new List<string>(rhs.m_Atts);
         }
 
         public List<string> Atts
@@ -380,10 +382,6 @@ namespace MaterialEdit
             m_dZeta = dZeta;
         }
 
-        /// <summary>
-        /// The base copy leaves out the attributes and the PoloPart flag, so the copy writes an
-        /// empty attribute field.
-        /// </summary>
         public Item_UbergangReRu(Item_UbergangReRu rhs, MaterialItem ItemRef)
             : base(rhs, ItemRef)
         {

@@ -222,8 +222,13 @@ namespace MaterialEdit
                 // Standard format, 14 fields: DN, Durchgang, Abgang, Winkel, GesLength,
                 // AbgangLength, Zeta, stlb, Datanorm, L4, LVZNR, DWG, Block, attributes. L4 sits
                 // after Datanorm, not with the other dimensions. ArtNr and the _pol values are not
-                // written.
-                strTemp = string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}|{9}|{10}|{11}|{12}|{13}", m_dDN, m_dDurchgang, m_dAbgang, m_dWinkel, m_dGesLength, m_dAbgangLegth, m_dZeta, m_stlb, m_Datanorm, 
+                // written. The files from 90 on read L4 (variable length) and Zeta (variable build
+                // length) before stlb.
+                if (m_ItemRef != null && m_ItemRef.Fnr >= 90)
+                    strTemp = string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}|{9}|{10}|{11}|{12}|{13}", m_dDN, m_dDurchgang, m_dAbgang, m_dWinkel, m_dGesLength, m_dAbgangLegth, m_dL4, m_dZeta, m_stlb, m_Datanorm,
+                                            m_LVZNR, m_DWG, m_Block, GetAttsAsString());
+                else
+                    strTemp = string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}|{9}|{10}|{11}|{12}|{13}", m_dDN, m_dDurchgang, m_dAbgang, m_dWinkel, m_dGesLength, m_dAbgangLegth, m_dZeta, m_stlb, m_Datanorm, 
                                             m_dL4, m_LVZNR, m_DWG,m_Block, GetAttsAsString());
             }
             else

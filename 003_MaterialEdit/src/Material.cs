@@ -57,8 +57,8 @@ namespace MaterialEdit
 
         /// <summary>
         /// Copy under a new name. The path is rebuilt from the trade path plus the new name, and
-        /// every item is deep copied and reattached to this copy. The Deleted flag, Changed flag
-        /// and MatType are not carried over.
+        /// every item is deep copied and reattached to this copy. The Deleted and Changed flags
+        /// are not carried over.
         /// </summary>
         public Material(Material rhs, string newName)
         {
@@ -75,6 +75,7 @@ namespace MaterialEdit
             m_TradeRef = rhs.m_TradeRef;
             m_bDefault = rhs.m_bDefault;
             m_bFlexMat = rhs.m_bFlexMat;
+            m_MatType = rhs.m_MatType;
 
             m_Items.Clear();
             foreach (MaterialItem mi in rhs.m_Items)

@@ -27,9 +27,7 @@ namespace MaterialEdit
         }
 
         /// <summary>
-        /// Deep copy that reattaches every sub item to this new owner. Only the six listed fitting
-        /// types are copied; a sub item of any other type, such as Item_Kreuzstuck or
-        /// Item_Parallel, is dropped from the copy.
+        /// Deep copy, header lines included, that reattaches every sub item to this new owner.
         /// </summary>
         public MaterialItem(MaterialItem rhs, Material MatRef)
         {
@@ -38,6 +36,8 @@ namespace MaterialEdit
             this.m_bPoloPlast = rhs.m_bPoloPlast;
             this.m_bALP = rhs.m_bALP;
             this.m_MatRef = MatRef;
+            this.attHeader = rhs.attHeader;
+            this.TextLine = rhs.TextLine;
 
             m_SubItems.Clear();
             foreach (Item_Main item in rhs.m_SubItems)
@@ -66,6 +66,14 @@ namespace MaterialEdit
                 else if (item.GetType() == typeof(Item_UbergangReRu))
                 {
                     m_SubItems.Add(new Item_UbergangReRu((Item_UbergangReRu)item, this));
+                }
+                else if (item.GetType() == typeof(Item_Kreuzstuck))
+                {
+                    m_SubItems.Add(new Item_Kreuzstuck((Item_Kreuzstuck)item, this));
+                }
+                else if (item.GetType() == typeof(Item_Parallel))
+                {
+                    m_SubItems.Add(new Item_Parallel((Item_Parallel)item, this));
                 }
             }
         }
@@ -218,6 +226,8 @@ namespace MaterialEdit
                 case 78:
                 case 90:
                 case 91:
+                case 92:
+                case 94:
                     {
                         t = typeof(Item_TStuck);
                         break;

@@ -596,9 +596,9 @@ namespace MaterialEdit
                     string Image = string.Empty;
                     List<string> AdditionalImage = new List<string>();
 
-                    // Column 9 is parsed but the result is dropped, so the later optional columns
-                    // start at index 10.
-                    if (seg.GetLength(0) > 9) ConvertHelper.ToDouble(seg[9]);
+                    // Column 9 is L4; the later optional columns start at index 10.
+                    double nL4 = 0.0;
+                    if (seg.GetLength(0) > 9) nL4 = ConvertHelper.ToDouble(seg[9]);
                     if (seg.GetLength(0) > 10) strAttributes = seg[10];
                     if (seg.GetLength(0) > 11) strPressIcons = seg[11];
                     if (seg.GetLength(0) > 12) Image = seg[12];
@@ -618,7 +618,7 @@ namespace MaterialEdit
 
                     Item_TStuck sub_item = new Item_TStuck(
                         nDN, nDNzu, nDNab, nWinkel, nD2, nAusbau, nAusbau_Var,
-                        -1, -1, -1, -1, -1, Typ, Typ2, "", false, 0.0, strAttributes, strPressIcons, Image, AdditionalImage, ItemRef);
+                        -1, -1, -1, -1, -1, Typ, Typ2, "", false, nL4, strAttributes, strPressIcons, Image, AdditionalImage, ItemRef);
                     subitems.Add(sub_item);
                 }
             }
@@ -720,8 +720,8 @@ namespace MaterialEdit
                     continue;
 
                 string[] seg = line.Split(new char[] { '|' });
-                // Twelve fields are required, though only the first four sizes and the type are
-                // passed on.
+                // Twelve fields are required; each is passed on to the field that the writer puts in
+                // the same column.
                 if (seg.GetLength(0) >= 12)
                 {
                     double nDN = ConvertHelper.ToDouble(seg[0]);
@@ -748,8 +748,9 @@ namespace MaterialEdit
                     if (seg.GetLength(0) > 15) AdditionalImage = ConvertHelper.ToStringList(seg[15], ';');
 
                     Item_Hosenstuck sub_item = new Item_Hosenstuck(
-                            nDN, nDNzu, nDNab, 0, 0,
-                            nDN2, "", "", Typ, true, strAttributes, strPressIcons, Image, AdditionalImage, ItemRef);
+                            nDN, nDNzu, nDNab, nAusbauVAr, 0,
+                            nDN2, "", "", Typ, true, strAttributes, strPressIcons, Image, AdditionalImage, ItemRef,
+                            nDN3, nD2, nDA2, nDA3, nAusbau, nRonde);
                     subitems.Add(sub_item);
                 }
             }
@@ -1098,8 +1099,8 @@ namespace MaterialEdit
                     ++nZaehler;
                 }
 
-                // The material name is the folder name relative to the trade path.
-                Material mat = new Material(directory1.Replace(tradepath + "\\", ""), directory1,
+                // The material name is the folder name.
+                Material mat = new Material(Path.GetFileName(directory1), directory1,
                     MInfo1, MInfo2, MMaxLength, MWeight, MRoughness, MDefault, MFlexMat,
                     MAttHeader, MDefWallThickness, this, TradeRef);
                 mat.MatTyp = MMatType;
@@ -1131,7 +1132,7 @@ namespace MaterialEdit
 
             foreach (string directory in directories)
             {
-                int nGeWerk = ConvertHelper.ToInt(directory.Replace(path + "\\", ""));
+                int nGeWerk = ConvertHelper.ToInt(Path.GetFileName(directory));
                 string strName = string.Empty;
                 switch (nGeWerk)
                 {
@@ -1222,8 +1223,9 @@ namespace MaterialEdit
         private bool SaveMaterialItem(MaterialItem item)
         {
             string Path = item.MatRef.MaterialPath + "\\" + item.Fnr.ToString();
-            // Only the first alternate flag adds an extension here.
+            // Each alternate format keeps its extension.
             if (item.Poloplast) Path += ".plo";
+            if (item.Alp) Path += ".alp";
 
             List<string> Data = new List<string>();
 
