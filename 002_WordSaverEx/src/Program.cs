@@ -145,10 +145,8 @@ namespace WordSaverEx
 
             try
             {
-                // Creates Word by its COM class id so no fixed Office version has to be
-                // referenced.
-                Type WordType = Marshal.GetTypeFromCLSID(new Guid("000209FF-0000-0000-C000-000000000046"));
-                Word = (_Application)Activator.CreateInstance(WordType);
+                // Creates Word through the interop's Application class.
+                Word = new Microsoft.Office.Interop.Word.Application();
             }
             catch (Exception e)
             {

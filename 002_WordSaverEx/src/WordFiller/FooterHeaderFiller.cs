@@ -61,7 +61,6 @@ namespace WordSaverEx.WordFiller
                     }
 
                     txt = hf.Range.Text;
-                    r = hf.Range;
 
                     // Splitting on '&' makes the text between markers a candidate key; other
                     // fragments simply fail the dictionary lookup.
@@ -82,6 +81,8 @@ namespace WordSaverEx.WordFiller
                                 // split to be replaced again.
                                 object _typeReplace = WdReplace.wdReplaceOne;
                                 object findWrap = WdFindWrap.wdFindStop;
+                                // A hit narrows the range to itself, so each key searches a fresh one.
+                                r = hf.Range;
                                 r.Find.Execute(ref _typeText, ref Constants.oMissing, ref Constants.oMissing, ref Constants.oMissing, ref Constants.oMissing, ref Constants.oMissing, ref Constants.oMissing, ref findWrap, ref Constants.oMissing, ref rep, ref _typeReplace, ref Constants.oMissing, ref Constants.oMissing, ref Constants.oMissing, ref Constants.oMissing);
                             }
                         }

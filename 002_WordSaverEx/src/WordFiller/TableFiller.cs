@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Diagnostics;
-using static WordSaverEx.HelpClasses;
+using WordSaverEx.HelpClasses;
 using Shape = Microsoft.Office.Interop.Word.Shape;
 
 namespace WordSaverEx.WordFiller
@@ -113,10 +113,8 @@ namespace WordSaverEx.WordFiller
                     }
                     else
                     {
-                        // The first assignment is overwritten at once; only the row nSpaceCount
-                        // below the start row is used as the insertion point.
-                        object oldRow = t.Rows[nRowIndex];
-                        oldRow = t.Rows[nRowIndex + nSpaceCount];
+                        // The row nSpaceCount below the start row is the insertion point.
+                        object oldRow = t.Rows[nRowIndex + nSpaceCount];
                         // Every pass but the last inserts a row; the last pass fills the existing
                         // row below the inserted ones instead of adding another.
                         if (nTableCount < info.nTableCount - 2)

@@ -732,6 +732,7 @@ namespace WordSaverEx.WordFiller
             variables.AddRange(variables2);
             object startRange = newRange.Start;
             object endRange = newRange.End;
+            object oReplaceOne = WdReplace.wdReplaceOne;
             foreach (VarInfo variable in variables)
             {
                 string name = variable.name;
@@ -770,7 +771,7 @@ namespace WordSaverEx.WordFiller
                                ref Constants.oMissing, ref Constants.oTrue, ref Constants.oMissing,
                                ref Constants.oMissing, ref Constants.oMissing, ref Constants.oMissing,
                                ref Constants.oMissing, ref Constants.oMissing, ref oReplace,
-                               ref Constants.oMissing, ref Constants.oMissing, ref Constants.oMissing,
+                               ref oReplaceOne, ref Constants.oMissing, ref Constants.oMissing,
                                ref Constants.oMissing, ref Constants.oMissing, ref Constants.oMissing,
                                ref Constants.oMissing, ref Constants.oMissing, ref Constants.oMissing,
                                ref Constants.oMissing);
@@ -821,7 +822,7 @@ namespace WordSaverEx.WordFiller
                                            ref Constants.oMissing, ref Constants.oTrue, ref Constants.oMissing,
                                            ref Constants.oMissing, ref Constants.oMissing, ref Constants.oMissing,
                                            ref Constants.oMissing, ref Constants.oMissing, ref oReplace,
-                                           ref Constants.oMissing, ref Constants.oMissing, ref Constants.oMissing,
+                                           ref oReplaceOne, ref Constants.oMissing, ref Constants.oMissing,
                                            ref Constants.oMissing, ref Constants.oMissing, ref Constants.oMissing,
                                            ref Constants.oMissing, ref Constants.oMissing, ref Constants.oMissing,
                                            ref Constants.oMissing);
