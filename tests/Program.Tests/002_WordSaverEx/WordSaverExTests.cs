@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using WordSaverEx;
+using WordSaverEx.HelpClasses;
+using Xunit;
+
+namespace Program.Tests.WordSaverEx
+{
+    /// <summary>Fills templates in the Word stand-in's text format through the program's own start.</summary>
+    public class WordSaverExTests
+    {
+        /// <summary>Writes the files into a new folder ("&lt;dir&gt;" in texts and arguments) and starts the program.</summary>
+        static string Run(Dictionary<string, string> files, params string[] args)
+        {
+            string folder = Programs.TempFolder();
+            foreach (var file in files) File.WriteAllText(Path.Combine(folder, file.Key), file.Value.Replace("<dir>", folder));
+            Programs.Run("WordSaverEx", args.Select(a => a.Replace("<dir>", folder)).ToArray());
+            return folder;
+        }
+
+        /// <summary>Fills the template and saves the result as a copy (print mode 2 with an output file).</summary>
+        static string Saved(string template, string exchange)
+        {
+            string folder = Run(new Dictionary<string, string> { ["vorlage.txt"] = template, ["ro000.dat"] = exchange },
+                "<dir>/vorlage.txt", "<dir>", "<dir>/ro000.dat", "2", "0", "<dir>/ergebnis.txt");
+            return File.ReadAllText(Path.Combine(folder, "ergebnis.txt"));
+        }
+
+        [Fact]
+        public void FillingPutsEveryValueInItsPlace()
+        {
+            string pictures = Programs.TempFolder();
+            using (var image = new Bitmap(40, 80)) image.Save(Path.Combine(pictures, "bild.png"));
+            string folder = Run(new Dictionary<string, string>
+            {
+                ["vorlage.txt"] = "{h}Bericht &NAME&\n{field TOC}{/field}\n" +
+                    "Bauherr: {bm BAUHERR}x{/bm BAUHERR}, Bild: {bm BILD}y{/bm BILD}\n" +
+                    "Sommer: &EAZ_SOMMER&, Anforderung: &EAZ_ANF_ENEV_TEXT_1&, Logo: &LOGO&.\n" +
+                    "| Nr | Name |\n| &NR_1& | &BT_1& |\n" +
+                    "%Z%\nZone &ZN_1&\n%ZE%\n" +
+                    "{chart sheet=\"Ist\\t&IST&\"}\n" +
+                    "{shape type=rect name=status alt=\"BRINERIO|&STATUS&|0|x\"}" +
+                    "{shape type=rect name=skala alt=\"BRINERIO|0|SKALA|0|100\" width=200}" +
+                    "{shape type=rect name=zeiger alt=\"BRINERIO|1|WERT|SKALA\" left=5}\n" +
+                    "{page}{h}Ende &NAME&\n{header primary}\n&NAME& &DATUM&\n",
+                ["ro000.dat"] = "NAME|Haus\nDATUM|1.1.2025\nBAUHERR|Muster\nEAZ_SOMMER|1\nEAZ_ANF_ENEV_TEXT_1|0\n" +
+                    "BILD|" + pictures + "/bild.png|1\nLOGO|" + pictures + "/bild.png|1\n" +
+                    "NR_1|COUNT=2\nNR_1|1\nBT_1|Wand\nNR_2|2\nBT_2|Dach\n" +
+                    "Z|COPYCOUNT=2|x|ZE\nZN_1|Nord\nZN_2|Süd\nIST|42\nSTATUS|1|1\nWERT|50\n",
+            }, "<dir>/vorlage.txt", "<dir>", "<dir>/ro000.dat", "0");
+
+            string printed = File.ReadAllText(Path.Combine(folder, "vorlage.ps"));
+            Assert.DoesNotContain("&", Regex.Replace(printed, "alt=\"[^\"]*\"", ""));
+            string picture = "{picture file=" + pictures + "/bild.png width=30 height=60}";
+            Assert.Equal("{h}Bericht Haus\n{field TOC}Bericht Haus\t1\nEnde Haus\t2\n{/field}\n" +
+                "Bauherr: {bm BAUHERR}Muster{/bm BAUHERR}, Bild: {bm BILD}" + picture + "{/bm BILD}\n" +
+                "Sommer: {color 4621622}erfüllt{/color}, Anforderung: {color 2179498}nicht erfüllt{/color}, Logo: " + picture + ".\n" +
+                "| Nr | Name |\n| 1 | Wand |\n| 2 | Dach |\n\nZone Nord\n\n\nZone Süd\n\n" +
+                "{chart width=0 height=0 sheet=\"Ist\\t42\"}\n" +
+                "{shape type=rect name=status alt=\"BRINERIO|&STATUS&|0|x\" left=0 top=0 width=0 height=0 hidden=1}" +
+                "{shape type=rect name=skala alt=\"BRINERIO|0|SKALA|0|100\" left=0 top=0 width=200 height=0}" +
+                "{shape type=rect name=zeiger left=105 top=0 width=0 height=0}\n" +
+                "{page}{h}Ende Haus\n{header primary}\nHaus 1.1.2025\n", printed);
+            Assert.Equal("2", File.ReadAllText(Path.Combine(folder, "rex.txt")).Trim());
+        }
+
+        [Fact]
+        public void AppendingAddsTheFilesAndFillsNothing()
+        {
+            string folder = Run(new Dictionary<string, string>
+            {
+                ["vorlage.txt"] = "Bericht &NAME&\n",
+                ["ro000.dat"] = "NAME|Haus\n",
+                ["a.txt"] = "{page}Anhang A\n",
+                ["b.txt"] = "| B1 | B2 |\n",
+            }, "<dir>/vorlage.txt", "<dir>", "<dir>/ro000.dat", "2", "0", "<dir>/gesamt.txt", "<dir>/a.txt", "<dir>/fehlt.txt", "<dir>/b.txt");
+
+            Assert.Equal("Bericht &NAME&\n\n{page}Anhang A\n\n| B1 | B2 |\n", File.ReadAllText(Path.Combine(folder, "gesamt.txt")));
+            Assert.Equal("Bericht &NAME&\n", File.ReadAllText(Path.Combine(folder, "vorlage.txt")));
+            Assert.Equal("2", File.ReadAllText(Path.Combine(folder, "rex.txt")).Trim());
+        }
+
+        [Fact]
+        public void ExchangeLinesAreSortedByWhatTheyCount()
+        {
+            string folder = Programs.TempFolder(), file = Path.Combine(folder, "ro000.dat");
+            File.WriteAllText(file, "T_1|COUNT=3\nT_1|erster\nB|COPYCOUNT=2|x|B_END\nS|SUBCOUNT=4|x|S_END\nF|FREECOUNT=5\n" +
+                "P|/bilder/p.png|1\nN|-1,#J\nK|COPYCOUNT=2\nW|a\nW|b\nleer\n");
+            var copies = new Dictionary<string, RepInfo>();
+            global::WordSaverEx.Exchange.Exchange.ReadExchangeFile(file, new frmInfo(), out Dictionary<string, RepInfo> values, ref copies);
+
+            Assert.True(values["&T_1"].bTableCount);
+            Assert.Equal(3, values["&T_1"].nTableCount);
+            Assert.Equal("erster", values["T_1"].csValue);
+            Assert.True(copies["B"].bCopyCount && !copies["B"].bSub);
+            Assert.Equal(new object[] { 2, "B", "B_END" }, new object[] { copies["B"].nCopyCount, copies["B"].csValue, copies["B"].csValue2 });
+            Assert.True(copies["S"].bCopyCount && copies["S"].bSub);
+            Assert.Equal(4, copies["S"].nCopyCount);
+            Assert.True(copies["F"].bFreeCount);
+            Assert.Equal(5, copies["F"].nFreeCount);
+            Assert.True(values["P"].bImage);
+            Assert.Equal("/bilder/p.png", values["P"].csValue);
+            Assert.Equal("0", values["N"].csValue);
+            Assert.Equal("COPYCOUNT=2", values["K"].csValue);
+            Assert.Equal("b", values["W"].csValue);
+            Assert.False(values.ContainsKey("leer"));
+            Assert.Equal(new[] { "B", "S", "F" }, copies.Keys);
+
+            File.WriteAllText(file, "B|COPYCOUNT=2|x|B_END\nB|FREECOUNT=1\n");
+            copies = new Dictionary<string, RepInfo>();
+            Assert.Throws<ArgumentException>(() =>
+                global::WordSaverEx.Exchange.Exchange.ReadExchangeFile(file, new frmInfo(), out values, ref copies));
+        }
+
+        [Fact]
+        public void TablesGrowByTheirCountFromTheMarkerRow()
+        {
+            string saved = Saved(
+                "| &A_1& |\n| |\n-\n| Kopf |\n| &B_1& |\n| |\n-\n| &C_1& | &C_X_1& |\n",
+                "A_1|COUNT=3\nA_1|a1\nA_2|a2\nA_3|a3\nB_1|COUNT=1\nB_1|b1\n" +
+                "C_1|COUNT=2\nC_1|c1\nC_2|c2\nC_X_1|x1\nC_X_2|x2\n");
+
+            Assert.Equal("| a1 |\n| a2 |\n| a3 |\n-\n| Kopf |\n| b1 |\n-\n| c1 | x1 |\n| c2 | x2 |\n", saved);
+        }
+
+        [Fact]
+        public void BlocksRepeatByTheirCopyCountWithTheirPlaceholdersRenumbered()
+        {
+            string saved = Saved(
+                "%R%\nR &X_1& &Y_3& {shape type=textbox text=\"&T_1&\"}\n%R_ENDE%\n%S%\nS &X_1&\n%S_ENDE%\n",
+                "R|COPYCOUNT=3|x|R_ENDE\nS|COPYCOUNT=1|x|S_ENDE\nX_1|x1\nX_2|x2\nX_3|x3\nY_3|y3\nT_1|t1\nT_2|t2\nT_3|t3\n");
+
+            Assert.Equal("\nR x1 y3 {shape type=textbox left=0 top=0 width=0 height=0 text=t1}\n\n" +
+                "\nR x2 y3 {shape type=textbox left=0 top=0 width=0 height=0 text=t2}\n\n" +
+                "\nR x3 y3 {shape type=textbox left=0 top=0 width=0 height=0 text=t3}\n\n" +
+                "\nS x1\n\n", saved);
+        }
+    }
+}
