@@ -324,9 +324,9 @@ namespace Country
 			dgCities.DataSource = null;
 			cl.Clear();
 
-			// Selecting the root node (Germany or Turkey) shows the full list again instead of a
+			// Selecting the root node (Germany, Austria or Turkey) shows the full list again instead of a
 			// filtered one.
-			if (str == _resmgr.GetString("IDS_GERMANY", ci) || str == _resmgr.GetString("IDS_TURKEY", ci))
+			if (str == _resmgr.GetString("IDS_GERMANY", ci) || str == _resmgr.GetString("IDS_TURKEY", ci) || str == _resmgr.GetString("IDS_AUSTRIA", ci))
 			{
 				fillDataGrid();
 				return;
@@ -342,7 +342,7 @@ namespace Country
 				else if (str == _resmgr.GetString("IDS_BOELGE4", ci))
 					fillDataGridBoelge(4);
 			}
-			if (isGermany())
+			if (isGermany() || isAustria())
 			{
 				foreach (ClimateCountry con in countries)
 				{
@@ -372,9 +372,10 @@ namespace Country
 				name = arguments[0] + "Climate.xml";
 			else
 				name = "Climate.xml";
-			FileStream myFileStream = new FileStream(name, FileMode.Open, FileAccess.Read);
+			FileStream myFileStream = null;
 			try
 			{
+				myFileStream = new FileStream(name, FileMode.Open, FileAccess.Read);
 				XmlSerializer ser = new XmlSerializer(m_ClimateReader.GetType());
 				m_ClimateReader = (ClimateReaderTextFile)ser.Deserialize(myFileStream);
 				myFileStream.Close();
@@ -626,6 +627,7 @@ namespace Country
 					pq.ShowDialog();
 					if (pq.DialogResult == DialogResult.Abort)
 						return;
+					_SelType = m_Type;
 				}
 				else
 				{
@@ -811,7 +813,7 @@ namespace Country
 			{
 				if (arguments[3] == "true")
 					bIsEAMode = true;
-				K_DATA_PATH = arguments[0].Substring(0, arguments[0].IndexOf("\\kr\\", StringComparison.CurrentCultureIgnoreCase));
+				K_DATA_PATH = arguments[0].Substring(0, arguments[0].IndexOf(Path.DirectorySeparatorChar + "kr" + Path.DirectorySeparatorChar, StringComparison.CurrentCultureIgnoreCase));
 				if (arguments[4] == "true")
 					b_IsGallalin = true;
 				else
@@ -868,7 +870,7 @@ namespace Country
 					parent = tvList.Nodes.Add(_resmgr.GetString("IDS_GERMANY", ci));
 					foreach (ImageHandler handlerloop in handler)
 					{
-						if (handlerloop.getPath().Contains(("\\" + imgname + ".bmp")))
+						if (handlerloop.getPath().Contains((Path.DirectorySeparatorChar + imgname + ".bmp")))
 						{
 							parent.SelectedImageIndex = index;
 							parent.ImageIndex = index;
@@ -881,7 +883,7 @@ namespace Country
 					parent = tvList.Nodes.Add(_resmgr.GetString("IDS_AUSTRIA", ci));
 					foreach (ImageHandler handlerloop in handler)
 					{
-						if (handlerloop.getPath().Contains(("\\" + imgname + ".bmp")))
+						if (handlerloop.getPath().Contains((Path.DirectorySeparatorChar + imgname + ".bmp")))
 						{
 							parent.SelectedImageIndex = index;
 							parent.ImageIndex = index;
@@ -895,7 +897,7 @@ namespace Country
 					parent = tvList.Nodes.Add(_resmgr.GetString("IDS_TURKEY", ci));
 					foreach (ImageHandler handlerloop in handler)
 					{
-						if (handlerloop.getPath().Contains(("\\" + imgname + ".bmp")))
+						if (handlerloop.getPath().Contains((Path.DirectorySeparatorChar + imgname + ".bmp")))
 						{
 							parent.SelectedImageIndex = index;
 							parent.ImageIndex = index;
@@ -980,6 +982,12 @@ namespace Country
 				lMittel.Text = _resmgr.GetString("IDS_AVERAGETEMP", ci);
 				lHeight.Text = _resmgr.GetString("IDS_HEIGHT", ci);
 				dgCities.Columns[1].Visible = false;
+			}
+			else if (isAustria())
+			{
+				Text = _resmgr.GetString("IDS_AUSTRIA", ci);
+				pbMap.Image = Properties.Resources.Austria;
+				gbAnzeige.Visible = false;
 			}
 			pbMap.Size = pbMap.Image.Size;
 			// The window width follows the map image: 350 pixels for the list and the panel, plus
@@ -1487,7 +1495,7 @@ namespace Country
 			try
 			{
 				XmlSerializer ser = new XmlSerializer(typeof(CountrySettings));
-				StreamReader sr = new StreamReader(arguments[0] + "\\CountrySettings.xml");
+				StreamReader sr = new StreamReader(Path.Combine(arguments[0], "CountrySettings.xml"));
 				SetReader = (CountrySettings)ser.Deserialize(sr);
 				TopMost = SetReader.TopMost;
 				if (SetReader.Width > 0)
@@ -1517,7 +1525,7 @@ namespace Country
 			try
 			{
 				XmlSerializer ser = new XmlSerializer(typeof(CountrySettings));
-				StreamWriter sr = new StreamWriter(arguments[0] + "\\CountrySettings.xml");
+				StreamWriter sr = new StreamWriter(Path.Combine(arguments[0], "CountrySettings.xml"));
 				ser.Serialize(sr, SetReader);
 				sr.Close();
 			}
@@ -1535,7 +1543,7 @@ namespace Country
 			try
 			{
 				// Reader lesen
-				string filePath = K_DATA_PATH + @"\POROTON\plz_hart.txt";
+				string filePath = Path.Combine(K_DATA_PATH, "POROTON", "plz_hart.txt");
 				if (!File.Exists(filePath))
 				{
 					return;
@@ -1564,7 +1572,7 @@ namespace Country
 			try
 			{
 				// Reader lesen
-				string filePath = K_DATA_PATH + @"\POROTON\plz.txt";
+				string filePath = Path.Combine(K_DATA_PATH, "POROTON", "plz.txt");
 				if (!File.Exists(filePath))
 				{
 					return;
@@ -1590,7 +1598,7 @@ namespace Country
 				}
 
 				// Reader lesen
-				filePath = K_DATA_PATH + @"\POROTON\plz_add.txt";
+				filePath = Path.Combine(K_DATA_PATH, "POROTON", "plz_add.txt");
 				if (!File.Exists(filePath))
 				{
 					return;
