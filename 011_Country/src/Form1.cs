@@ -89,7 +89,10 @@ namespace Country
 					sw.WriteLine("failure");
 					sw.Close();
 				}
+				// Not an abort: FormClosing must leave "failure" in place, and the rest needs the data.
+				bCloseButton = false;
 				Close();
+				return;
 			}
 			label1.Text = _resmgr.GetString("IDS_PLZ_ORT", ci);
 			groupBox1.Text = _resmgr.GetString("IDS_LEGEND", ci);
@@ -851,6 +854,8 @@ namespace Country
 			try
 			{
 				string[] files = Directory.GetFiles(arguments[1], "*.bmp");
+				// In name order, as Windows lists them: the first four are the Bölge icons in Turkey mode.
+				Array.Sort(files, StringComparer.OrdinalIgnoreCase);
 				for (int i = 0; i < files.Length; i++)
 				{
 					string file = files[i];

@@ -1,5 +1,4 @@
 using Country.Constants;
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 
