@@ -6,6 +6,7 @@ using System.IO;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Linq;
+using Country;
 
 namespace Deutschlandkarte
 {
@@ -346,8 +347,9 @@ namespace Deutschlandkarte
                 int x = 0;
                 tbPLZ.Text = value;
                 
-                // Because the grid is already bound from fillDataGrid(), cl is still empty at this
-                // point, so the filter result is fresh.
+                // Setting the text has already filtered through tbPLZ_TextChanged; cl is cleared so
+                // that the filter below does not add every match a second time.
+                cl.Clear();
                 if (int.TryParse(value, out x))
                 {
                     fillDataGrid(x);
@@ -558,7 +560,7 @@ namespace Deutschlandkarte
                                 handle = i1;
                                 // The image index follows the order of GetFiles, so i counts every
                                 // bitmap in the folder, including ones that do not match.
-                                if (handle.getPath().Contains("\\" + flag + ".bmp"))
+                                if (handle.getPath().Contains(Path.DirectorySeparatorChar + flag + ".bmp"))
                                 {
                                     root.SelectedImageIndex = i;
                                     root.ImageIndex = i;
@@ -573,7 +575,7 @@ namespace Deutschlandkarte
                             foreach (ImageHandler i1 in handler)
                             {
                                 handle = i1;
-                                if (handle.getPath().Contains("\\" + flag + ".bmp"))
+                                if (handle.getPath().Contains(Path.DirectorySeparatorChar + flag + ".bmp"))
                                 {
                                     root.SelectedImageIndex = i;
                                     root.ImageIndex = i;
