@@ -1,5 +1,8 @@
+using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 // The parts share process-wide state (environment, statics, WinForms): their tests run one after another.
@@ -13,6 +16,53 @@ namespace Program.Tests
         public static void Run(string assemblyName, params string[] args)
         {
             Assembly.Load(assemblyName).EntryPoint.Invoke(null, new object[] { args });
+        }
+
+        /// <summary>
+        /// Starts a Windows Forms program through its entry point and drives it from Application.Idle: <c>act</c> runs once on
+        /// the first visible window of type <c>main</c>, which is closed after it; any other window (a dialog, a message box)
+        /// goes to <c>dialog</c>, or is closed.
+        /// </summary>
+        public static void Drive(string assemblyName, Type main, string arg, Action<Form> act, Action<Form> dialog = null)
+        {
+            Exception failure = null;
+            bool acted = false, busy = false;
+            EventHandler idle = (s, e) =>
+            {
+                try
+                {
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                    if (top == null)
+                        return;
+                    if (!main.IsInstanceOfType(top))
+                        (dialog ?? (f => f.Close()))(top);
+                    else if (!acted)
+                    {
+                        acted = busy = true;
+                        act(top);
+                        busy = false;
+                    }
+                    else if (!busy)
+                        top.Close();
+                }
+                catch (Exception ex)
+                {
+                    failure = failure ?? ex;
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                        f.Close();
+                }
+            };
+            Application.Idle += idle;
+            try { Run(assemblyName, arg); }
+            finally
+            {
+                Application.Idle -= idle;
+                // Mono keeps a window that closed itself in Load, and hidden dialogs, in OpenForms.
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    f.Dispose();
+            }
+            if (failure != null)
+                throw new Exception("driving " + assemblyName + " failed", failure);
         }
 
         public static string TempFolder()

@@ -52,44 +52,7 @@ namespace Program.Tests.Country
 
 		static void Run(string arg, Action<Form> act, Action<Form> dialog = null)
 		{
-			Exception failure = null;
-			bool acted = false, busy = false;
-			EventHandler idle = (s, e) =>
-			{
-				try
-				{
-					Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
-					if (top == null)
-						return;
-					if (!(top is Form1))
-						(dialog ?? (f => f.Close()))(top);
-					else if (!acted)
-					{
-						acted = busy = true;
-						act(top);
-						busy = false;
-					}
-					else if (!busy)
-						top.Close();
-				}
-				catch (Exception ex)
-				{
-					failure = failure ?? ex;
-					foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
-						f.Close();
-				}
-			};
-			Application.Idle += idle;
-			try { Programs.Run("Country", arg); }
-			finally
-			{
-				Application.Idle -= idle;
-				// Mono keeps a window that closed itself in Load, and hidden dialogs, in OpenForms.
-				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-					f.Dispose();
-			}
-			if (failure != null)
-				throw new Exception("driving the picker failed", failure);
+			Programs.Drive("Country", typeof(Form1), arg, act, dialog);
 		}
 
 		static T Get<T>(Form form, string name)
