@@ -28,13 +28,13 @@ namespace ManuSelect
       if (args.Length < 1)
         throw new System.ApplicationException("No parameters passed!");
       // Expects one comma-separated argument in which ';' stands for a space. Field 0 must contain
-      // "\kr\": "C:\Data\kr\Land,..." gives K_DATAPath "C:\Data". Without it, Substring throws.
+      // "\kr\" ("/kr/" on Linux): "C:\Data\kr\Land,..." gives K_DATAPath "C:\Data". Without it, Substring throws.
       args[0] = args[0].Replace(";", " ");
       args = args[0].Split(new char[] { ',' });
 
       //FilePath
       Settings.ProjectSettings.CountryPath = args[0];
-      Settings.ProjectSettings.K_DATAPath = args[0].Substring(0, args[0].IndexOf("\\kr\\", StringComparison.CurrentCultureIgnoreCase));
+      Settings.ProjectSettings.K_DATAPath = args[0].Substring(0, args[0].IndexOf(System.IO.Path.DirectorySeparatorChar + "kr" + System.IO.Path.DirectorySeparatorChar, StringComparison.CurrentCultureIgnoreCase));
       //FilePath Flags
       Settings.ProjectSettings.FlagsPath = args[1];
 
