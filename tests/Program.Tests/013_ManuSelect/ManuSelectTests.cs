@@ -42,46 +42,11 @@ namespace Program.Tests.ManuSelect
 		static List<string> Run(string arg, Action<Form> act)
 		{
 			List<string> messages = new List<string>();
-			Exception failure = null;
-			bool acted = false, busy = false;
-			EventHandler idle = (s, e) =>
+			Programs.Drive("ManuSelect", typeof(Wizard), arg, act, box =>
 			{
-				try
-				{
-					Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
-					if (top == null)
-						return;
-					if (!(top is Wizard))
-					{
-						messages.Add((string)top.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(top));
-						top.Close();
-					}
-					else if (!acted)
-					{
-						acted = busy = true;
-						act(top);
-						busy = false;
-					}
-					else if (!busy)
-						top.Close();
-				}
-				catch (Exception ex)
-				{
-					failure = failure ?? ex;
-					foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
-						f.Close();
-				}
-			};
-			Application.Idle += idle;
-			try { Programs.Run("ManuSelect", arg); }
-			finally
-			{
-				Application.Idle -= idle;
-				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-					f.Dispose();
-			}
-			if (failure != null)
-				throw new Exception("driving the wizard failed", failure);
+				messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+				box.Close();
+			});
 			return messages;
 		}
 
