@@ -9,6 +9,8 @@ int NET_GetFensterDaten(BSTR csBez, double *dUValue) { return 0; }
 int NET_GetTuerDaten(BSTR csBez, double *dUValue) { return 0; }
 int NET_GetWallDefs(int nInnen, int nWFTType, double dRichtung, BSTR *csTyp, BSTR *csHR) { return 0; }
 int NET_akGetDefaultCatalogDir(BSTR *csCatalogDir) { return 0; }
+int NET_akReadCheckAutoBauteile(BSTR *csFloor, int *nFloor, BSTR *csCeiling, int *nCeiling, BSTR *csWallExt, int *nWallExt,
+                                BSTR *csWindow, BSTR *csDoor) { return 0; }
 void GetStammdatenEpass3(void *ep3) { }
 void SetStammdatenEpass3(void) { }
 

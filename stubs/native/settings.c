@@ -20,6 +20,12 @@ int Copy_SetUSBSettings(BSTR usbPath, BSTR usbKey) { return 0; }
 /* The host draws its toolbar symbols into the window; there is no host here. */
 void NET_SymbolDraw(void *hwnd) { }
 
+/* Room numbers divide a floor from its sub-floors with a point; windows are drawn in colour index 4 (cyan), doors in 32
+   (brown). */
+int NET_akGetRoomNrSeperator(BSTR *sep) { bstr_set(sep, "."); return 1; }
+int NET_akGetWindowColor(int *nColor) { *nColor = 4; return 1; }
+int NET_akGetDoorColor(int *nColor) { *nColor = 32; return 1; }
+
 /* Norm 0, the default norm. */
 int NET_akGetCurrentNorm(int bReadFromDefault) { return 0; }
 

@@ -269,7 +269,8 @@ namespace RoomExchange
          List<Wall> NewWalls = new List<Wall>();
 
          HK_HAUS_EPASS3 EPass = new HK_HAUS_EPASS3();
-         ReadFiles.GetStammdatenEpass3(ref EPass);
+         // Mono marshals no BSTR fields of a struct (MarshalDirectiveException): the master data keep their defaults.
+         try { ReadFiles.GetStammdatenEpass3(ref EPass); } catch (System.Runtime.InteropServices.MarshalDirectiveException) { }
 
          // *** Wände ***
 
@@ -487,7 +488,8 @@ namespace RoomExchange
          List<Wall> NewWalls = new List<Wall>();
 
          HK_HAUS_EPASS3 EPass = new HK_HAUS_EPASS3();
-         ReadFiles.GetStammdatenEpass3(ref EPass);
+         // Mono marshals no BSTR fields of a struct (MarshalDirectiveException): the master data keep their defaults.
+         try { ReadFiles.GetStammdatenEpass3(ref EPass); } catch (System.Runtime.InteropServices.MarshalDirectiveException) { }
 
          // *** Wände ***
 
@@ -666,7 +668,8 @@ namespace RoomExchange
          List<Wall> NewWalls = new List<Wall>();
 
          HK_HAUS_EPASS3 EPass = new HK_HAUS_EPASS3();
-         ReadFiles.GetStammdatenEpass3(ref EPass);
+         // Mono marshals no BSTR fields of a struct (MarshalDirectiveException): the master data keep their defaults.
+         try { ReadFiles.GetStammdatenEpass3(ref EPass); } catch (System.Runtime.InteropServices.MarshalDirectiveException) { }
 
          // *** Wände ***
 
@@ -865,7 +868,8 @@ namespace RoomExchange
          List<Wall> NewWalls = new List<Wall>();
 
          HK_HAUS_EPASS3 EPass = new HK_HAUS_EPASS3();
-         ReadFiles.GetStammdatenEpass3(ref EPass);
+         // Mono marshals no BSTR fields of a struct (MarshalDirectiveException): the master data keep their defaults.
+         try { ReadFiles.GetStammdatenEpass3(ref EPass); } catch (System.Runtime.InteropServices.MarshalDirectiveException) { }
 
          // *** Wände ***
 

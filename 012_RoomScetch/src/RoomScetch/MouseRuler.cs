@@ -3,6 +3,7 @@ using System.Drawing;
 using Microsoft.DirectX;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
+using NetCommon.Drawer;
 
 using NetMath = NetCommon.NetMath;
 using DrawerPoint = NetCommon.Drawer.DrawerPoint;

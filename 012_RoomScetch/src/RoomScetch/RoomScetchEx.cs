@@ -1,6 +1,5 @@
 using System;
 using System.Net;
-using NetCommon.ClientServer;
 using System.Windows.Forms;
 using NetCommon.Drawer;
 using NetCommon;

@@ -4,7 +4,7 @@ namespace RoomScetch
     using NetCommon.Controls;
     using NetCommon.Drawer;
     using RoomExchange;
-    using RoomExchange.RoomCreator;
+    using static RoomExchange.RoomCreator;
     using RoomScetch.DirectX;
     using RoomScetch.Properties;
     using System;

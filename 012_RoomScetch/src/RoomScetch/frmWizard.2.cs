@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Microsoft.DirectX.Direct3D;
 using Microsoft.DirectX;
 using NetCommon;
-using Microsoft.DirectX.Direct3DX;
 
 namespace RoomScetch
 {

@@ -10,12 +10,9 @@ using Microsoft.DirectX.Direct3D;
 using NetCommon;
 using NetCommon.BRINERIO;
 using NetCommon.BRINERIO.AX3000Imports;
-using NetCommon.AX3000Building;
+using AX3000Imports = NetCommon.BRINERIO.AX3000Imports;
 using RoomExchange;
 using NetCommon.Drawer;
-using RoomExchange.RoomModify;
-using RoomExchange.RoomUpdater;
-using RoomExchange.RoomMove;
 
 namespace RoomScetch
 {
@@ -185,7 +182,8 @@ namespace RoomScetch
 
 		private void InitNorthAngle()
 		{
-			AX3000Imports.ReadFiles.GetStammdatenEpass3(ref Stammdaten);
+			// Mono marshals no BSTR fields of a struct (MarshalDirectiveException): the master data keep their defaults.
+			try { AX3000Imports.ReadFiles.GetStammdatenEpass3(ref Stammdaten); } catch (System.Runtime.InteropServices.MarshalDirectiveException) { }
 			m_newN = new NetCommon.Controls.North();
 			// push control to pnl
 			m_newN.NorthChanged += new NetCommon.Controls.NorthAngleChanged(newN_NorthChanged);

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using NetCommon;
 using NetCommon.Drawer;
 using NetCommon.Room;
-using NetCommon.Room.Web;
-using NetCommon.DX;
 
 using Microsoft.DirectX;
 using Microsoft.DirectX.Direct3D;
@@ -53,21 +51,21 @@ namespace RoomScetch
                         // A plain wall is counted as a fixed 6 vertices, two triangles. Its
                         // outline needs two line vertices per Grafic point, because each segment
                         // in a LineList has its own start and end vertex.
-                        case Wall.RD_WFT_TYPES.RD_WFT_WALL: 
+                        case Wall.RD_WFT_TYPES.RD_WAND: 
                             m_nWallCount += 6; 
                             m_nElementLineCount += w.Grafic.Count * 2;
                             break; // each wall side and winp are built with 2 triangle's
                         // FB and DE elements only count when their animation setting is on, and
                         // the fill pass uses the same settings. Their vertex count comes from
                         // Triangulator2, so their shape can have more than one quad.
-                        case Wall.RD_WFT_TYPES.RD_WFT_FB: 
+                        case Wall.RD_WFT_TYPES.RD_FUSSBODEN: 
                             if (Properties.Settings.Default.AnimationDrawFB != false)
                             {
                                 m_nWallCount += Triangulator2.CountVertices(w);
                                 m_nElementLineCount += w.Grafic.Count * 2;
                             }
                             break;
-                        case Wall.RD_WFT_TYPES.RD_WFT_DE:
+                        case Wall.RD_WFT_TYPES.RD_DECKE:
                             if (Properties.Settings.Default.AnimationDrawDE != false)
                             {
                                 m_nWallCount += Triangulator2.CountVertices(w);
@@ -128,17 +126,17 @@ namespace RoomScetch
                     
                     switch ((Wall.RD_WFT_TYPES)w.WFTType)
                     { 
-                        case Wall.RD_WFT_TYPES.RD_WFT_WALL: 
+                        case Wall.RD_WFT_TYPES.RD_WAND: 
                             bDraw = true; 
                             break;
-                        case Wall.RD_WFT_TYPES.RD_WFT_FB: 
+                        case Wall.RD_WFT_TYPES.RD_FUSSBODEN: 
                             bDraw = Properties.Settings.Default.AnimationDrawFB; 
                             // For FB elements, the room temperature colour replaces whatever the
                             // draw state picked, but only when ShowRoomTempColor is set.
                             if (Properties.Settings.Default.ShowRoomTempColor)
                                 clrWall = RoomDraw.GetRoomTempColor(room.Roomdata.InnerTemp);
                             break;
-                        case Wall.RD_WFT_TYPES.RD_WFT_DE: 
+                        case Wall.RD_WFT_TYPES.RD_DECKE: 
                             bDraw = Properties.Settings.Default.AnimationDrawDE; 
                             break;
                     }

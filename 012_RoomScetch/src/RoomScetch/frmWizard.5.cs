@@ -9,10 +9,6 @@ using NetCommon;
 using NetCommon.BRINERIO;
 using NetCommon.BRINERIO.AX3000Imports;
 using NetCommon.Drawer;
-using NetCommon.FileKommunikation;
-using NetCommon.Geodesie;
-using NetCommon.Tableauditor;
-using DrawingLibrary;
 using RoomExchange;
 
 
@@ -420,6 +416,10 @@ namespace RoomScetch
       RoomCreator.SaveRooms(path, m_Header);
 
       SaveNorth();
+      // Mono writes a setting that still holds its default as empty text, which reads back as an empty colour:
+      // setting each value to itself has it written out.
+      foreach (System.Configuration.SettingsPropertyValue value in Properties.Settings.Default.PropertyValues)
+        value.PropertyValue = value.PropertyValue;
       Properties.Settings.Default.Save();
     }
     private void SaveNorth()
@@ -427,7 +427,8 @@ namespace RoomScetch
       // The north angle is copied into Stammdaten before writing, because CreateWall reads the
       // direction from Stammdaten.dNorth.
       Stammdaten.dNorth = m_newN.Angle;
-      ReadFiles.SetStammdatenEpass3(Stammdaten);
+      // Mono marshals no BSTR fields of a struct (MarshalDirectiveException): nothing is handed to the host there.
+      try { ReadFiles.SetStammdatenEpass3(Stammdaten); } catch (System.Runtime.InteropServices.MarshalDirectiveException) { }
     }
     #endregion
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Microsoft.DirectX;
 using Microsoft.DirectX.Direct3D;
 using RoomExchange;
-using RoomExchange.RoomCreator;
+using static RoomExchange.RoomCreator;
 using NetCommon;
 using NetCommon.Controls;
 
