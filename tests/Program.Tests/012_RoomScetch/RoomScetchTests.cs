@@ -11,6 +11,10 @@ using Xunit;
 
 namespace Program.Tests.RoomScetchPart
 {
+    /// <summary>
+    /// The wizard's window needs the keyboard focus, so it runs apart from the other tests that show windows and type.
+    /// </summary>
+    [Collection("K_DATA")]
     public class RoomScetchTests
     {
         static AX3000Header Read(string file)
@@ -50,44 +54,51 @@ namespace Program.Tests.RoomScetchPart
             return folder;
         }
 
+        /// <summary>
+        /// Acts on the wizard once it shows, on a timer of the dialog's own message loop; done says whether the act is
+        /// over (Next needs the focus on its button).
+        /// </summary>
+        static void WhenShown(Func<Form, bool> act)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                Form form = Application.OpenForms.OfType<frmWizard>().FirstOrDefault();
+                if (form != null && form.Visible && act(form))
+                    timer.Stop();
+            };
+            timer.Start();
+        }
+
         [Fact]
         public void HostOpensWizardWhoseNextCreatesTheFloorsAndCloseHandsThemOver()
         {
             string folder = DataFolder(), basePath = NetCommonPath.BasePath;
             int page = -1, nodes = -1;
             string next = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                Form form = Application.OpenForms.OfType<frmWizard>().FirstOrDefault();
-                if (form == null)
-                    return;
-                timer.Stop();
-                next = Field<Button>(form, "btnOK").Text;
-                Field<NumericUpDown>(form, "txtFloors").Value = 2;
-                Field<Button>(form, "btnU").PerformClick();
-                Field<Button>(form, "btnOK").Focus();
-                Field<Button>(form, "btnOK").PerformClick();
-                page = Field<TabControl>(form, "tabControl1").SelectedIndex;
-                nodes = Field<TreeView>(form, "treeView1").Nodes[0].Nodes.Count;
-                Field<Button>(form, "btnClose").PerformClick();
-            };
-            var cancel = new Timer { Interval = 50 };
-            cancel.Tick += delegate
-            {
-                Form form = Application.OpenForms.OfType<frmWizard>().FirstOrDefault();
-                if (form == null)
-                    return;
-                cancel.Stop();
-                Field<Button>(form, "btnCancel").PerformClick();
-            };
             try
             {
                 var host = new RoomScetchEx();
                 host.SetEnvironment(folder, string.Empty);
-                timer.Start();
+                WhenShown(form =>
+                {
+                    next = Field<Button>(form, "btnOK").Text;
+                    Field<NumericUpDown>(form, "txtFloors").Value = 2;
+                    Field<Button>(form, "btnU").PerformClick();
+                    if (!Field<Button>(form, "btnOK").Focus())
+                        return false;
+                    Field<Button>(form, "btnOK").PerformClick();
+                    page = Field<TabControl>(form, "tabControl1").SelectedIndex;
+                    nodes = Field<TreeView>(form, "treeView1").Nodes.Count > 0 ? Field<TreeView>(form, "treeView1").Nodes[0].Nodes.Count : 0;
+                    Field<Button>(form, "btnClose").PerformClick();
+                    return true;
+                });
                 Assert.True(host.ShowWizardDlg());
-                cancel.Start();
+                WhenShown(form =>
+                {
+                    Field<Button>(form, "btnCancel").PerformClick();
+                    return true;
+                });
                 Assert.False(host.ShowWizardDlg());
             }
             finally
