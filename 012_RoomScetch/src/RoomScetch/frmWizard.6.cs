@@ -91,7 +91,10 @@ namespace RoomScetch
             mToolStripMenuItem.Checked = Properties.Settings.Default.InputDimensio == 0;
             cmToolStripMenuItem.Checked = Properties.Settings.Default.InputDimensio == 1;
             mmToolStripMenuItem.Checked = Properties.Settings.Default.InputDimensio == 2;
-            UpdateDimensions(Properties.Settings.Default.InputDimensio);
+            // the lengths of the layout are in metres: into the unit last chosen
+            int nDim = Properties.Settings.Default.InputDimensio;
+            Properties.Settings.Default.InputDimensio = 0;
+            UpdateDimensions(nDim);
 
             // the drawers of the floor preview and the grip preview (in pixels), of the plan (in metres) and the
             // building drawer with its undo steps, on an empty sketch until Next creates the floors
@@ -100,7 +103,6 @@ namespace RoomScetch
             m_GroundDrawer = new DrawerGDI(DrawerView.dvGroud, lblGround);
             m_GripPointDrawer = new DrawerGDI(DrawerView.dvNone, lblGripPointPreview);
             m_BuildingDrawer = new BuildingDrawer(m_GroundDrawer, new DrawerGDI(DrawerView.dvAxo, lbl3D), m_Header);
-            m_BuildingDrawer.SetDrawRaster(einToolStripMenuItem.Checked);
             m_Undo = new RoomUndo(m_Header);
             lblGround.MouseWheel += new MouseEventHandler(this.lblGround_MouseWheel);
 
@@ -132,7 +134,6 @@ namespace RoomScetch
                 m_WindowTexture = TextureLoader.FromFile(m_Device, NetCommonPath.GetImage(RoomScetchCat, "window.bmp"));
                 m_DoorTexture = TextureLoader.FromFile(m_Device, NetCommonPath.GetImage(RoomScetchCat, "door.bmp"));
                 m_GroundTexture = TextureLoader.FromFile(m_Device, NetCommonPath.GetImage(RoomScetchCat, "ground.bmp"));
-                cmbRender_SelectedIndexChanged(cmbRender, EventArgs.Empty);
             }
             catch (Exception)
             {
