@@ -2,6 +2,8 @@
 // (SetEnvironment) and opens the sketch wizard (ShowWizardDlg), then prints the answer and the building that the wizard
 // wrote to <data folder>\exchange.xml.
 // Usage: bash start.sh RoomScetchExample [data folder]   (default: %K_DATA%\NET, where the images are)
+//        bash start.sh RoomScetchExample -export [exchange.xml]   opens the room export test dialog (ShowRoomExportTestDlg)
+//        on that file (default: the data folder's exchange.xml) and prints its answer.
 using System;
 using System.IO;
 using System.Xml.Serialization;
@@ -13,12 +15,18 @@ class Program
     [STAThread]
     static void Main(string[] args)
     {
-        string folder = args.Length > 0 ? args[0] : Path.Combine(Environment.GetEnvironmentVariable("K_DATA") ?? "", "NET");
+        bool bExport = args.Length > 0 && args[0] == "-export";
+        string folder = args.Length > 0 && !bExport ? args[0] : Path.Combine(Environment.GetEnvironmentVariable("K_DATA") ?? "", "NET");
         string file = Path.Combine(folder, "exchange.xml");
         DateTime before = File.Exists(file) ? File.GetLastWriteTime(file) : DateTime.MinValue;
 
         RoomScetchEx sketch = new RoomScetchEx();
         sketch.SetEnvironment(folder, string.Empty);
+        if (bExport)
+        {
+            Console.WriteLine("ShowRoomExportTestDlg: " + sketch.ShowRoomExportTestDlg(args.Length > 1 ? args[1] : string.Empty));
+            return;
+        }
         bool bOK = sketch.ShowWizardDlg();
         Console.WriteLine("ShowWizardDlg: " + bOK);
 

@@ -102,10 +102,10 @@ namespace NetCommon.Drawer
         public List<DrawCommand> GetCommandsSorted()
         {
             DrawCommandComparer foo = new DrawCommandComparer();
-            // Sorts the shared list in place, so GetCommands returns the sorted order after this
-            // call. List.Sort is unstable, so commands the comparer rates equal may change their
-            // relative order.
-            m_Commands.Sort(foo);
+            // The shared list is replaced by its sorted copy, so GetCommands returns the sorted order
+            // after this call. The sort is stable: commands the comparer rates equal (a room and its
+            // walls on one level) keep the order they were drawn in.
+            m_Commands = System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(m_Commands, c => c, foo));
             return m_Commands;
         }
 

@@ -603,7 +603,9 @@ namespace RoomScetch
             // loop to all waslld of the structure
             foreach (Wall w in s.Walls)
             {
-                PaintWall(w, true);
+                // only the outer walls have an outline (SetWallToDraw), not floor and ceiling
+                if (w.WFTType == 1)
+                    PaintWall(w, true);
             }
         }
 

@@ -103,7 +103,7 @@ namespace RoomScetch{
           _origin = pt2d;
           ptSnaped1 = pt;
           _mouseCaptured = true;
-          if (m_Mode == RulerModes.rmAddObject){ CheckCapture(null); }
+          if (m_Mode == RulerModes.rmAddObject){ ptSnaped2 = pt; CheckCapture(null); }
         }
         else
         {
@@ -362,7 +362,7 @@ namespace RoomScetch{
           _last = new Point(-1,-1);
           // In add-object and select-point modes a single click must finish the capture, so the
           // method calls itself at once to run the second branch with the same event.
-          if (m_Mode == RulerModes.rmAddObject || m_Mode == RulerModes.rmSelectPoint ){ CheckCapture(e); }
+          if (m_Mode == RulerModes.rmAddObject || m_Mode == RulerModes.rmSelectPoint ){ _last = _origin; CheckCapture(e); }
         }
         else
         {

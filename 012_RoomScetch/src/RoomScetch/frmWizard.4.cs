@@ -722,6 +722,7 @@ namespace RoomScetch
                     // under the cursor.
                     DrawerPoint ptTemp = new DrawerPoint(m_dGripX, m_dGripY,0);                    
                     str.SetPos(pt - ptTemp);
+                    BuildingDrawer.SetWallToDraw(str.Walls);
                 }
             }
 

@@ -213,8 +213,8 @@ namespace RoomScetch
       w.SetWallFreeDrawn(true);
       room.Wall.Add(w);
 
-      SetNewSelection(w);
       UpdateRoomGeometry(false);
+      SetNewSelection(w);
     }
     #endregion
 
@@ -310,18 +310,8 @@ namespace RoomScetch
     #region Zoom Pan-----------------------
     private void ZoomWindow_Ground(CaptureEventArgs e)
     {
-      DrawerPoint A = e.StartPoint; DrawerPoint B = e.EndPoint;
-      DrawerPoint t_new = m_GroundDrawer.ConvertScreenTo2D(0, 0);
-      DrawerPoint b_new = m_GroundDrawer.ConvertScreenTo2D(m_GroundDrawer.Right, m_GroundDrawer.Bottom);
-
-      // The view is offset so the rectangle's start corner maps to the top left. B is not used, so
-      // the zoom level stays the same.
-      double xtrans = t_new.dX - A.dX;
-      double ytrans = b_new.dY - A.dY;
-
-      m_GroundDrawer.Tx_wc = xtrans;
-      m_GroundDrawer.Ty_wc = ytrans;
-
+      // The rectangle drawn fills the view, as the building does on zoom extents.
+      m_GroundDrawer.SetOverview(new List<DrawerPoint> { e.StartPoint, e.EndPoint });
       PaintGround();
     }
     private void StartPan_Ground(System.Windows.Forms.MouseEventArgs e)

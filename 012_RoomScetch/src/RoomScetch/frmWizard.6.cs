@@ -106,6 +106,9 @@ namespace RoomScetch
             m_Undo = new RoomUndo(m_Header);
             lblGround.MouseWheel += new MouseEventHandler(this.lblGround_MouseWheel);
 
+            // Mono's Return focuses the accept button before clicking it, which passes the guard of btnOK_Click that
+            // lets only a click on the focused button leave the page: Return stays with the plan (typed coordinates).
+            AcceptButton = null;
             cmbRender.SelectedIndex = 0;
             DrawFormButtons();
             InitStructGripList();
@@ -142,10 +145,10 @@ namespace RoomScetch
         }
 
         /// <summary>
-        /// After the walls of the sketch changed: each room's outline drawing (the walls joined end to start are offset
-        /// together, BuildingDrawer.SetWallToDraw), its extents and its areas, volume, length and width. With
-        /// bReadDefinitions the wall thickness and U-value come again from the host's wall catalogue (by the wall's
-        /// name) and windows and doors take their colours, as neither is kept in exchange.xml.
+        /// After the walls of the sketch changed: each room's outline drawing (SetChainToDraw), its extents and its
+        /// areas, volume, length and width. With bReadDefinitions, and for a wall just drawn, the wall thickness and
+        /// U-value come again from the host's wall catalogue (by the wall's name) and windows and doors take their
+        /// colours; windows and doors find their wall again. None of these is kept in exchange.xml.
         /// </summary>
         private void UpdateRoomGeometry(bool bReadDefinitions)
         {
@@ -157,7 +160,7 @@ namespace RoomScetch
                 List<DrawerPoint> pts = new List<DrawerPoint>();
                 foreach (Wall w in r.Wall)
                 {
-                    if (bReadDefinitions)
+                    if (bReadDefinitions || w.dDicke == 0)
                     {
                         string name = w.WallName;
                         double dicke = 0.2;
@@ -168,16 +171,18 @@ namespace RoomScetch
                         foreach (Window f in w.Window) f.Color = m_clrWindow;
                         foreach (Door d in w.Door) d.Color = m_clrDoor;
                     }
+                    foreach (Window f in w.Window) f.Parent = w;
+                    foreach (Door d in w.Door) d.Parent = w;
                     foreach (Grafic g in w.Grafic) pts.Add(new DrawerPoint(g.X, g.Y, g.Z));
                     if (w.WFTType != (int)Wall.RD_WFT_TYPES.RD_WAND) continue;
                     if (chain.Count > 0 && !DrawerPoint.IsSamePoint(chain[chain.Count - 1].End(), w.Start()))
                     {
-                        BuildingDrawer.SetWallToDraw(chain);
+                        SetChainToDraw(chain);
                         chain = new List<Wall>();
                     }
                     chain.Add(w);
                 }
-                BuildingDrawer.SetWallToDraw(chain);
+                SetChainToDraw(chain);
 
                 if (pts.Count > 0)
                 {
@@ -193,6 +198,17 @@ namespace RoomScetch
                 NetCommon.Room.RoomCalc.akCalcRaumVolume(ref r);
                 NetCommon.Room.RoomCalc.akCalcRaumL_B(ref r);
             }
+        }
+
+        /// <summary>
+        /// A ring of walls is offset together; a wall of an open line (drawn by hand) gets its own outline.
+        /// </summary>
+        private static void SetChainToDraw(List<Wall> chain)
+        {
+            if (chain.Count > 1 && DrawerPoint.IsSamePoint(chain[chain.Count - 1].End(), chain[0].Start()))
+                BuildingDrawer.SetWallToDraw(chain);
+            else
+                foreach (Wall w in chain) w.Info.SetPoints(BuildingDrawer.GetWallToDraw(true, w, w.Length(), 0));
         }
 
         /// <summary>

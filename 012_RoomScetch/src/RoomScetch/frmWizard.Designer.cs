@@ -531,7 +531,11 @@ namespace RoomScetch
             NetCommon.AX3000Room csRoom = new NetCommon.AX3000Room();
             csRoom.Roomdata.RoomNumber = csRoomNr;
             
-            if (!NetCommon.BRINERIO.AX3000Imports.WsvoGrid.ShowNeuesGeschossDlg(ref csRoom.Roomdata, false))
+            // Mono marshals no BSTR fields of a struct: there the host's dialog is not reached, as if cancelled.
+            bool bOK = false;
+            try { bOK = NetCommon.BRINERIO.AX3000Imports.WsvoGrid.ShowNeuesGeschossDlg(ref csRoom.Roomdata, false); }
+            catch (System.Runtime.InteropServices.MarshalDirectiveException) { }
+            if (!bOK)
             {
                 return;
             }
@@ -619,7 +623,10 @@ namespace RoomScetch
             NetCommon.AX3000Room csRoom = new NetCommon.AX3000Room();
             csRoom.Roomdata.RoomNumber = csRoomNr;
 
-            if (!NetCommon.BRINERIO.AX3000Imports.WsvoGrid.ShowNeuenRaumDlg(ref csRoom.Roomdata, ref csRoom.EN12831, false))
+            bool bOK = false;
+            try { bOK = NetCommon.BRINERIO.AX3000Imports.WsvoGrid.ShowNeuenRaumDlg(ref csRoom.Roomdata, ref csRoom.EN12831, false); }
+            catch (System.Runtime.InteropServices.MarshalDirectiveException) { }
+            if (!bOK)
             {
                 return;
             }
@@ -754,6 +761,8 @@ namespace RoomScetch
             double height_alt = csRoom.Roomdata.FloorHeight;
             
             bool bValidDialog = true;
+            try
+            {
             if (csRoom.Roomdata.IsFloor == 1)
             {
                 bValidDialog = NetCommon.BRINERIO.AX3000Imports.WsvoGrid.ShowNeuesGeschossDlg(ref csRoom.Roomdata, true);
@@ -762,6 +771,8 @@ namespace RoomScetch
             {
                 bValidDialog = NetCommon.BRINERIO.AX3000Imports.WsvoGrid.ShowNeuenRaumDlg(ref csRoom.Roomdata, ref csRoom.EN12831, true);
             }
+            }
+            catch (System.Runtime.InteropServices.MarshalDirectiveException) { bValidDialog = false; }
             
             if (!bValidDialog)
             {
