@@ -67,12 +67,19 @@ namespace RoomExchange
 				{
 					SaveUndoStep();
 					m_nUndoStep--;
+					// the state just saved is the newest one, not one beyond it
+					m_nMaxUndo--;
 				}
 			}
 
 			if (bUndo)
 			{
 				m_nUndoStep--;
+			}
+			else
+			{
+				// redo: the step after the current one
+				m_nUndoStep++;
 			}
 
 			string sTemp = NetCommonPath.GetTempFolder() + @"\x.scetch\";

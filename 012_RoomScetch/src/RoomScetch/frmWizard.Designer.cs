@@ -116,8 +116,6 @@ namespace RoomScetch
             Cursor csr = Cursor;
             Cursor = Cursors.WaitCursor;
 
-            SaveUndo();
-            
             var csRoom = GetActiveRoom();
             if (!LoadUndo(false))
             {
@@ -129,11 +127,12 @@ namespace RoomScetch
             m_BuildingDrawer.SetHeader(m_Header);
             
             SetActiveRoom(csRoom);
+            // the walls' outlines before the tree, whose checks paint the plan
+            UpdateRoomGeometry(true);
             
             FillTree(true);
             UpdateTree(null);
 
-            UpdateRoomGeometry(true);
             PaintGround();
             CheckUndoButtons();
             
@@ -161,11 +160,11 @@ namespace RoomScetch
             m_BuildingDrawer.SetHeader(m_Header);
 
             SetActiveRoom(csRoom);
+            UpdateRoomGeometry(true);
             
             FillTree(true);
             UpdateTree(null);
             
-            UpdateRoomGeometry(true);
             PaintGround();
             CheckUndoButtons();
             

@@ -15,7 +15,7 @@ namespace Program.Tests.RoomScetchPart
     /// The wizard's window needs the keyboard focus, so it runs apart from the other tests that show windows and type.
     /// </summary>
     [Collection("K_DATA")]
-    public class RoomScetchTests
+    public partial class RoomScetchTests
     {
         static AX3000Header Read(string file)
         {
