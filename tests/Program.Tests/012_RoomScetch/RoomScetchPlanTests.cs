@@ -258,17 +258,7 @@ namespace Program.Tests.RoomScetchPart
             string file = Path.Combine(folder, "exchange.xml");
 
             string[] listed = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                Form1 dialog = Application.OpenForms.OfType<Form1>().FirstOrDefault(f => f.Visible);
-                if (dialog == null)
-                    return;
-                timer.Stop();
-                listed = Get<ListBox>(dialog, "lstRooms").Items.Cast<string>().ToArray();
-                dialog.DialogResult = DialogResult.OK;
-            };
-            timer.Start();
+            Answer<Form1>(d => listed = Get<ListBox>(d, "lstRooms").Items.Cast<string>().ToArray());
             Assert.True(new RoomScetchEx().ShowRoomExportTestDlg(file));
 
             Assert.Equal(7, wallsSaved);
