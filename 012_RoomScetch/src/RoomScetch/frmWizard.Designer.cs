@@ -116,8 +116,6 @@ namespace RoomScetch
             Cursor csr = Cursor;
             Cursor = Cursors.WaitCursor;
 
-            SaveUndo();
-            
             var csRoom = GetActiveRoom();
             if (!LoadUndo(false))
             {
@@ -129,11 +127,12 @@ namespace RoomScetch
             m_BuildingDrawer.SetHeader(m_Header);
             
             SetActiveRoom(csRoom);
+            // the walls' outlines before the tree, whose checks paint the plan
+            UpdateRoomGeometry(true);
             
             FillTree(true);
             UpdateTree(null);
 
-            UpdateRoomGeometry(true);
             PaintGround();
             CheckUndoButtons();
             
@@ -161,11 +160,11 @@ namespace RoomScetch
             m_BuildingDrawer.SetHeader(m_Header);
 
             SetActiveRoom(csRoom);
+            UpdateRoomGeometry(true);
             
             FillTree(true);
             UpdateTree(null);
             
-            UpdateRoomGeometry(true);
             PaintGround();
             CheckUndoButtons();
             
@@ -531,7 +530,11 @@ namespace RoomScetch
             NetCommon.AX3000Room csRoom = new NetCommon.AX3000Room();
             csRoom.Roomdata.RoomNumber = csRoomNr;
             
-            if (!NetCommon.BRINERIO.AX3000Imports.WsvoGrid.ShowNeuesGeschossDlg(ref csRoom.Roomdata, false))
+            // Mono marshals no BSTR fields of a struct: there the host's dialog is not reached, as if cancelled.
+            bool bOK = false;
+            try { bOK = NetCommon.BRINERIO.AX3000Imports.WsvoGrid.ShowNeuesGeschossDlg(ref csRoom.Roomdata, false); }
+            catch (System.Runtime.InteropServices.MarshalDirectiveException) { }
+            if (!bOK)
             {
                 return;
             }
@@ -619,7 +622,10 @@ namespace RoomScetch
             NetCommon.AX3000Room csRoom = new NetCommon.AX3000Room();
             csRoom.Roomdata.RoomNumber = csRoomNr;
 
-            if (!NetCommon.BRINERIO.AX3000Imports.WsvoGrid.ShowNeuenRaumDlg(ref csRoom.Roomdata, ref csRoom.EN12831, false))
+            bool bOK = false;
+            try { bOK = NetCommon.BRINERIO.AX3000Imports.WsvoGrid.ShowNeuenRaumDlg(ref csRoom.Roomdata, ref csRoom.EN12831, false); }
+            catch (System.Runtime.InteropServices.MarshalDirectiveException) { }
+            if (!bOK)
             {
                 return;
             }
@@ -754,6 +760,8 @@ namespace RoomScetch
             double height_alt = csRoom.Roomdata.FloorHeight;
             
             bool bValidDialog = true;
+            try
+            {
             if (csRoom.Roomdata.IsFloor == 1)
             {
                 bValidDialog = NetCommon.BRINERIO.AX3000Imports.WsvoGrid.ShowNeuesGeschossDlg(ref csRoom.Roomdata, true);
@@ -762,6 +770,8 @@ namespace RoomScetch
             {
                 bValidDialog = NetCommon.BRINERIO.AX3000Imports.WsvoGrid.ShowNeuenRaumDlg(ref csRoom.Roomdata, ref csRoom.EN12831, true);
             }
+            }
+            catch (System.Runtime.InteropServices.MarshalDirectiveException) { bValidDialog = false; }
             
             if (!bValidDialog)
             {
