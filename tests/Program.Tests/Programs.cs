@@ -27,13 +27,23 @@ namespace Program.Tests
         {
             Exception failure = null;
             bool acted = false, busy = false;
+            DateTime shown = DateTime.Now;
+            // The timer's ticks raise Idle while no window is left to send messages (Mono starts it only once the loop runs).
+            Timer tick = new Timer { Interval = 250 };
             EventHandler idle = (s, e) =>
             {
                 try
                 {
+                    tick.Enabled = true;
                     Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
                     if (top == null)
+                    {
+                        // Mono at times stays in the loop of a window that closed itself in Load: end it when nothing has shown for 2 s.
+                        if (DateTime.Now - shown > TimeSpan.FromSeconds(2))
+                            Application.ExitThread();
                         return;
+                    }
+                    shown = DateTime.Now;
                     if (!main.IsInstanceOfType(top))
                         (dialog ?? (f => f.Close()))(top);
                     else if (!acted)
@@ -56,6 +66,7 @@ namespace Program.Tests
             try { Run(assemblyName, arg); }
             finally
             {
+                tick.Dispose();
                 Application.Idle -= idle;
                 // Mono keeps a window that closed itself in Load, and hidden dialogs, in OpenForms.
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
