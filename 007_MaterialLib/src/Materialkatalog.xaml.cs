@@ -1807,6 +1807,8 @@ namespace MaterialLib
 				// another "_1".
 				Material kopiertesMaterial = new Material(Copy);
 				kopiertesMaterial.Nummer = kopiertesMaterial.Nummer + "_1";
+				kopiertesMaterial.CatalogName = sc.ParentRef.Name;
+				kopiertesMaterial.SubCatalogName = sc.Name;
 				// Missing defaults are filled in. A heat capacity of 0 becomes 1, and an
 				// absorption of 0 becomes solar 0.7, thermal 0.9 and visible 0.7.
 				if (kopiertesMaterial.WaermeKapazitaet == 0)
@@ -1897,8 +1899,8 @@ namespace MaterialLib
 
 		#region PasteClick & SelectionChange
 		/// <summary>
-		/// All values of the copied material are taken over, but the target keeps its own name and
-		/// number. The replaced row moves to the end of the list.
+		/// All values of the copied material are taken over, but the target keeps its own name,
+		/// number, catalogue and group. The replaced row moves to the end of the list.
 		/// </summary>
 		private void PasteValClick(object sender, RoutedEventArgs e)
 		{
@@ -1945,6 +1947,8 @@ namespace MaterialLib
 				Material csN = new Material(CopyVal);
 				csN.Bezeichnung = csM.Bezeichnung;
 				csN.Nummer = csM.Nummer;
+				csN.CatalogName = csM.CatalogName;
+				csN.SubCatalogName = csM.SubCatalogName;
 				csSubCataRef.Materials.Remove(csM);
 				csSubCataRef.Materials.Add(csN);
 			}
@@ -2233,8 +2237,8 @@ namespace MaterialLib
 
 		/// <summary>
 		/// On OK, the chosen variant's values are copied onto the material and the variant is moved
-		/// to position 0. Returns true only in that case. On cancel, the list reference held before
-		/// the dialog is restored.
+		/// to position 0. Returns true only in that case. On cancel, the list stays as it was, since
+		/// the dialog works on a copy.
 		/// </summary>
 		private bool ShowMaterialStärkeDlg(Material m)
 		{

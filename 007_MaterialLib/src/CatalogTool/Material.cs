@@ -61,9 +61,9 @@ namespace MaterialLib.CatalogTool
         }
 
         /// <summary>
-        /// The copy shares m_MatStr and m_baustoffe with the source, so changing variants in one
-        /// changes them in the other. It also writes the static DATAPATH, which affects every
-        /// instance. IsNew, EditMode and Background keep their defaults instead of being copied.
+        /// The copy shares m_baustoffe with the source and gets its own copy of the thickness
+        /// variants. It also writes the static DATAPATH, which affects every instance. IsNew,
+        /// EditMode and Background keep their defaults instead of being copied.
         /// </summary>
         public Material(Material mat)
         {
@@ -92,7 +92,7 @@ namespace MaterialLib.CatalogTool
             m_baustoffe = mat.baustoffe;
             m_nRwFormel = mat.RwFormel;
             m_dDichte_w = mat.Dichte_w;
-            m_MatStr = mat.MaterialStärkeList;
+            m_MatStr = mat.MaterialStärkeList.ConvertAll(v => v.Copy());
             m_sZulassung = mat.Zulassung;
             m_Mörtel = mat.Mörtel;
             SubCatalogName = mat.SubCatalogName;

@@ -17,8 +17,7 @@ namespace MaterialLib.CatalogTool
 
         /// <summary>
         /// Builds a fresh list of 12 entries, with new bitmaps, on every read, so callers should
-        /// keep the result rather than re-read it. The order is fixed and equals the list positions
-        /// used by NewGroup.Typ.
+        /// keep the result rather than re-read it. The order is fixed.
         /// </summary>
         public List<Baustoffart> EnumBaustoffe
         {

@@ -11,5 +11,7 @@ namespace MaterialLib.CatalogTool
         public double Dichte { get; set; }
         public double Dichte_w { get; set; }
         public int Mörtel { get; set; } = 3;
+
+        public Materialstärke Copy() { return (Materialstärke)MemberwiseClone(); }
     }
 }

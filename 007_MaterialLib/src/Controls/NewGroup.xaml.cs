@@ -17,9 +17,6 @@ namespace MaterialLib.Controls
         private static string m_csNewGroupName = ""; // Name of the New Group
         private static int m_dTyp = 0; // Typ of Material
 
-        /// <summary>
-        /// InitList binds its own local list, so this field is not filled by the dialog.
-        /// </summary>
         public List<Baustoffart> baustoffe;
 
         public string NewGroupName
@@ -35,8 +32,8 @@ namespace MaterialLib.Controls
         }
 
         /// <summary>
-        /// Holds the list position, not Baustoffart.id; positions 0-7 match their id, while
-        /// positions 8 to 11 carry ids 29, 30, 10 and 8.
+        /// Holds the chosen kind's Baustoffart.id (the list positions 8 to 11 carry ids 29, 30, 10
+        /// and 8).
         /// </summary>
         public int Typ
         {
@@ -76,9 +73,7 @@ namespace MaterialLib.Controls
 
             // The statics are written only on OK, after both checks pass.
             m_csNewGroupName = tbBezeichnung.Text.ToString();
-            // The position is stored rather than the item's id, so Window_Loaded can restore the
-            // selection by index.
-            m_dTyp = lbPics.SelectedIndex;
+            m_dTyp = baustoffe[lbPics.SelectedIndex].id;
             DialogResult = true;
             Close();
         }
@@ -92,15 +87,15 @@ namespace MaterialLib.Controls
         private void InitList()
         {
             Baustoffart baustoff = new Baustoffart();
-            List<Baustoffart> baustoffe = baustoff.EnumBaustoffe;
+            baustoffe = baustoff.EnumBaustoffe;
             lbPics.ItemsSource = baustoffe;
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             tbBezeichnung.Text = NewGroupName;
-            // Restores the last chosen type; Typ must stay within 0..11 to select an entry.
-            lbPics.SelectedIndex = m_dTyp;
+            // Restores the last chosen type; an id not in the list selects nothing.
+            lbPics.SelectedIndex = baustoffe.FindIndex(b => b.id == m_dTyp);
             // Selecting the whole name lets typing replace the preset name at once.
             tbBezeichnung.SelectAll();
             tbBezeichnung.Focus();

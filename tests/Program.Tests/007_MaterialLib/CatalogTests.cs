@@ -3,10 +3,12 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Xml.Serialization;
 using MaterialLib;
 using MaterialLib.CatalogTool;
+using MaterialLib.Controls;
 using MaterialLib.Dialog;
 using MaterialLib.Helper;
 using MaterialLib.Translate;
@@ -161,6 +163,54 @@ namespace Program.Tests.MaterialLibPart
                     Assert.Equal(new[] { "Z2" }, find("**", "><", 0.5, 0.8));
                     Assert.Equal(new[] { "Z2" }, find("**", ">", 0.8, 0));
                     Assert.Empty(find("**", "<>", 0.8, 0));
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (failure != null)
+                throw failure;
+        }
+
+        [WpfFact]
+        public void PastedCopyHasItsOwnThicknessVariants()
+        {
+            RegisterGerman();
+            Material z1 = new CatalogReader() { FilePath = WriteCatalogues() }.Catalogs.Single(c => c.Name == "Ziegel").SubCatalogs.Single(sc => sc.Name == "Mauerwerk").Materials[0];
+
+            // Pasting builds the copy this way; the variants dialog then changes the copy's list.
+            var copy = new Material(z1);
+            copy.MaterialStärkeList[0].Lambda = 0.3;
+            copy.MaterialStärkeList.RemoveAt(1);
+            Assert.Equal(new[] { 0.12, 0.14 }, z1.MaterialStärkeList.Select(v => v.Lambda));
+        }
+
+        [WpfFact]
+        public void NewGroupDialogSelectsAndStoresTheKindId()
+        {
+            RegisterGerman();
+            Exception failure = null;
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    // Renaming opens the dialog on the group's kind: id 29 (Zementestrich) is the 9th entry.
+                    var dlg = new NewGroup() { NewGroupName = "Estrich", Typ = 29 };
+                    Action<string> call = name => typeof(NewGroup).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { dlg, null });
+                    var kinds = (System.Windows.Controls.ListBox)typeof(NewGroup).GetField("lbPics", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg);
+                    call("Window_Loaded");
+                    Assert.Equal(8, kinds.SelectedIndex);
+
+                    // The last entry, Sonstige, has id 8. OK stores it, then sets DialogResult,
+                    // which WPF refuses for a dialog not shown modally.
+                    kinds.SelectedIndex = 11;
+                    try { call("bOK_Click"); }
+                    catch (TargetInvocationException ex) when (ex.InnerException is InvalidOperationException) { }
+                    Assert.Equal(8, dlg.Typ);
                 }
                 catch (Exception ex)
                 {
