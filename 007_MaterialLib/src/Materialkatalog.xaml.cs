@@ -549,14 +549,16 @@ namespace MaterialLib
 
 		#region FillTree
 		/// <summary>
-		/// This rebuilds the whole tree from KatalogPfad with a new CatalogReader. Any unsaved
-		/// edits held in the previous m_r are dropped.
+		/// This rebuilds the whole tree from KatalogPfad with a new CatalogReader, selects the
+		/// remembered group in it and gives the search its catalogues. Any unsaved edits held in the
+		/// previous m_r are dropped.
 		/// </summary>
 		private void FillTree()
 		{
 			tvMain.Items.Clear();
 			tvMain.SelectedItemChanged += new RoutedPropertyChangedEventHandler<object>(tvMain_SelectedItemChanged);
 			m_r = new CatalogReader();
+			toSelect = null;
 
 			m_r.FilePath = KatalogPfad;
 			m_r.isGallalin = SetReader.IsPoroton;
@@ -591,6 +593,7 @@ namespace MaterialLib
 					}
 				}
 			}
+			suchControl.AllCatalogs = m_r.Catalogs;
 			if (toSelect != null)
 			{
 				toSelect.IsSelected = true;
@@ -1030,9 +1033,9 @@ namespace MaterialLib
 		#region SearchFinished
 		private void SearchFinished()
 		{
-			// One row is subtracted from the grid count. A grid holding one row or none reports no
-			// entries found.
-			int nCorrectorCount = 1;
+			// The grid has no new-row line (CanUserAddRows is off), so nothing is subtracted. An
+			// empty grid reports no entries found.
+			int nCorrectorCount = 0;
 			// ReSharper disable once UseStringInterpolation
 			var translatedString = LanguageDictionary.Current.Translate<string>("Entries", "Text");
 			lblAnzahl.Text = string.Format(translatedString, dgMain.Items.Count - nCorrectorCount);
