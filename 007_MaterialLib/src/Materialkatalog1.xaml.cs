@@ -622,11 +622,14 @@ namespace MaterialLib
             {
                 return;
             }
-            // Deletes by the bare group name, not sc.FullPath, so the path is resolved against the
-            // current directory.
-            File.Delete(sc.Name);
+            // The group file is renamed on disk before the model changes.
+            string newPath = sc.ParentRef.FullPath + "\\" + subcatalog;
+            File.Move(sc.FullPath, newPath);
             // in Katalog umbenennen
             sc.Name = subcatalog;
+            sc.FullPath = newPath;
+            if (sc.ReadValid)
+                sc.Materials.ForEach(m => m.SubCatalogName = sc.Name);
             sc.Grafik = iGrafikKennung;
             if (updateChildren)
             {
@@ -862,8 +865,10 @@ namespace MaterialLib
             // disk.
             this.Save();
 
-            // The number of the selected material is what the caller reads back through
-            // MaterialToSelect.
+            // The catalogue, group and number of the selected material (also one found by a search
+            // over all catalogues) are what the caller reads back.
+            this.CatalogToSelect = (this.dgMain.SelectedItem as Material).CatalogName;
+            this.SubCatalogToSelect = (this.dgMain.SelectedItem as Material).SubCatalogName;
             this.MaterialToSelect = (this.dgMain.SelectedItem as Material).Nummer;
             try
             {
