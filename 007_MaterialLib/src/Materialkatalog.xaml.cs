@@ -549,14 +549,16 @@ namespace MaterialLib
 
 		#region FillTree
 		/// <summary>
-		/// This rebuilds the whole tree from KatalogPfad with a new CatalogReader. Any unsaved
-		/// edits held in the previous m_r are dropped.
+		/// This rebuilds the whole tree from KatalogPfad with a new CatalogReader, selects the
+		/// remembered group in it and gives the search its catalogues. Any unsaved edits held in the
+		/// previous m_r are dropped.
 		/// </summary>
 		private void FillTree()
 		{
 			tvMain.Items.Clear();
 			tvMain.SelectedItemChanged += new RoutedPropertyChangedEventHandler<object>(tvMain_SelectedItemChanged);
 			m_r = new CatalogReader();
+			toSelect = null;
 
 			m_r.FilePath = KatalogPfad;
 			m_r.isGallalin = SetReader.IsPoroton;
@@ -591,6 +593,7 @@ namespace MaterialLib
 					}
 				}
 			}
+			suchControl.AllCatalogs = m_r.Catalogs;
 			if (toSelect != null)
 			{
 				toSelect.IsSelected = true;
@@ -1030,9 +1033,9 @@ namespace MaterialLib
 		#region SearchFinished
 		private void SearchFinished()
 		{
-			// One row is subtracted from the grid count. A grid holding one row or none reports no
-			// entries found.
-			int nCorrectorCount = 1;
+			// The grid has no new-row line (CanUserAddRows is off), so nothing is subtracted. An
+			// empty grid reports no entries found.
+			int nCorrectorCount = 0;
 			// ReSharper disable once UseStringInterpolation
 			var translatedString = LanguageDictionary.Current.Translate<string>("Entries", "Text");
 			lblAnzahl.Text = string.Format(translatedString, dgMain.Items.Count - nCorrectorCount);
@@ -1807,6 +1810,8 @@ namespace MaterialLib
 				// another "_1".
 				Material kopiertesMaterial = new Material(Copy);
 				kopiertesMaterial.Nummer = kopiertesMaterial.Nummer + "_1";
+				kopiertesMaterial.CatalogName = sc.ParentRef.Name;
+				kopiertesMaterial.SubCatalogName = sc.Name;
 				// Missing defaults are filled in. A heat capacity of 0 becomes 1, and an
 				// absorption of 0 becomes solar 0.7, thermal 0.9 and visible 0.7.
 				if (kopiertesMaterial.WaermeKapazitaet == 0)
@@ -1897,8 +1902,8 @@ namespace MaterialLib
 
 		#region PasteClick & SelectionChange
 		/// <summary>
-		/// All values of the copied material are taken over, but the target keeps its own name and
-		/// number. The replaced row moves to the end of the list.
+		/// All values of the copied material are taken over, but the target keeps its own name,
+		/// number, catalogue and group. The replaced row moves to the end of the list.
 		/// </summary>
 		private void PasteValClick(object sender, RoutedEventArgs e)
 		{
@@ -1945,6 +1950,8 @@ namespace MaterialLib
 				Material csN = new Material(CopyVal);
 				csN.Bezeichnung = csM.Bezeichnung;
 				csN.Nummer = csM.Nummer;
+				csN.CatalogName = csM.CatalogName;
+				csN.SubCatalogName = csM.SubCatalogName;
 				csSubCataRef.Materials.Remove(csM);
 				csSubCataRef.Materials.Add(csN);
 			}
@@ -2233,8 +2240,8 @@ namespace MaterialLib
 
 		/// <summary>
 		/// On OK, the chosen variant's values are copied onto the material and the variant is moved
-		/// to position 0. Returns true only in that case. On cancel, the list reference held before
-		/// the dialog is restored.
+		/// to position 0. Returns true only in that case. On cancel, the list stays as it was, since
+		/// the dialog works on a copy.
 		/// </summary>
 		private bool ShowMaterialStärkeDlg(Material m)
 		{
