@@ -219,10 +219,8 @@ namespace WordSaverEx.WordFiller
                                             }
                                         }
 
-                                        // When no shape carried info, continue skips nCol++, so
-                                        // later cells read the next template column's info.
                                         if (bShape) break;
-                                        continue;
+                                        break;
                                     }
 
                                     //den Index erhöhen
@@ -237,7 +235,7 @@ namespace WordSaverEx.WordFiller
                                     // The looked-up value is the width factor; zero or unparsable
                                     // values produce no bar for this row.
                                     if (!float.TryParse(snewValue, out float fMult) || fMult == 0)
-                                        continue;
+                                        break;
 
                                     //und schon anlegen
                                     object anchor = newValues[nCol].form.Anchor;
@@ -301,7 +299,6 @@ namespace WordSaverEx.WordFiller
                                             // Column 0 receives the next group index, kept in
                                             // nCopyCountINDEX independently of the row count.
                                             IncrementValue(ref snewValue, nCopyCountINDEX + 1, false, false);
-                                            newValues[0].Content = snewValue + "\r" + (char)7;
                                             nCopyCountINDEX++;
 
                                             // The first row of a group gets a grey top border;

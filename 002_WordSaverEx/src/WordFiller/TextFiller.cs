@@ -661,6 +661,10 @@ namespace WordSaverEx.WordFiller
                                     foundStart = mark1.Start;
                                 }
                                 Range invisibleRange = doc.Range(ref foundStart, ref foundEnd);
+                                // The block end is pulled back by the combined length of both
+                                // marker names, because removing the markers made the block that
+                                // much shorter; it is clamped to the document end only after that.
+                                int blockEnd = (int)foundEnd - (info.csValue2.Length + info.csValue.Length);
                                 TextFiller.ReplaceText(invisibleRange, marker1, "");
                                 if ((int)foundEnd > doc.Content.End)
                                 {
@@ -668,14 +672,11 @@ namespace WordSaverEx.WordFiller
                                 }
                                 invisibleRange = doc.Range(ref foundStart, ref foundEnd);
                                 TextFiller.ReplaceText(invisibleRange, marker2, "");
+                                foundEnd = blockEnd;
                                 if ((int)foundEnd > doc.Content.End)
                                 {
                                     foundEnd = doc.Content.End;
                                 }
-                                // The block end is pulled back by the combined length of both
-                                // marker names, because removing the markers made the block that
-                                // much shorter.
-                                foundEnd = (int)foundEnd - (info.csValue2.Length + info.csValue.Length);
 
                                 invisibleRange = doc.Range(ref foundStart, ref foundEnd);
                                 TextFiller.ReorderPlaceholder2(doc, ref invisibleRange, i, info.bSub);

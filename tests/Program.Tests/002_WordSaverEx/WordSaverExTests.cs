@@ -139,5 +139,34 @@ namespace Program.Tests.WordSaverEx
                 "\nR x3 y3 {shape type=textbox left=0 top=0 width=0 height=0 text=t3}\n\n" +
                 "\nS x1\n\n", saved);
         }
+
+        [Fact]
+        public void TheLastCopyOfABlockNearTheEndGetsItsOwnValues()
+        {
+            string saved = Saved("Räume\n%RAUM%\nRaum &RN_1&\n%RAUM_ENDE%\nX\n",
+                "RAUM|COPYCOUNT=3|x|RAUM_ENDE\nRN_1|Küche\nRN_2|Bad\nRN_3|Flur\n");
+
+            Assert.Equal("Räume\n\nRaum Küche\n\n\nRaum Bad\n\n\nRaum Flur\n\nX\n", saved);
+        }
+
+        [Fact]
+        public void EveryFreeCountGroupGetsItsOwnKey()
+        {
+            string saved = Saved("| Geschoss | | Fläche |\n| &G1& | &N_1& | &EAZ_UBER_G1_1& |\n",
+                "G1|COUNT=3\nG1|FREECOUNT=1\nG2|FREECOUNT=1\nG3|FREECOUNT=1\nG1|EG\nG2|OG\nG3|DG\nN_1|n1\n" +
+                "EAZ_UBER_G1_1|120\nEAZ_UBER_G2_1|95\nEAZ_UBER_G3_1|60\n");
+
+            Assert.Equal("| Geschoss |  | Fläche |\n| EG | n1 | 120 |\n| OG |  | 95 |\n| DG |  | 60 |\n", saved);
+        }
+
+        [Fact]
+        public void CellsRightOfABarOfZeroOrOfAShapeWithoutKeyGetTheirValues()
+        {
+            string saved = Saved("| &N_1& | {shape type=rect alt=\"x|&B_1&|\" width=10} | {shape type=rect alt=deko} | &W_1& |\n",
+                "N_1|COUNT=2\nN_1|n1\nN_2|n2\nB_2|0\nW_1|w1\nW_2|w2\n");
+
+            Assert.Equal("| n1 | {shape type=rect alt=\"x|&B_1&|\" left=0 top=0 width=10 height=0} | " +
+                "{shape type=rect alt=deko left=0 top=0 width=0 height=0} | w1 |\n| n2 |  |  | w2 |\n", saved);
+        }
     }
 }
