@@ -284,8 +284,8 @@ namespace Microsoft.Office.Interop.Word
         public InlineShape AddPicture(string FileName, ref object LinkToFile, ref object SaveWithDocument, ref object Range)
         {
             Range at = Range as Range ?? new Range(story, within?.start ?? 0, within?.start ?? 0);
-            at.Story.Edit(at.start, at.end, Story.Picture.ToString(), at);
             TextFormat.SizeOf(FileName, out float width, out float height);
+            at.Story.Edit(at.start, at.end, Story.Picture.ToString(), at);
             var picture = new InlineShape(new Range(at.Story, at.start, at.start + 1)) { File = FileName, Width = width, Height = height };
             at.Story.Marks.Add(picture);
             return picture;
