@@ -372,6 +372,16 @@ namespace ScheduleEdit
                 m_SelDef.Week = def.Week;
             else
             {
+                // a range that holds the new one with days on both sides goes on after it
+                ScheduleDefinition.WeekDefinition outer = m_Sched.Weeks.Find(delegate(ScheduleDefinition.WeekDefinition w)
+                    { return w.StartMonth * 100 + w.StartDay < def.StartMonth * 100 + def.StartDay && w.EndMonth * 100 + w.EndDay > def.EndMonth * 100 + def.EndDay; });
+                if (outer != null)
+                {
+                    ScheduleDefinition.WeekDefinition rest = new ScheduleDefinition.WeekDefinition(outer);
+                    rest.StartDay = dtpEnd.Value.AddDays(1).Day;
+                    rest.StartMonth = dtpEnd.Value.AddDays(1).Month;
+                    m_Sched.Weeks.Add(rest);
+                }
                 m_SelDef = def;
                 m_Sched.Weeks.Add(def);
                 m_Sched.ReorganizeWeeks();
@@ -417,7 +427,7 @@ namespace ScheduleEdit
             }
             if (item == null || txt.Text == item.Text)
                 return;
-            if (txt.Text.Trim() == string.Empty || lv.FindItemWithText(txt.Text, false, 0, false) != null)
+            if (txt.Text.Trim() == string.Empty || NameExists(lv, txt.Text))
             {
                 MessageBox.Show("Der Name ist leer oder schon vergeben.", Text);
                 txt.Text = item.Text;
@@ -446,12 +456,25 @@ namespace ScheduleEdit
             FillCombos();
         }
 
-        private static string GetNewName(ListView lv, string csBase)
+        private string GetNewName(ListView lv, string csBase)
         {
             int n = lv.Items.Count + 1;
-            while (lv.FindItemWithText(csBase + " " + n, false, 0, false) != null)
+            while (NameExists(lv, csBase + " " + n))
                 n++;
             return csBase + " " + n;
+        }
+
+        /// <summary>
+        /// Whether a day, week or schedule (as the list shows them) has that name, listed or not:
+        /// the dialog of one type hides the other schedules. Case is ignored, as in file names.
+        /// </summary>
+        private bool NameExists(ListView lv, string csName)
+        {
+            if (lv == lvDays)
+                return m_Days.Exists(delegate(ScheduleDay d) { return string.Compare(d.Name, csName, true) == 0; });
+            if (lv == lvWeeks)
+                return m_Weeks.Exists(delegate(ScheduleWeek w) { return string.Compare(w.Name, csName, true) == 0; });
+            return m_Scheds.Exists(delegate(ScheduleDefinition s) { return string.Compare(s.Name, csName, true) == 0; });
         }
 
         /// <summary>

@@ -210,8 +210,12 @@ namespace ScheduleEdit.Converter {
                     string name = RemoveUnwantedChars(line);
                     // Weeks are found by name among those already imported by this reader, so a
                     // week must appear in the file before the schedule that uses it; otherwise
-                    // Week stays null.
+                    // Week holds only the name, for the editor to link it to its stored week.
                     ScheduleWeek week = GetWeekByName(name);
+                    if (week == null) {
+                        week = new ScheduleWeek();
+                        week.Name = name;
+                    }
                     m_NewWeekDefinition.Week = week;
                     m_nWeekDefinitionFillStatus ++;
                 }

@@ -189,6 +189,71 @@ namespace Program.Tests.ScheduleEdit
         }
 
         [Fact]
+        public void NewOnAnEmptyDataFolderMakesTheFirstDayWeekAndSchedule()
+        {
+            NewKData();
+
+            using (var form = new Form1())
+            {
+                form.Show();
+                TabControl tabs = Find<TabControl>(form, "tabMain");
+                foreach (string page in new[] { "tpDays", "tpWeeks", "tpSchedules" })
+                {
+                    tabs.SelectedTab = Find<TabPage>(form, page);
+                    Find<Button>(form, "btnNew").PerformClick();
+                }
+                Find<Button>(form, "btnOK").PerformClick();
+            }
+
+            Assert.All(Read<ScheduleWeek>("Edit_Weeks", "Woche 1").Values, v => Assert.Equal("Tag 1", v));
+            Assert.Equal("Woche 1 1.1-31.12", Ranges(Read<ScheduleDefinition>("Edit_Schedules", "Jahresplan 1")));
+        }
+
+        [Fact]
+        public void AssignInsideARangeSplitsIt()
+        {
+            NewKData();
+            WriteOfficeYear(OfficeSlots);
+            ScheduleWeek week = Read<ScheduleWeek>("Edit_Weeks", "Buero");
+            Write("Edit_Weeks", "Ferien", Week("Ferien", Enumerable.Repeat("Frei", 12).ToArray()));
+            Write("Edit_Schedules", "Ganz", Schedule("Ganz", ScheduleType.Temperatur, new ScheduleDefinition.WeekDefinition(week, 1, 1, 31, 12)));
+
+            using (var form = new Form1())
+            {
+                form.Show();
+                Find<TabControl>(form, "tabMain").SelectedTab = Find<TabPage>(form, "tpSchedules");
+                Find<ListView>(form, "lvSchedules").Items.Cast<ListViewItem>().Single(i => i.Text == "Ganz").Selected = true;
+                Find<ComboBox>(form, "cbSchedWeek").SelectedItem = "Ferien";
+                Find<DateTimePicker>(form, "dtpStart").Value = new DateTime(2001, 3, 1);
+                Find<DateTimePicker>(form, "dtpEnd").Value = new DateTime(2001, 3, 31);
+                Find<Button>(form, "btnAssign").PerformClick();
+                Find<Button>(form, "btnOK").PerformClick();
+            }
+
+            Assert.Equal("Buero 1.1-28.2 Ferien 1.3-31.3 Buero 1.4-31.12", Ranges(Read<ScheduleDefinition>("Edit_Schedules", "Ganz")));
+        }
+
+        [Fact]
+        public void ImportedScheduleNamingAStoredWeekIsLinkedToIt()
+        {
+            string kdata = NewKData();
+            WriteOfficeYear(OfficeSlots);
+            string part = Path.Combine(kdata, "import.part");
+            File.WriteAllLines(part, new[] { "SCHEDULE,", "  Importiert,", "  Fraktion,", "  Buero,", "  1,", "  1,", "  12,", "  31;" });
+
+            using (var form = new Form1())
+            {
+                form.Show();
+                form.ImportSchedules(part);
+                Find<TabControl>(form, "tabMain").SelectedTab = Find<TabPage>(form, "tpSchedules");
+                Find<ListView>(form, "lvSchedules").Items.Cast<ListViewItem>().Single(i => i.Text == "Importiert").Selected = true;
+                Find<Button>(form, "btnOK").PerformClick();
+            }
+
+            Assert.Equal(OfficeSlots, Read<ScheduleDefinition>("Edit_Schedules", "Importiert").Weeks.Single().Week.Values);
+        }
+
+        [Fact]
         public void WindowExportFillsEmptyCustomDaysFromMonday()
         {
             string kdata = NewKData();
