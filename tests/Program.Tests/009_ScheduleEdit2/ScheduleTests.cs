@@ -1,11 +1,15 @@
 using System.IO;
 using System.Linq;
+using System.Windows.Controls;
+using System.Windows.Input;
 using ScheduleEdit2.Controller.Collection;
 using ScheduleEdit2.Controller.IO;
 using ScheduleEdit2.Controller.Undo;
+using ScheduleEdit2.Converters;
 using ScheduleEdit2.Model;
 using ScheduleEdit2.Tools;
 using Xunit;
+using YearSchedule = ScheduleEdit2.Views.YearView.YearSchedule;
 
 namespace Program.Tests.ScheduleEdit2
 {
@@ -103,6 +107,59 @@ ScheduleTypeLimits,
             new EPReader(first).Read();
             new EPWriter(second).Write();
             Assert.Equal(written, File.ReadAllText(second));
+        }
+
+        /// <summary>
+        /// The writer writes the system's code page (ANSI on Windows), as the host writes the type file.
+        /// </summary>
+        [WpfFact]
+        public void UmlautsReadBackAsTheyAreWritten()
+        {
+            string folder = Load();
+            string types = Path.Combine(folder, "types.idf"), saved = Path.Combine(folder, "saved.idf");
+            File.WriteAllText(types, Types.Replace("Fraktion", "Gr\u00f6\u00dfe"), System.Text.Encoding.Default);
+            new TypeReader(types).ReadTypes();
+            Assert.NotNull(ElementCollection.Instance.GetType("Gr\u00f6\u00dfe"));
+
+            ElementCollection.Instance.Days[0].Name = "B\u00fcro";
+            new EPWriter(saved).Write();
+            new EPReader(saved).Read();
+            Assert.Equal("B\u00fcro", ElementCollection.Instance.Days[0].Name);
+        }
+
+        /// <summary>
+        /// A double-click on a month name of the year overview adds that month as an entry.
+        /// </summary>
+        [WpfFact]
+        public void DoubleClickOnJanuaryInTheYearOverviewAddsJanuary()
+        {
+            Load();
+            Year year = ElementCollection.Instance.Years[0];
+            System.Exception failure = null;
+            var thread = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    var view = new YearSchedule();
+                    view.Resources["weekToBrushConverter"] = new WeekToBrushConverter();
+                    view.SetData(year);
+                    view.Measure(new System.Windows.Size(730, 400));
+                    view.Arrange(new System.Windows.Rect(0, 0, 730, 400));
+                    view.UpdateLayout();
+                    Label january = view.canDrawYear.Children.OfType<Label>().Single(l => (l.Content as string) == EPHelper.GetMonthName(1));
+                    january.RaiseEvent(new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left) { RoutedEvent = Control.MouseDoubleClickEvent });
+                }
+                catch (System.Exception e)
+                {
+                    failure = e;
+                }
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+
+            Assert.Null(failure);
+            Assert.Equal(new[] { 1, 1, 31, 1 }, new[] { year.Entries[0].StartDay, year.Entries[0].StartMonth, year.Entries[0].EndDay, year.Entries[0].EndMonth });
         }
 
         [WpfFact]

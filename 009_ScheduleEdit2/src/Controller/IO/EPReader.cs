@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using System.Windows.Media;
 using ScheduleEdit2.Model;
 using ScheduleEdit2.Controller.Collection;
@@ -41,7 +42,7 @@ namespace ScheduleEdit2.Controller.IO
             ElementCollection.Instance.Clear();
             ElementCollection.Instance.SchedulePath = m_File;
             ElementCollection.Instance.ScheduleName = Path.GetFileNameWithoutExtension(m_File);
-            using (StreamReader sr = new StreamReader(m_File))
+            using (StreamReader sr = new StreamReader(m_File, Encoding.Default))
             {
                 Parse(sr);
             }

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text;
 using ScheduleEdit2.Controller.Collection;
 using ScheduleEdit2.Model;
 using ScheduleEdit2.Tools;
@@ -23,7 +24,7 @@ namespace ScheduleEdit2.Controller.IO
             if (string.IsNullOrEmpty(m_file))
                 return false;
 
-            using (StreamReader sr = new StreamReader(m_file))
+            using (StreamReader sr = new StreamReader(m_file, Encoding.Default))
             {         
                 Type t = null;
                 int i = 0;

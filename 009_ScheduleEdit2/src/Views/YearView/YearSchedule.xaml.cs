@@ -159,8 +159,8 @@ namespace ScheduleEdit2.Views.YearView
 
                     iDay++;
                 }
-                // A month line is placed on day 0 and after each month end. Tag is i + 1, the
-                // first day of the next month, which the month double-click converts.
+                // A month line is placed on day 0 and after each month end. Tag is the month's
+                // first day (0, else i + 1 after a month end), which the month double-click converts.
                 if (EPHelper.IsMonthEnd(i + 1) || i == 0)
                 {
                     Rectangle rect = new Rectangle();
@@ -174,7 +174,7 @@ namespace ScheduleEdit2.Views.YearView
                     Label lbl = new Label();
                     lbl.Content = EPHelper.GetMonthName(iMonth);
                     lbl.FontSize = 11;
-                    lbl.Tag = i + 1;
+                    lbl.Tag = i == 0 ? 0 : i + 1;
                     lbl.Cursor = Cursors.Hand;
                     lbl.MouseDoubleClick += b_MouseDoubleClickMonth;
 
