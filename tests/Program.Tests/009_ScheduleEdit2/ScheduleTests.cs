@@ -142,10 +142,10 @@ ScheduleTypeLimits,
                 {
                     var view = new YearSchedule();
                     view.Resources["weekToBrushConverter"] = new WeekToBrushConverter();
-                    view.SetData(year);
                     view.Measure(new System.Windows.Size(730, 400));
                     view.Arrange(new System.Windows.Rect(0, 0, 730, 400));
-                    view.UpdateLayout();
+                    // drawn once the canvas has its size
+                    view.SetData(year);
                     Label january = view.canDrawYear.Children.OfType<Label>().Single(l => (l.Content as string) == EPHelper.GetMonthName(1));
                     january.RaiseEvent(new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left) { RoutedEvent = Control.MouseDoubleClickEvent });
                 }
