@@ -574,8 +574,8 @@ namespace Country
 					{
 						m_NewType = bCheckIfWB(PLZ);
 						_CurPLZ = PLZ;
+						_SelType = _CurSelType;
 					}
-					fillDataGrid(cityname);
 				}
 				sr.Close();
 				checkCities();
@@ -1682,7 +1682,7 @@ namespace Country
 
 		private bool CouldBeHart(int PLZ)
 		{
-			return false;
+			return _hartList.Exists(hart => hart != "" && PLZ.ToString("00000").StartsWith(hart));
 		}
 
 		private void cbKlireg_SelectedIndexChanged(object sender, EventArgs e)

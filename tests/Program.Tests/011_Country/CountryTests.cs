@@ -217,6 +217,47 @@ namespace Program.Tests.Country
 		}
 
 		[Fact]
+		public void PresetPostcodeListsAndPicksItsPlace()
+		{
+			string dir = DataFolder("d", Germany);
+			File.WriteAllText(dir + "exchange.txt", "Hannover\n38100\n");
+			List<string> rows = null;
+			Run(dir + "," + dir + ",d", f => { rows = Rows(f); Press(f, "bOK"); });
+			Assert.Equal(new[] { "Braunschweig" }, rows);
+			Assert.Equal("Braunschweig", Exchange(dir)[2]);
+		}
+
+		[Fact]
+		public void GallalinPostcodeOfBothRegionsShowsBothAndAsksWhich()
+		{
+			string dir = DataFolder("d", Germany);
+			File.WriteAllText(Path.Combine(dir, "..", "..", "POROTON", "plz_hart.txt"), "# both\n3707X\n");
+			string label = null, question = null;
+			Run(dir + "," + dir + ",d,false,true", f =>
+			{
+				Filter(f, "37073");
+				Pick(f, "Göttingen");
+				label = Get<Label>(f, "lSMWB").Text;
+				Press(f, "bOK");
+			}, q => { question = q.GetType().Name; q.DialogResult = DialogResult.OK; });
+			Assert.Equal(" Pelritor - Dranedor - Hart", label);
+			Assert.Equal("HartQuestion", question);
+		}
+
+		[Fact]
+		public void GallalinExistingProjectKeepsItsSalesType()
+		{
+			string dir = DataFolder("d", Germany);
+			File.WriteAllText(dir + "exchange.txt", "37073\nGöttingen\n");
+			Run(dir + "," + dir + ",d,false,true,false,false,0", f =>
+			{
+				Pick(f, "Göttingen");
+				Press(f, "bOK");
+			});
+			Assert.Equal("0", Exchange(dir).Last());
+		}
+
+		[Fact]
 		public void PostcodeFilterMatchesDigitsAnywhereAndNameFilterIgnoresCase()
 		{
 			string dir = DataFolder("d", Germany);
