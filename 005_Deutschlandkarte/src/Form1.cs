@@ -185,12 +185,11 @@ namespace Deutschlandkarte
             {
                 filename = "Climate.xml";
             }
-            // Opened outside the try, so a missing file throws out of Form1_Load instead of
-            // returning false.
-            FileStream s = new FileStream(filename, FileMode.Open, FileAccess.Read);
+            FileStream s = null;
 
             try
             {
+                s = new FileStream(filename, FileMode.Open, FileAccess.Read);
                 XmlSerializer ser = new XmlSerializer(m_ClimateReader.GetType());
                 m_ClimateReader = (ClimateReaderTextFile)ser.Deserialize(s);
                 s.Close();

@@ -199,5 +199,13 @@ namespace Program.Tests.Deutschlandkarte
             Assert.Equal(new[] { "Die Vorgabe (exchange.txt) konnte nicht gelesen werden." }, presetMessages);
             Assert.Equal(7, rows.Count);
         }
+
+        [Fact]
+        public void MissingClimateXmlShowsTheSameMessage()
+        {
+            string dir = Start("Dresden", out string flags);
+            File.Delete(dir + "Climate.xml");
+            Assert.Equal(new[] { "Die Klimadaten (Climate.xml) konnten nicht gelesen werden." }, Run(dir + "," + flags + ",d", f => { }));
+        }
     }
 }
