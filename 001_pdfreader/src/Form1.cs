@@ -51,7 +51,16 @@ namespace pdfreader
             Properties.Settings.Default.ExchangeFile = txtExchangeFile.Text;
 
             // read the pdf and write the exchange file as silent mode does
-            string[] values = Program.WriteExchangeFile(txtPDFFile.Text, txtExchangeFile.Text);
+            string[] values;
+            try
+            {
+                values = Program.WriteExchangeFile(txtPDFFile.Text, txtExchangeFile.Text);
+            }
+            catch (ArgumentException ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
 
             lvValues.Items.Clear();
             for (int i = 0; i < values.Length; i++)
@@ -60,7 +69,7 @@ namespace pdfreader
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // keep the chosen files for the next start
+            // keep the files of the last Einlesen for the next start
             Properties.Settings.Default.Save();
         }
     }
