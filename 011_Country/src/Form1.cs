@@ -1682,7 +1682,7 @@ namespace Country
 
 		private bool CouldBeHart(int PLZ)
 		{
-			return _hartList.Exists(hart => hart != "" && PLZ.ToString("00000").StartsWith(hart));
+			return _hartList.Exists(hart => PLZ.ToString("00000").StartsWith(hart));
 		}
 
 		private void cbKlireg_SelectedIndexChanged(object sender, EventArgs e)
