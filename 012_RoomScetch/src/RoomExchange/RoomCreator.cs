@@ -102,15 +102,13 @@ namespace RoomExchange
                
                newRoom.Move(0, 0, dFOKOffset);
                // Appending only happens when nStart has reached the end of the list, which is the
-               // single-storey case. Otherwise nStart advances after each insert so the copies
-               // keep their bottom-to-top order below the roof.
+               // single-storey case. nStart advances after each copy so the copies keep their
+               // bottom-to-top order (below the roof).
                if (nStart >= header.AX3000Room.Count)
                   header.AX3000Room.Add(newRoom);
                else
-               {
                   header.AX3000Room.Insert(nStart, newRoom);
-                  nStart++;
-               }
+               nStart++;
             }
             // The roof must be raised by the total height of all inserted storeys so it stays
             // directly above the new top copy.

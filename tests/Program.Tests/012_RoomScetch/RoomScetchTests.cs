@@ -199,5 +199,16 @@ namespace Program.Tests.RoomScetchPart
             Assert.Equal(3.0, top.Wall[2].Grafic.Min(g => g.Z));
             Assert.Equal(new[] { "01", "02" }, header.AX3000Room.Select(r => r.Roomdata.RoomNumber));
         }
+
+        [Fact]
+        public void ModifyRoomsStacksTheCopiesOfASingleFloorUpwards()
+        {
+            AX3000Header header = null;
+            RoomCreator.CreateRooms(Path.Combine(Programs.TempFolder(), "exchange.xml"), Exchange(RoomCreator.FormSelection.Rechteckig, 1), ref header);
+
+            RoomCreator.ModifyRooms(header, 3);
+
+            Assert.Equal(new[] { 0.0, 3, 6 }, header.AX3000Room.Select(r => r.Roomdata.FOK));
+        }
     }
 }
