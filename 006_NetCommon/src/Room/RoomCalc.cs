@@ -297,7 +297,7 @@ namespace NetCommon.Room
         #endregion [code Purging cleanup AX3-253]
 
         /// <summary>
-        /// Builds one prism per ceiling polygon (type 13) over the floor height and adds up their
+        /// Builds one prism per ceiling polygon (type 11 or 13) over the floor height and adds up their
         /// volumes. Returns whether the summed ceiling area matches the floor area.
         /// </summary>
         public static Boolean akCalcRaumVolumeDA(
@@ -333,21 +333,22 @@ namespace NetCommon.Room
 
                 switch (w.WFTType)
                 {
+                    case 11:
                     case 13:
                         List<AREA_Z> dummy = new List<AREA_Z>();
 
                         Int32 nP_DE;
-                        // dX_DE is never cleared, so each further ceiling adds its points after
-                        // those of the last one.
+                        // each ceiling gets its own points
+                        dX_DE = new List<DrawerPoint>();
                         nP_DE = akGetWandPolygon_M(w.Grafic, ref dX_DE);       // points only
 
                         Double f_d_z = NetMath.APolygonFlaeche(dX_DE, false);
                         flaeD += f_d_z;
 
-                        // Rewrites the floor points under the ceiling. dX_FB must already hold at
-                        // least nP_DE points.
+                        // the floor under this ceiling: its points at floor height
+                        dX_FB = new List<DrawerPoint>();
                         for (Int32 k = 0; k < nP_DE; k++)
-                            dX_FB[k] = new DrawerPoint(dX_DE[k][0], dX_DE[k][1], f_b_z);
+                            dX_FB.Add(new DrawerPoint(dX_DE[k][0], dX_DE[k][1], f_b_z));
 
                         List<Double> anVolumes = new List<Double>();
                         Double nVol;                                    
@@ -366,25 +367,26 @@ namespace NetCommon.Room
                 }
             }
             Boolean bRes = NetMath.CheckIdentValue(flaeD, flaeB, NetMath.dSchr_mm);
-            room.Roomdata.Volume = (Single)NetMath.Round(dVol, NetMath.RND_N4);
+            room.Roomdata.Volume = NetMath.Round(dVol, NetMath.RND_N4);
             return bRes;
         }
 
         /// <summary>
-        /// Width is the longest edge of the floor and Length is Area divided by Width. For example
+        /// Area is that of all floor slabs, Width their longest edge and Length Area divided by Width. For example
         /// 20 m² with a longest edge of 5 gives Length 4.
         /// </summary>
         public static Boolean akCalcRaumL_B(ref AX3000Room room)
         {
 
             // get max dim from polygon and divide area by to get the other one
-            foreach (Wall w in room.Wall)
+            List<Wall> fb = room.Wall.FindAll(w => w.WFTType == 10);
+            if (fb.Count > 0)
+                room.EN12831.Width = room.Roomdata.Area = 0;
+            foreach (Wall w in fb)
             {
-                if (w.WFTType == 10)
-                {
-                    room.EN12831.Width = akCalcPolyMaxLength(w);
-                    room.Roomdata.Area = w.Area;
-                }
+                // the area of all floor slabs, the width the longest edge among them
+                room.EN12831.Width = Math.Max(room.EN12831.Width, akCalcPolyMaxLength(w));
+                room.Roomdata.Area += w.Area;
             }
             // When no width is found, the code falls back to an existing Length, then to a square
             // of the same area, then to zeros.

@@ -70,6 +70,29 @@ namespace Program.Tests.NetCommonPart
             Assert.Equal(60, room.Roomdata.Volume, 3);
         }
 
+        [Theory]
+        [InlineData(11)]
+        [InlineData(13)]
+        public void GableRoofVolumeIsThePrismUnderEachOfItsPlanes(int type)
+        {
+            // 6 x 4 m, eaves 2.0 m, ridge 3.5 m over y = 2: 6 * 4 * 2 + 6 * 4 * 1.5 / 2 = 66 m³
+            var room = new AX3000Room();
+            foreach (DrawerPoint[] plane in new[] {
+                new[] { P(0, 0), P(6, 0), P(6, 4), P(0, 4) },
+                new[] { P(0, 0, 2), P(6, 0, 2), P(6, 2, 3.5), P(0, 2, 3.5) },
+                new[] { P(0, 2, 3.5), P(6, 2, 3.5), P(6, 4, 2), P(0, 4, 2) } })
+            {
+                var w = new Wall { WFTType = room.Wall.Count == 0 ? 10 : type };
+                foreach (DrawerPoint p in plane)
+                    w.Grafic.Add(new Grafic(p.dX, p.dY, p.dZ));
+                room.Wall.Add(w);
+            }
+
+            RoomCalc.akCalcRaumVolume(ref room);
+
+            Assert.Equal(66, room.Roomdata.Volume, 3);
+        }
+
         [Fact]
         public void LengthAndWidthFallBackWhenThereIsNoFloor()
         {

@@ -243,6 +243,22 @@ namespace Program.Tests.RoomScetchPart
         }
 
         [Fact]
+        public void StructureBesideTheFloorAddsItsAreaAndVolumeToTheRoom()
+        {
+            string folder = OnPlan(1, form =>
+            {
+                Click(form, "neueRechteckigeStrukturToolStripMenuItem");
+                Field<TextBox>(form, "txtStructLength").Text = "4";
+                Field<TextBox>(form, "txtStructWidth").Text = "3";
+                Type(form, "10,0");
+            });
+
+            Roomdata room = Read(Path.Combine(folder, "exchange.xml")).AX3000Room[0].Roomdata;
+            Assert.Equal(10 * 8 + 4 * 3, room.Area, 6);
+            Assert.Equal(92 * 3, room.Volume, 6);
+        }
+
+        [Fact]
         public void SaveWritesTheDrawingAndTheHostReadsItBackInTheExportTestDialog()
         {
             int wallsSaved = 0;
