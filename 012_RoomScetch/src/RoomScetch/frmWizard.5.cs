@@ -277,6 +277,9 @@ namespace RoomScetch
       // An undo snapshot is taken before each property edit from the grid, so the value before the
       // change can be restored.
       SaveUndo();
+      // Mono's grid raises PropertyValueChanged only when the value read back is the text typed ("3" reads
+      // back as "3 m"), so the plan follows once the value is set, either way.
+      BeginInvoke(new MethodInvoker(delegate { propGrid_PropertyValueChanged(propGrid, null); }));
     }
     #endregion
 
