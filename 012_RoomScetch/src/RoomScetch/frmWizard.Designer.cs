@@ -125,6 +125,9 @@ namespace RoomScetch
             
             m_Header = m_Undo.GetHeader();
             m_BuildingDrawer.SetHeader(m_Header);
+            // the selection and the grid held objects of the replaced header
+            m_LastSelObject.Clear();
+            propGrid.SelectedObjects = null;
             
             SetActiveRoom(csRoom);
             // the walls' outlines before the tree, whose checks paint the plan
@@ -158,6 +161,9 @@ namespace RoomScetch
 
             m_Header = m_Undo.GetHeader();
             m_BuildingDrawer.SetHeader(m_Header);
+            // the selection and the grid held objects of the replaced header
+            m_LastSelObject.Clear();
+            propGrid.SelectedObjects = null;
 
             SetActiveRoom(csRoom);
             UpdateRoomGeometry(true);

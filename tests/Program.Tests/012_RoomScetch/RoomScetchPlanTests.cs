@@ -259,6 +259,22 @@ namespace Program.Tests.RoomScetchPart
         }
 
         [Fact]
+        public void UndoTakesTheReplacedWallOutOfTheGrid()
+        {
+            object shown = null;
+            OnPlan(1, form =>
+            {
+                ClickAt(form, 0.1, 4);
+                Wall wall = (Wall)Field<List<object>>(form, "m_LastSelObject").Single();
+                Edit(form, wall.Property, "Height", "2.5");
+                Field<Button>(form, "btnUndo").PerformClick();
+                shown = Field<PropertyGrid>(form, "propGrid").SelectedObject;
+            });
+
+            Assert.Null(shown);
+        }
+
+        [Fact]
         public void SaveWritesTheDrawingAndTheHostReadsItBackInTheExportTestDialog()
         {
             int wallsSaved = 0;
