@@ -1164,6 +1164,7 @@ namespace RoomScetch
             this.toolStripMenuItem6,
             this.animationToolStripMenuItem});
             this.roomMenu.Name = "roomMenu";
+            this.roomMenu.Opening += new System.ComponentModel.CancelEventHandler(this.roomMenu_Opening);
             resources.ApplyResources(this.roomMenu, "roomMenu");
             // 
             // neuesGeschossToolStripMenuItem

@@ -551,6 +551,10 @@ namespace RoomScetch
 
         private void roomMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // Mono opens the menu on the mouse-down, before NodeMouseClick selects the node under the mouse
+            TreeNode node = treeView1.GetNodeAt(treeView1.PointToClient(MousePosition));
+            if (node != null)
+                treeView1.SelectedNode = node;
             NetCommon.AX3000Room csRoom = GetTreeNodeRoom(treeView1.SelectedNode);
             if (csRoom == null)
             {
