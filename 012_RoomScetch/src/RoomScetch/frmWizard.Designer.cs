@@ -125,6 +125,9 @@ namespace RoomScetch
             
             m_Header = m_Undo.GetHeader();
             m_BuildingDrawer.SetHeader(m_Header);
+            // the selection and the grid held objects of the replaced header
+            m_LastSelObject.Clear();
+            propGrid.SelectedObjects = null;
             
             SetActiveRoom(csRoom);
             // the walls' outlines before the tree, whose checks paint the plan
@@ -158,6 +161,9 @@ namespace RoomScetch
 
             m_Header = m_Undo.GetHeader();
             m_BuildingDrawer.SetHeader(m_Header);
+            // the selection and the grid held objects of the replaced header
+            m_LastSelObject.Clear();
+            propGrid.SelectedObjects = null;
 
             SetActiveRoom(csRoom);
             UpdateRoomGeometry(true);
@@ -545,6 +551,10 @@ namespace RoomScetch
 
         private void roomMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // Mono opens the menu on the mouse-down, before NodeMouseClick selects the node under the mouse
+            TreeNode node = treeView1.GetNodeAt(treeView1.PointToClient(MousePosition));
+            if (node != null)
+                treeView1.SelectedNode = node;
             NetCommon.AX3000Room csRoom = GetTreeNodeRoom(treeView1.SelectedNode);
             if (csRoom == null)
             {
