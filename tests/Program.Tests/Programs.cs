@@ -39,8 +39,17 @@ namespace Program.Tests
                     if (top == null)
                     {
                         // Mono at times stays in the loop of a window that closed itself in Load: end it when nothing has shown for 2 s.
+                        // Its ExitThread posts the quit to the main window's handle, which that window no longer has: drop it first.
                         if (DateTime.Now - shown > TimeSpan.FromSeconds(2))
+                        {
+                            const BindingFlags any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
+                            Type mwf = typeof(Application).GetNestedType("MWFThread", any);
+                            object thread = mwf?.GetProperty("Current", any).GetValue(null);
+                            ApplicationContext context = (ApplicationContext)thread?.GetType().GetProperty("Context", any).GetValue(thread);
+                            if (context != null)
+                                context.MainForm = null;
                             Application.ExitThread();
+                        }
                         return;
                     }
                     shown = DateTime.Now;

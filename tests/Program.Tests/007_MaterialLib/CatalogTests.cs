@@ -141,39 +141,26 @@ namespace Program.Tests.MaterialLibPart
         {
             RegisterGerman();
             var materials = new CatalogReader() { FilePath = WriteCatalogues() }.Catalogs.Single(c => c.Name == "Ziegel").SubCatalogs.Single(sc => sc.Name == "Mauerwerk").Materials;
-            Exception failure = null;
-            var thread = new Thread(() =>
+            OnSta(() =>
             {
-                try
+                var search = new Materialsuche();
+                Func<string, string, double, double, IEnumerable<string>> find = (name, operand, lambda, lambda2) =>
                 {
-                    var search = new Materialsuche();
-                    Func<string, string, double, double, IEnumerable<string>> find = (name, operand, lambda, lambda2) =>
-                    {
-                        search.SearchTitle = name;
-                        search.SearchTitlePattern = "^" + System.Text.RegularExpressions.Regex.Escape(name).Replace("\\*", ".*") + "$";
-                        search.SearchLambdaOperand = operand;
-                        search.SearchLambda = lambda;
-                        search.SearchLambda2 = lambda2;
-                        return materials.Where(m => search.Contains(m)).Select(m => m.Nummer);
-                    };
-                    Assert.Equal(new[] { "Z1", "Z2" }, find("*ziegel*", "=", 0, 0));
-                    Assert.Equal(new[] { "Z1" }, find("hoch*", "=", 0, 0));
-                    Assert.Empty(find("ziegel*", "=", 0, 0));
-                    Assert.Equal(new[] { "Z1" }, find("**", "<", 0.12, 0));
-                    Assert.Equal(new[] { "Z2" }, find("**", "><", 0.5, 0.8));
-                    Assert.Equal(new[] { "Z2" }, find("**", ">", 0.8, 0));
-                    Assert.Empty(find("**", "<>", 0.8, 0));
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                }
+                    search.SearchTitle = name;
+                    search.SearchTitlePattern = "^" + System.Text.RegularExpressions.Regex.Escape(name).Replace("\\*", ".*") + "$";
+                    search.SearchLambdaOperand = operand;
+                    search.SearchLambda = lambda;
+                    search.SearchLambda2 = lambda2;
+                    return materials.Where(m => search.Contains(m)).Select(m => m.Nummer);
+                };
+                Assert.Equal(new[] { "Z1", "Z2" }, find("*ziegel*", "=", 0, 0));
+                Assert.Equal(new[] { "Z1" }, find("hoch*", "=", 0, 0));
+                Assert.Empty(find("ziegel*", "=", 0, 0));
+                Assert.Equal(new[] { "Z1" }, find("**", "<", 0.12, 0));
+                Assert.Equal(new[] { "Z2" }, find("**", "><", 0.5, 0.8));
+                Assert.Equal(new[] { "Z2" }, find("**", ">", 0.8, 0));
+                Assert.Empty(find("**", "<>", 0.8, 0));
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (failure != null)
-                throw failure;
         }
 
         [WpfFact]
@@ -193,29 +180,32 @@ namespace Program.Tests.MaterialLibPart
         public void NewGroupDialogSelectsAndStoresTheKindId()
         {
             RegisterGerman();
+            OnSta(() =>
+            {
+                // Renaming opens the dialog on the group's kind: id 29 (Zementestrich) is the 9th entry.
+                var dlg = new NewGroup() { NewGroupName = "Estrich", Typ = 29 };
+                Action<string> call = name => typeof(NewGroup).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { dlg, null });
+                var kinds = (System.Windows.Controls.ListBox)typeof(NewGroup).GetField("lbPics", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg);
+                call("Window_Loaded");
+                Assert.Equal(8, kinds.SelectedIndex);
+
+                // The last entry, Sonstige, has id 8. OK stores it, then sets DialogResult,
+                // which WPF refuses for a dialog not shown modally.
+                kinds.SelectedIndex = 11;
+                try { call("bOK_Click"); }
+                catch (TargetInvocationException ex) when (ex.InnerException is InvalidOperationException) { }
+                Assert.Equal(8, dlg.Typ);
+            });
+        }
+
+        /// <summary>Runs a test's WPF part on an STA thread and throws what it threw.</summary>
+        static void OnSta(Action act)
+        {
             Exception failure = null;
             var thread = new Thread(() =>
             {
-                try
-                {
-                    // Renaming opens the dialog on the group's kind: id 29 (Zementestrich) is the 9th entry.
-                    var dlg = new NewGroup() { NewGroupName = "Estrich", Typ = 29 };
-                    Action<string> call = name => typeof(NewGroup).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { dlg, null });
-                    var kinds = (System.Windows.Controls.ListBox)typeof(NewGroup).GetField("lbPics", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg);
-                    call("Window_Loaded");
-                    Assert.Equal(8, kinds.SelectedIndex);
-
-                    // The last entry, Sonstige, has id 8. OK stores it, then sets DialogResult,
-                    // which WPF refuses for a dialog not shown modally.
-                    kinds.SelectedIndex = 11;
-                    try { call("bOK_Click"); }
-                    catch (TargetInvocationException ex) when (ex.InnerException is InvalidOperationException) { }
-                    Assert.Equal(8, dlg.Typ);
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                }
+                try { act(); }
+                catch (Exception ex) { failure = ex; }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
