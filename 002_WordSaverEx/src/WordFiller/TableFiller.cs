@@ -198,7 +198,6 @@ namespace WordSaverEx.WordFiller
                             case HelpClasses.CellInfo.CellInfoType.Form:
                                 {
                                     string[] split = snewValue.Split('|');
-                                    bool bShape = false;
                                     // Fewer than two fields means the first shape's text no longer
                                     // starts with the container info, so each shape in the cell is
                                     // checked and sent to doShape on its own.
@@ -215,11 +214,9 @@ namespace WordSaverEx.WordFiller
                                             if (split.GetLength(0) > 2)//das shape scheint eine Info zu haben
                                             {
                                                 doShape(split, nTableCount, ref Replacement, doc, oldShape, nCopyCount);
-                                                bShape = true;
                                             }
                                         }
 
-                                        if (bShape) break;
                                         break;
                                     }
 
