@@ -140,7 +140,7 @@ namespace Microsoft.Office.Interop.Word
     public class _Document
     {
         internal readonly Documents Owner;
-        internal string FullName;
+        public string FullName { get; private set; }
         internal bool ReadOnly;
         internal readonly Story Main;
         internal readonly Dictionary<string, Story> HeadersFooters = new Dictionary<string, Story>();
@@ -148,7 +148,7 @@ namespace Microsoft.Office.Interop.Word
         internal _Document(Documents owner, string fullName, bool readOnly)
         {
             Owner = owner;
-            FullName = fullName;
+            FullName = Path.GetFullPath(fullName);
             ReadOnly = readOnly;
             Main = new Story(this);
         }
@@ -185,7 +185,7 @@ namespace Microsoft.Office.Interop.Word
             ref object SaveAsAOCELetter, ref object Encoding, ref object InsertLineBreaks, ref object AllowSubstitutions,
             ref object LineEnding, ref object AddBiDiMarks)
         {
-            FullName = (string)FileName;
+            FullName = Path.GetFullPath((string)FileName);
             ReadOnly = false;
             TextFormat.Write(this, FullName);
         }

@@ -43,9 +43,9 @@ namespace WordSaverEx.HelpClasses
                 }
                 else
                 {
-                    filename = Path.Combine(Path.GetTempPath(), s.Name + ".png");
-                    // A named shape already exported earlier is reused from the temp folder
-                    // without copying again.
+                    filename = Path.Combine(Path.GetTempPath(), doc.FullName.GetHashCode().ToString("X8") + "_" + s.Name + ".png");
+                    // A named shape already exported earlier from the same document is reused
+                    // from the temp folder without copying again.
                     if (File.Exists(filename))
                     {
                         return true;
