@@ -216,6 +216,8 @@ namespace WordSaverEx
             WordHelper wh = new WordHelper();
             wh.MakeWordInVisible(Word);
 
+            try
+            {
             #region version2000or2003or2007or2010
 
             // Version strings are compared exactly; a Word version not listed in either block
@@ -492,6 +494,21 @@ namespace WordSaverEx
                 }
             }
             #endregion
+            }
+            catch (Exception)
+            {
+                try
+                {
+                    if (doc != null)
+                        doc.Close(ref outputBackground, ref outputDefault, ref Constants.oFalse);
+                    wh.MakeWordVisible(Word);
+                    Word.Quit(ref outputBackground, ref outputDefault, ref outputCollate);
+                }
+                catch (Exception)
+                {
+                }
+                throw;
+            }
 
             wh.MakeWordVisible(Word);
 
