@@ -33,7 +33,13 @@ namespace WordSaverEx.WordFiller
 
             try
             {
-                foreach (Bookmark bm in doc.Bookmarks)
+                List<Bookmark> bm_list = new List<Bookmark>();
+                foreach (Bookmark bm_item in doc.Bookmarks)
+                {
+                    bm_list.Add(bm_item);
+                }
+
+                foreach (Bookmark bm in bm_list)
                 {
                     if (Replacement.ContainsKey(bm.Name))
                     {
@@ -81,6 +87,12 @@ namespace WordSaverEx.WordFiller
 
                                     float widthTmp = inlineShape.Width;
                                     float heightTmp = inlineShape.Height;
+
+                                    if (widthTmp > width)
+                                    {
+                                        heightTmp = heightTmp * width / widthTmp;
+                                        widthTmp = width;
+                                    }
 
                                     // Setting width keeps the picture's aspect ratio, so height is
                                     // rescaled by the width change and then capped, e.g. 300x400
@@ -132,6 +144,7 @@ namespace WordSaverEx.WordFiller
                         if (bm_name.LastIndexOf("_") >= 0)
                         {
                             string name = bm.Name;
+                            bm_name = bm_name.Substring(0, bm_name.LastIndexOf("_"));
                             if (Replacement.ContainsKey(bm_name))
                             {
                                 Range range = bm.Range;
@@ -150,9 +163,11 @@ namespace WordSaverEx.WordFiller
                                     object range_org = range;
                                     range.Text = string.Empty;
 
-                                    // Unlike the first branch, the image path is not checked for
-                                    // existence before AddPicture.
-                                    InlineShape inlineShape = doc.InlineShapes.AddPicture(
+                                    // As in the first branch, a missing image file leaves the
+                                    // bookmark empty.
+                                    InlineShape inlineShape = null;
+                                    if (File.Exists(Replacement[bm_name].csValue))
+                                        inlineShape = doc.InlineShapes.AddPicture(
                                         Replacement[bm_name].csValue
                                         , ref Constants.oFalse, ref Constants.oTrue, ref range_org);
 
