@@ -18,9 +18,12 @@ namespace WordSaverEx.WordFiller
             Stopwatch sw = Stopwatch.StartNew();
             try
             {
-                // Deleting shapes during this foreach can shift doc.Shapes; any error ends both
-                // loops silently because of the outer catch.
-                foreach (Microsoft.Office.Interop.Word.Shape shape in doc.Shapes)
+                // The shapes are copied to a list first, so deleting shapes does not shift the
+                // enumeration; any error ends both loops and is written to the console.
+                List<Microsoft.Office.Interop.Word.Shape> shapes = new List<Microsoft.Office.Interop.Word.Shape>();
+                foreach (Microsoft.Office.Interop.Word.Shape s in doc.Shapes)
+                    shapes.Add(s);
+                foreach (Microsoft.Office.Interop.Word.Shape shape in shapes)
                 {
                     if (shape != null && shape.Type == MsoShapeType.msoPicture)
                     {
@@ -109,9 +112,8 @@ namespace WordSaverEx.WordFiller
 
                         if (Pictures.GetPicInfos(doc, shape.AlternativeText, ref z, ref xH, ref xW))
                         {
-                            // Unlike floating shapes, the file is not checked for existence here;
-                            // a missing file throws and ends the whole step.
-                            if (Replacement.ContainsKey(z))
+                            // As with floating shapes, a key whose file is missing is skipped.
+                            if (Replacement.ContainsKey(z) && (System.IO.File.Exists(Replacement[z].csValue)))
                             {
                                 object o1 = shape.Range;
                                 Microsoft.Office.Interop.Word.InlineShape new_shape = doc.InlineShapes.AddPicture(Replacement[z].csValue,
@@ -150,8 +152,9 @@ namespace WordSaverEx.WordFiller
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Console.WriteLine("ReplaceImages: " + ex.Message);
             }
             sw.Stop();
             System.Console.WriteLine("ReplaceImages: " + sw.Elapsed.ToString());
