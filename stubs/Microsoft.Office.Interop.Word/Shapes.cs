@@ -35,6 +35,8 @@ namespace Microsoft.Office.Interop.Word
         }
 
         public IEnumerator GetEnumerator() => list.GetEnumerator();
+        public int Count => list.Count;
+        public Table this[int Index] => list[Index - 1];
     }
 
     public class Table

@@ -19,10 +19,11 @@ namespace WordSaverEx.WordFiller
             finfo.Text2 = "Cleaning Up...";
 
             Boolean found = false;
-            // Deleting a table while iterating doc.Tables can shift the collection; any exception
-            // for a table is swallowed and the next table is tried.
-            foreach (Table t in doc.Tables)
+            // Tables are visited from last to first so a deletion does not shift the ones still
+            // to be checked; any exception for a table is swallowed and the next table is tried.
+            for (int i = doc.Tables.Count; i >= 1; i--)
             {
+                Table t = doc.Tables[i];
                 try
                 {
                     // Only tables with exactly 13 columns are checked; tables with merged or
