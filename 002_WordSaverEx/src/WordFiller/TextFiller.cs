@@ -546,7 +546,20 @@ namespace WordSaverEx.WordFiller
                 if (oldrange != null)
                 {
                     object oRange = oldrange;
-                    doc.InlineShapes.AddPicture(info.csValue, ref Constants.oFalse, ref Constants.oTrue, ref oRange);
+                    try
+                    {
+                        doc.InlineShapes.AddPicture(info.csValue, ref Constants.oFalse, ref Constants.oTrue, ref oRange);
+                    }
+                    catch (Exception e)
+                    {
+                        string s = e.Message + e.StackTrace;
+                        if (e.InnerException != null)
+                        {
+                            s += e.InnerException.Message;
+                        }
+                        if (WordSaverEx.Properties.Settings.Default.debugmode)
+                            MessageBox.Show(s);
+                    }
                 }
             }
 
