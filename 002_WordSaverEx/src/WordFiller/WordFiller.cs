@@ -135,6 +135,8 @@ namespace WordSaverEx.WordFiller
             {
                 foreach(Shape s in doc.Shapes)
                 {
+                    try
+                    {
                     if (s == null) continue;
                     string sBookmark = string.Empty, sReferenceShape = string.Empty;
 
@@ -182,6 +184,11 @@ namespace WordSaverEx.WordFiller
                             // if this runs again.
                             s.AlternativeText = string.Empty;
                         }
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        System.Console.WriteLine("DoShapes: " + ex.Message);
                     }
                 }
 
