@@ -140,9 +140,9 @@ namespace MaterialEdit
                 }
                 if (Rec.Count > 0)
                 {
-                    // Files written with true keep what was already in them, so running the export
-                    // twice into the same target gives duplicate lines.
-                    FileHelper.WriteArrayToFile(curdir + "\\" + outfile, Rec.ToArray(), true);
+                    // With bDeleteExisting, a file's first write in this run replaces what an earlier
+                    // export left in it; later rows are appended.
+                    FileHelper.WriteArrayToFile(curdir + "\\" + outfile, Rec.ToArray(), !bDeleteExisting || HasInArray(ref ListFilesExported, curdir + "\\" + outfile));
                     // A path is recorded only once, so each file is sorted only once at the end,
                     // however many rows were written to it.
                     if (!HasInArray(ref ListFilesExported, curdir + "\\" + outfile))
@@ -170,7 +170,7 @@ namespace MaterialEdit
                         dn, w, fr, ax, z, stlb, datanorm));
                     // Bends and T-pieces both use the Typ value as their file name, so both kinds
                     // can end up in the same file if their Typ values match.
-                    FileHelper.WriteArrayToFile(curdir + "\\" + typ.ToString(), Rec.ToArray(), true);
+                    FileHelper.WriteArrayToFile(curdir + "\\" + typ.ToString(), Rec.ToArray(), !bDeleteExisting || HasInArray(ref ListFilesExported, curdir + "\\" + typ.ToString()));
                     if (!HasInArray(ref ListFilesExported, curdir + "\\" + typ.ToString()))
                         ListFilesExported.Add(curdir + "\\" + typ.ToString());
                 }
@@ -194,7 +194,7 @@ namespace MaterialEdit
                 }
                 if (Rec.Count > 0)
                 {
-                    FileHelper.WriteArrayToFile(curdir + "\\" + outfile, Rec.ToArray(), true);
+                    FileHelper.WriteArrayToFile(curdir + "\\" + outfile, Rec.ToArray(), !bDeleteExisting || HasInArray(ref ListFilesExported, curdir + "\\" + outfile));
                     if (!HasInArray(ref ListFilesExported, curdir + "\\" + outfile))
                         ListFilesExported.Add(curdir + "\\" + outfile);
                 }
@@ -221,7 +221,7 @@ namespace MaterialEdit
                     
                     Rec.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}|",
                         dn, dndurch, dnabg, w, ges, abg, z, stlb, datanorm));
-                    FileHelper.WriteArrayToFile(curdir + "\\" + typ.ToString(), Rec.ToArray(), true);
+                    FileHelper.WriteArrayToFile(curdir + "\\" + typ.ToString(), Rec.ToArray(), !bDeleteExisting || HasInArray(ref ListFilesExported, curdir + "\\" + typ.ToString()));
                     if (!HasInArray(ref ListFilesExported, curdir + "\\" + typ.ToString()))
                         ListFilesExported.Add(curdir + "\\" + typ.ToString());
                 }
@@ -247,7 +247,7 @@ namespace MaterialEdit
                 }
                 if (Rec.Count > 0)
                 {
-                    FileHelper.WriteArrayToFile(curdir + "\\" + outfile, Rec.ToArray(), true);
+                    FileHelper.WriteArrayToFile(curdir + "\\" + outfile, Rec.ToArray(), !bDeleteExisting || HasInArray(ref ListFilesExported, curdir + "\\" + outfile));
                     if (!HasInArray(ref ListFilesExported, curdir + "\\" + outfile))
                         ListFilesExported.Add(curdir + "\\" + outfile);
                 }
@@ -272,7 +272,7 @@ namespace MaterialEdit
                 }
                 if (Rec.Count > 0)
                 {
-                    FileHelper.WriteArrayToFile(curdir + "\\" + outfile, Rec.ToArray(), true);
+                    FileHelper.WriteArrayToFile(curdir + "\\" + outfile, Rec.ToArray(), !bDeleteExisting || HasInArray(ref ListFilesExported, curdir + "\\" + outfile));
                     if (!HasInArray(ref ListFilesExported, curdir + "\\" + outfile))
                         ListFilesExported.Add(curdir + "\\" + outfile);
                 }
@@ -288,9 +288,7 @@ namespace MaterialEdit
                 {
                     List<string> outlist = new List<string>();
                     for (int i = 0; i < lines.Count; i++) outlist.Add(lines[i]);
-                    // MyComparer treats comment lines and blank lines as equal to every other
-                    // line. List.Sort is not stable, so the final position of the header is not
-                    // guaranteed.
+                    // MyComparer places comment lines and blank lines before all data lines.
                     outlist.Sort(new MyComparer());
                     FileHelper.WriteArrayToFile(f, outlist.ToArray(), false);
                 }
@@ -318,11 +316,9 @@ namespace MaterialEdit
     {
         public int Compare(string s1, string s2)
         {
-            // Null lines, empty lines and '#' comment lines are reported as equal to anything
-            // else, so they do not force any particular order.
-            if (s1 == null || s2 == null) return 0;
-	        if (s1.Length <= 0 || s2.Length <= 0) return 0;
-		    if (s1[0] == '#' || s2[0] == '#') return 0;
+            // Null lines, empty lines and '#' comment lines are placed before all data lines.
+            bool h1 = string.IsNullOrEmpty(s1) || s1[0] == '#', h2 = string.IsNullOrEmpty(s2) || s2[0] == '#';
+            if (h1 || h2) return h2.CompareTo(h1);
 
             string[] s1a = s1.Split('|');
             string[] s2a = s2.Split('|');
