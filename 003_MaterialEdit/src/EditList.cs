@@ -120,10 +120,12 @@ namespace MaterialEdit
             // it is called.
             ClearControls();
             bool bFound = false;
-            // If every column is ReadOnly, this loop never ends; it also needs at least one row in
-            // the list.
+            int tries = 0;
+            // If every column is ReadOnly, the search stops after one pass over the columns; it
+            // also needs at least one row in the list.
             while (!bFound)
             {
+                if (++tries > this.listView1.Columns.Count) return;
                 c++;
                 if (c >= this.listView1.Columns.Count)
                 {
