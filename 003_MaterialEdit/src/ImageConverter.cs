@@ -43,10 +43,8 @@ namespace MaterialEdit
                 for (int yy = 0; yy < ReturnBitmap.Height - 1; yy++)
                 {
                     Color tempcolour = ReturnBitmap.GetPixel(xx, yy);
-                    // Adding 100 to the packed ARGB value raises the blue byte, e.g. 0xFF102030
-                    // becomes 0xFF102094. Blue above 155 carries into green, and white (-1)
-                    // becomes 99, with alpha 0.
-                    tempcolour = Color.FromArgb(tempcolour.ToArgb() + 100);
+                    // Raises the red byte by 100, capped at 255; alpha, green and blue are kept.
+                    tempcolour = Color.FromArgb(tempcolour.A, Math.Min(255, tempcolour.R + 100), tempcolour.G, tempcolour.B);
                     try
                     {
                         ReturnBitmap.SetPixel(xx, yy, tempcolour);
@@ -71,9 +69,9 @@ namespace MaterialEdit
 
             Bitmap ReturnBitmap = (Bitmap)bmp.Clone();
 
-            for (int xx = 0; xx < ReturnBitmap.Width -1 ; xx++)
+            for (int xx = 0; xx < ReturnBitmap.Width ; xx++)
             {
-                for (int yy = 0; yy < ReturnBitmap.Height - 1; yy++)
+                for (int yy = 0; yy < ReturnBitmap.Height; yy++)
                 {
                     Color tempcolour = ReturnBitmap.GetPixel(xx, yy);
 
