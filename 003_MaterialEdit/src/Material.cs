@@ -78,7 +78,7 @@ namespace MaterialEdit
             m_MatType = rhs.m_MatType;
 
             m_Items.Clear();
-            foreach (MaterialItem mi in rhs.m_Items)
+            foreach (MaterialItem mi in rhs.Items)
             {
                 m_Items.Add(new MaterialItem(mi, this));
             }
