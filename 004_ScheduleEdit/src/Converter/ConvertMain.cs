@@ -321,9 +321,10 @@ namespace ScheduleEdit.Converter{
             foreach (ScheduleDefinition day in schedules) {
                 string name = GetXMLName(day.Name);
 
-                FileStream fwrite = new FileStream(sub + name + ".xml",
-                    FileMode.Create, FileAccess.Write);
+                FileStream fwrite = null;
                 try {
+                    fwrite = new FileStream(sub + name + ".xml",
+                        FileMode.Create, FileAccess.Write);
                     XmlSerializer ser =
                         new XmlSerializer(day.GetType());
                     ser.Serialize(fwrite, day);
@@ -357,9 +358,10 @@ namespace ScheduleEdit.Converter{
             foreach (ScheduleWeek day in weeks) {
                 string name = GetXMLName(day.Name);
 
-                FileStream fwrite = new FileStream(sub + name + ".xml",
-                    FileMode.Create, FileAccess.Write);
+                FileStream fwrite = null;
                 try {
+                    fwrite = new FileStream(sub + name + ".xml",
+                        FileMode.Create, FileAccess.Write);
                     XmlSerializer ser =
                         new XmlSerializer(day.GetType());
                     ser.Serialize(fwrite, day);
@@ -393,9 +395,10 @@ namespace ScheduleEdit.Converter{
             foreach (ScheduleDay day in days) {
                 string name = GetXMLName(day.Name);
 
-                FileStream fwrite = new FileStream(sub + name + ".xml",
-                    FileMode.Create, FileAccess.Write);
+                FileStream fwrite = null;
                 try {
+                    fwrite = new FileStream(sub + name + ".xml",
+                        FileMode.Create, FileAccess.Write);
                     XmlSerializer ser =
                         new XmlSerializer(day.GetType());
                     ser.Serialize(fwrite, day);
