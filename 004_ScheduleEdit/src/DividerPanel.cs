@@ -333,7 +333,7 @@ namespace ScheduleEdit
 				int nDay = 1;
 				foreach (DividerColumn col in grp.Columns)
 				{
-					if (col.SeperatorReference == null)
+					if (col.SeperatorReference == null || col.SeperatorReference.EmptyDefinition == true)
 					{
 						if (bOpenBlock == false)
 						{
