@@ -268,9 +268,19 @@ namespace ScheduleEdit
                     }
                     else if(wd1.EndDay>wd2.StartDay)
                     {
-                        // The overlap is resolved in favour of wd1, whatever the AddTime. If wd1
+                        // The overlap is resolved in favour of the newer entry. If wd1 is kept and
                         // ends on the month's last day, wd2 moves to the 1st of the next month.
-                        if (wd1.EndDay < GetMaxDaysToMonth(wd1.EndMonth))
+                        if (wd1.AddTime < wd2.AddTime)
+                        {
+                            if (wd2.StartDay == 1)
+                            {
+                                wd1.EndMonth = wd2.StartMonth - 1;
+                                wd1.EndDay = GetMaxDaysToMonth(wd1.EndMonth);
+                            }
+                            else
+                                wd1.EndDay = wd2.StartDay - 1;
+                        }
+                        else if (wd1.EndDay < GetMaxDaysToMonth(wd1.EndMonth))
                         {
                             wd2.StartDay = wd1.EndDay + 1;
                         }
@@ -285,7 +295,7 @@ namespace ScheduleEdit
                 {
                     // wd1 ends on a month's last day, so wd2 starts on the 1st of the following
                     // month. This closes the gap across the month boundary.
-                    if (wd1.EndDay == GetMaxDaysToMonth(wd1.EndMonth) && wd2.StartDay > 1)
+                    if (wd1.EndDay == GetMaxDaysToMonth(wd1.EndMonth) && (wd2.StartDay > 1 || wd2.StartMonth > wd1.EndMonth + 1))
                     {
                         wd2.StartDay = 1;
                         wd2.StartMonth = wd1.EndMonth + 1;
@@ -355,8 +365,8 @@ namespace ScheduleEdit
             // the intertwined weeks can contain nulled weeks - remove them
             List<int> DeleteNullWeeks = new List<int>();
             
-            // The last entry is never checked for an inverted range. One index can be added twice,
-            // and two RemoveAt calls would then delete a neighbour.
+            // The last entry is checked for an inverted range after the loop. An index added twice
+            // is removed only once.
             for (int i = 0; i < m_weeks.Count - 1; i++)
             {
                 WeekDefinition wd1 = m_weeks[i];
@@ -377,16 +387,20 @@ namespace ScheduleEdit
                 if (wd1.StartMonth > wd1.EndMonth)
                     DeleteNullWeeks.Add(i);
 
-                // A range of a single day, where start equals end, is also dropped here.
-                if (wd1.StartMonth == wd1.EndMonth && wd1.StartDay >= wd1.EndDay)
+                // A range whose start day lies after its end day is also dropped here.
+                if (wd1.StartMonth == wd1.EndMonth && wd1.StartDay > wd1.EndDay)
                     DeleteNullWeeks.Add(i);
                 
             }
 
+            if (m_weeks.Count > 1 && m_weeks[m_weeks.Count - 1].StartMonth > m_weeks[m_weeks.Count - 1].EndMonth)
+                DeleteNullWeeks.Add(m_weeks.Count - 1);
+
             DeleteNullWeeks.Sort();
 
             for (int i = DeleteNullWeeks.Count - 1; i >= 0; i--)
-                m_weeks.RemoveAt(DeleteNullWeeks[i]);
+                if (i == 0 || DeleteNullWeeks[i] != DeleteNullWeeks[i - 1])
+                    m_weeks.RemoveAt(DeleteNullWeeks[i]);
         }
         
         /// <summary>
