@@ -20,7 +20,7 @@ namespace ScheduleEdit
                 // read file content into file
                 StreamReader streamReader = new StreamReader(csPath, true);
                 string currentLine;
-                int i = 0;
+                int i = file.Length;
 
                 while ((currentLine = streamReader.ReadLine()) != null)
                 {
