@@ -232,7 +232,7 @@ namespace NetCommon.Drawer
                 // y, mx is 0 and the result is infinity. For example, a 400×300 label and a 60 m
                 // span give a scale of 5 before the view factor is applied.
                 m_Scale = NetMath.Round((double)(min / mx));
-                // The shift moves the minimum corner to the origin, rounded to whole metres.
+                // The shift moves the minimum corner to the origin, rounded to the millimetre.
                 this.Ty_wc = -NetMath.Round(dMinY);
                 this.Tx_wc = -NetMath.Round(dMinX);
                 // Leaves a margin: half the scale for the axonometric view, since its projection
@@ -261,6 +261,10 @@ namespace NetCommon.Drawer
 
             // A new offscreen bitmap is made for every pass; EndDraw shows it on the label in one
             // step.
+            if (m_g != null)
+                m_g.Dispose();
+            if (m_b != null && m_b != m_base.Image)
+                m_b.Dispose();
             m_b = new Bitmap(m_base.Width, m_base.Height);
             m_g = Graphics.FromImage(m_b);
             if (bClear)
@@ -466,8 +470,8 @@ namespace NetCommon.Drawer
                                 // Width holds the angle in degrees for text commands. Rotation is
                                 // applied before translation, so the text turns about its anchor
                                 // point.
-                                m_g.RotateTransform((float)DC.Width);
                                 m_g.TranslateTransform((float)ptTextKoord.X, (float)ptTextKoord.Y);
+                                m_g.RotateTransform((float)DC.Width);
                                 m_g.DrawString(DC.Text, DC.TextFont, brushText, new Point(0, 0));
                                 m_g.EndContainer(c);
                                 break;
@@ -507,7 +511,10 @@ namespace NetCommon.Drawer
             }
             // The finished bitmap is shown in one step. If StartDraw returned early, m_b may still
             // be null or hold an old image.
+            Image oldImage = this.m_base.Image;
             this.m_base.Image = m_b;
+            if (oldImage != null && oldImage != m_b)
+                oldImage.Dispose();
         }
 
         /// <summary>
