@@ -75,7 +75,7 @@ namespace NetCommon
         public static double Round(double dScale)
         {
             double dNK = 1000.0;
-            int i1 = (int)(dScale * dNK - 100);
+            int i1 = (int)Math.Round(dScale * dNK);
 
             return (double)i1 / dNK;
         }
@@ -832,8 +832,8 @@ namespace NetCommon
                     }
                 }
 
-                // nonkonvex Regionen bearbeiten
-                if (countkonk == false || n < 5)
+                // konvexe Regionen bearbeiten
+                if (countkonk == true || n < 5)
                 {
                     int j;
                     double dBeta;
