@@ -18,7 +18,7 @@ namespace NetCommon
         /// marshalled string.
         /// </summary>
         [DllImport("user32", EntryPoint = "SendMessage", CharSet = CharSet.Unicode)]
-        public static extern int SendMessage(IntPtr hwnd, long Msg, IntPtr WParam, [MarshalAs(UnmanagedType.LPStr)] string LParam);
+        public static extern int SendMessage(IntPtr hwnd, long Msg, IntPtr WParam, [MarshalAs(UnmanagedType.LPWStr)] string LParam);
 
 
         public const long ECM_FIRST = 0x1500;     // Edit control messages
