@@ -203,6 +203,11 @@ namespace ScheduleEdit2
 					{
 					SetData();
 					}
+				else
+					{
+					// Saving stays with the file whose data is held: the old one, unless reading had begun.
+					Parameters.ScheduleToLoad = ElementCollection.Instance.SchedulePath;
+					}
 				}
 			}
 
