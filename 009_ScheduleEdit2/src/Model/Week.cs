@@ -38,8 +38,7 @@ namespace ScheduleEdit2.Model
         /// </summary>
         public Week(Week rhs)
         {
-            // The copy keeps the source's day slots except Holiday, which is not copied here and
-            // stays null.
+            // The copy keeps all of the source's day slots.
             this.Name = Controller.Collection.ElementCollection.Instance.GetUniqueWeekName(rhs.Name);
             this.Extension = rhs.Extension;
             this.Color = rhs.Color;
@@ -50,6 +49,7 @@ namespace ScheduleEdit2.Model
             this.Friday = rhs.Friday;
             this.Saturday = rhs.Saturday;
             this.Sunday = rhs.Sunday;
+            this.Holiday = rhs.Holiday;
             this.CustomDay1 = rhs.CustomDay1;
             this.CustomDay2 = rhs.CustomDay2;
             this.WinterDesignDay = rhs.WinterDesignDay;
