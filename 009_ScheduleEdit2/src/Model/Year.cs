@@ -76,9 +76,9 @@ namespace ScheduleEdit2.Model
             return null;
         }
         /// <summary>
-        /// Drops one-day entries and merges neighbours sharing the same week instance. Walks
-        /// backwards so RemoveAt does not shift indexes still to be visited; index 0 is never
-        /// removed.
+        /// Drops one-day entries, stretching the entry before over their day, and merges
+        /// neighbours sharing the same week instance. Walks backwards so RemoveAt does not shift
+        /// indexes still to be visited; index 0 is never removed.
         /// </summary>
         public void CompactEntries()
         {
@@ -92,6 +92,8 @@ namespace ScheduleEdit2.Model
                     this.Entries[i].StartMonth == this.Entries[i].EndMonth)
                 {
                     //remove entries that are one day in length
+                    this.Entries[i - 1].EndDay = this.Entries[i].EndDay;
+                    this.Entries[i - 1].EndMonth = this.Entries[i].EndMonth;
                     this.Entries.RemoveAt(i);
                 }
                 else if (ReferenceEquals(this.Entries[i - 1].Week, this.Entries[i].Week))
@@ -334,7 +336,8 @@ namespace ScheduleEdit2.Model
                     }
                 }
                 // Remaining partial overlaps are trimmed: one starting earlier ends the day before
-                // we, which is inserted after it; the later one starts the day after we.
+                // we, which is inserted after it; the later one starts the day after we, and we goes
+                // before it if not inserted yet.
                 foreach (WeekEntry entry in between)
                 {
                     int idx = EPHelper.DayAndMonthToDay(entry.StartDay, entry.StartMonth);
@@ -351,8 +354,17 @@ namespace ScheduleEdit2.Model
                     {
                         entry.StartDay = EPHelper.GetStartDay(we.EndDay, we.EndMonth);
                         entry.StartMonth = EPHelper.GetStartMonth(we.EndDay, we.EndMonth);
+                        if (!this.Entries.Contains(we))
+                        {
+                            if (we.Week == null) we.Week = entry.Week;
+                            this.Entries.Insert(this.Entries.IndexOf(entry), we);
+                        }
                     }
                 }
+                // Where we covered whole entries only, their removal stretched a neighbour over we:
+                // we goes in against that neighbour.
+                if (!this.Entries.Contains(we))
+                    InsertEntry(we);
             }
         }
         //get the wleemententrie between start and finish day
@@ -390,9 +402,9 @@ namespace ScheduleEdit2.Model
             {
                 if (we.EndMonth >= _we.StartMonth && we.StartMonth <= _we.EndMonth)
                 {
-                    if (we.EndMonth == _we.EndMonth && _we.EndDay < we.StartDay)
+                    if (we.StartMonth == _we.EndMonth && _we.EndDay < we.StartDay)
                         continue;
-                    if (we.StartMonth == _we.StartMonth && _we.StartDay > we.EndDay)
+                    if (we.EndMonth == _we.StartMonth && _we.StartDay > we.EndDay)
                         continue;
 
                     l.Add(_we);
