@@ -135,6 +135,9 @@ namespace ScheduleEdit2.Views.WeekView
         /// </summary>
         private void wvMo_DropOnDayFinished(object sender, DropOnDayEventArgs e)
         {
+            if (this.m_CurWeek == null)
+                return;
+
             if (sender == this.wvMo)
                 this.m_CurWeek.Monday = e.newday;
             else if (sender == this.wvTu)
