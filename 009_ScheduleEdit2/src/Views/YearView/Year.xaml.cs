@@ -114,8 +114,12 @@ namespace ScheduleEdit2.Views.YearView
 
         private void CopyYear()
         {
-            // Copies the selected year through the Year copy constructor. Nothing here checks
-            // m_CurYear for null.
+            if (this.m_CurYear == null)
+            {
+                return;
+            }
+
+            // Copies the selected year through the Year copy constructor.
             Model.Year giNewYear = new Model.Year(m_CurYear);
             ElementCollection.Instance.Years.Add(giNewYear);
             this.lstYears.SelectedItem = giNewYear;
