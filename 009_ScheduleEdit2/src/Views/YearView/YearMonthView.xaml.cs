@@ -192,9 +192,10 @@ namespace ScheduleEdit2.Views.YearView
         private void r_DragLeave(object sender, DragEventArgs e)
         {
             Rectangle sender2 = (Rectangle)sender;
-            // Restores the entry's own week colour after the drag highlight. This reads Week.Color
-            // directly, so it relies on the entry having a Week.
-            sender2.Fill = new SolidColorBrush(((WeekEntry)sender2.DataContext).Week.Color);
+            // Restores the entry's own week colour after the drag highlight; an entry without a Week
+            // gets no fill, as from the converter.
+            WeekEntry we = (WeekEntry)sender2.DataContext;
+            sender2.Fill = we.Week == null ? null : new SolidColorBrush(we.Week.Color);
         }
 
         private void r_DragEnter(object sender, DragEventArgs e)
@@ -239,7 +240,7 @@ namespace ScheduleEdit2.Views.YearView
         {
             Label s = sender as Label;
 
-            if(s == null)
+            if(s == null || m_CurYear == null)
             {
                 return;
             }
