@@ -237,9 +237,9 @@ namespace TorroBex.Helper
         {
             Energie energieresult = new Energie();
 
-            // Unlike the other arrays in this class, nutzunganlage is read without a null check.
-            // An empty array leaves the result field unset instead of sending an empty list.
-            if (energie.nutzunganlage.GetLength(0) > 0)
+            // Like the other arrays in this class, nutzunganlage is checked for null first.
+            // A null or empty array leaves the result field unset instead of sending an empty list.
+            if (energie.nutzunganlage != null && energie.nutzunganlage.GetLength(0) > 0)
             {
                 energieresult.nutzunganlage = new www.syverex.gv.at.SendEnergieausweis._2023.V07.q01nutzunganlage[energie.nutzunganlage.GetLength(0)];
                 for (int i = 0; i < energie.nutzunganlage.GetLength(0); i++)
