@@ -179,6 +179,8 @@ namespace Country
         public string GetCountryByID(int nCountryID)
         {
             List<ClimateCountry> countries = m_Reader.GetCountries();
+            if (countries == null)
+                return String.Empty;
             foreach (ClimateCountry country in countries)
             {
                 if (country.ID == nCountryID)
@@ -189,6 +191,8 @@ namespace Country
         public string GetCountryToPLZ(int nPLZ)
         {
             List<ClimateCountry> countries = m_Reader.GetCountries();
+            if (countries == null)
+                return String.Empty;
             foreach (ClimateCountry country in countries)
             {
                 foreach (ClimateCity city in country.GetCities())
@@ -202,6 +206,8 @@ namespace Country
         public int GetCountryIDToPLZ(int nPLZ)
         {
             List<ClimateCountry> countries = m_Reader.GetCountries();
+            if (countries == null)
+                return -1;
             foreach (ClimateCountry country in countries)
             {
                 foreach (ClimateCity city in country.GetCities())
