@@ -460,9 +460,9 @@ namespace RoomExchange
                wallFirst = wall;
             wallPre = wall;
 
-            // Area is the plan length times z1. For example, on the ground floor a wall 10 long
+            // Area is the plan length times the wall height z1 - z2. For example, a wall 10 long
             // with a room height of 2.5 gets 25.
-            wall.Area = NetMath.GetDistance(p1, p2) * z1;
+            wall.Area = NetMath.GetDistance(p1, p2) * (z1 - z2);
             wall.SetWallFromTStruct(true);
             // Wall type and HR are looked up from interior type, WFT type and direction. This must
             // come after Direction is set.
@@ -644,7 +644,7 @@ namespace RoomExchange
                wallFirst = wall;
             wallPre = wall;
 
-            wall.Area = NetMath.GetDistance(p1, p2) * z1;
+            wall.Area = NetMath.GetDistance(p1, p2) * (z1 - z2);
             wall.SetWallFromLStruct(true);
             ReadFiles.GetWallDefs(wall.InteriorType, wall.WFTType, wall.Direction, ref wall.Type, ref wall.HR);
             NewWalls.Add(wall);
@@ -845,7 +845,7 @@ namespace RoomExchange
                wallFirst = wall;
             wallPre = wall;
 
-            wall.Area = NetMath.GetDistance(p1, p2) * z1;
+            wall.Area = NetMath.GetDistance(p1, p2) * (z1 - z2);
             wall.SetWallFromUStruct(true);
             ReadFiles.GetWallDefs(wall.InteriorType, wall.WFTType, wall.Direction, ref wall.Type, ref wall.HR);
             NewWalls.Add(wall);
@@ -995,7 +995,7 @@ namespace RoomExchange
                wallFirst = wall;
             wallPre = wall;
 
-            wall.Area      = NetMath.GetDistance(p1, p2) * z1;
+            wall.Area      = NetMath.GetDistance(p1, p2) * (z1 - z2);
             // For example, with dNorth 0, the bottom wall (base 0) gets -90 and the right wall
             // (base 90) gets 0.
             wall.Direction = dWandGrad + EPass.dNorth - 90;
