@@ -1881,6 +1881,9 @@ namespace RoomScetch
                 double x = ptLine3.dX;
                 ptLine3.dX = ptLine4.dX;
                 ptLine4.dX = x;
+                double y = ptLine3.dY;
+                ptLine3.dY = ptLine4.dY;
+                ptLine4.dY = y;
             }
 
             DrawerPoint ptIntersect = new DrawerPoint();
