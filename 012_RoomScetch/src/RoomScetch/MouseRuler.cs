@@ -302,8 +302,8 @@ namespace RoomScetch{
       }//MoveObject
 
       private void ZoomPaint(object sender, PaintEventArgs e){
-        // Width and height can be negative when dragging up or left.
-        Rectangle rc = new Rectangle(_origin.X, _origin.Y, _last.X - _origin.X, _last.Y - _origin.Y);
+        // Normalised so width and height stay positive when dragging up or left.
+        Rectangle rc = NormalizeRect(_origin, _last);
         Pen p = new Pen(Color.Red, 2);
         e.Graphics.DrawRectangle(p, rc);
         
