@@ -183,7 +183,7 @@ namespace RoomScetch
       SaveUndo();
 
       // The top edge is the floor level FOK plus the storey height. The area below multiplies the
-      // length by this absolute level, not by the height alone.
+      // length by the storey height alone, not by this absolute level.
       double dZ = room.Roomdata.FOK + room.Roomdata.FloorHeight;
 
       Wall w = new Wall();
@@ -208,7 +208,7 @@ namespace RoomScetch
       w.Grafic.Add(new Grafic(p2.dX, p2.dY, dZ));
       w.Grafic.Add(new Grafic(p1.dX, p1.dY, dZ));
 
-      w.Area = NetMath.GetDistance(p1, p2) * dZ;
+      w.Area = NetMath.GetDistance(p1, p2) * room.Roomdata.FloorHeight;
 
       w.SetWallFreeDrawn(true);
       room.Wall.Add(w);
@@ -632,8 +632,8 @@ namespace RoomScetch
         case Keys.NumPad7:
         case Keys.NumPad8:
         case Keys.NumPad9:
-          // For both digit rows the character is taken from KeyValue. Other keys are only traced.
-          txtEnter.Text = txtEnter.Text + Convert.ToChar(e.KeyValue);
+          // The top-row digit is taken from KeyValue and the keypad digit from its offset to NumPad0. Other keys are only traced.
+          txtEnter.Text = txtEnter.Text + (k >= Keys.NumPad0 ? (char)('0' + (k - Keys.NumPad0)) : Convert.ToChar(e.KeyValue));
           break;
         case Keys.Oemcomma:
           txtEnter.Text = txtEnter.Text + ",";
