@@ -188,7 +188,7 @@ namespace RoomScetch
             }
             ResetTreeColor(null);
 
-            foreach (TreeNode node in main)
+            foreach (TreeNode node in new System.Collections.ArrayList(main))
             {
                 // Logischer Aufruf. Gehe so tief wie möglich im Baum runter.
                 if (node.Nodes.Count > 0)
@@ -666,7 +666,7 @@ namespace RoomScetch
 
             while (IsValidPlaceholder(treeNode))
             {
-                name += treeNode.Text + m_csRoomNrSep;
+                name = treeNode.Text + m_csRoomNrSep + name;
                 treeNode = treeNode.Parent;
             }
 
