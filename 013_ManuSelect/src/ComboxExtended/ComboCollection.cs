@@ -35,6 +35,38 @@ namespace ComboxExtended
       set { ItemsBase[index] = value; }
     }
 
+    /// <summary>
+    /// Number of ComboBoxItems in the collection.
+    /// </summary>
+    public new int Count
+    {
+      get { return ItemsBase.Count; }
+    }
+
+    /// <summary>
+    /// Removes all ComboBoxItems from the collection.
+    /// </summary>
+    public new void Clear()
+    {
+      ItemsBase.Clear();
+    }
+
+    /// <summary>
+    /// Removes the ComboBoxItem at the specified index.
+    /// </summary>
+    public new void RemoveAt(int index)
+    {
+      ItemsBase.RemoveAt(index);
+    }
+
+    /// <summary>
+    /// Returns an enumerator over the ComboBoxItems in the collection.
+    /// </summary>
+    public new IEnumerator GetEnumerator()
+    {
+      return ItemsBase.GetEnumerator();
+    }
+
 
     /// <summary>
     /// Adds an ComboBoxItem to the collection. Trigger event.
