@@ -168,5 +168,45 @@ namespace Program.Tests.WordSaverEx
             Assert.Equal("| n1 | {shape type=rect alt=\"x|&B_1&|\" left=0 top=0 width=10 height=0} | " +
                 "{shape type=rect alt=deko left=0 top=0 width=0 height=0} | w1 |\n| n2 |  |  | w2 |\n", saved);
         }
+
+        [Fact]
+        public void BookmarksTakeTheKeyBeforeTheirSuffixAndPicturesFitTheWidth()
+        {
+            string pictures = Programs.TempFolder();
+            using (var image = new Bitmap(600, 100)) image.Save(Path.Combine(pictures, "breit.png"));
+            string saved = Saved("{bm BILD}x{/bm BILD} {bm LOGO_2}y{/bm LOGO_2} {bm NAME_2}z{/bm NAME_2}\n",
+                "BILD|" + pictures + "/breit.png|1\nLOGO|" + pictures + "/fehlt.png|1\nNAME|Haus\n");
+
+            Assert.Equal("{bm BILD}{picture file=" + pictures + "/breit.png width=225 height=37.5}{/bm BILD} " +
+                "{bm LOGO_2}{/bm LOGO_2} {bm NAME_2}Haus{/bm NAME_2}\n", saved);
+        }
+
+        [Fact]
+        public void ABrokenOrMissingPictureLeavesTheOtherPlaceholdersFilled()
+        {
+            string pictures = Programs.TempFolder();
+            using (var image = new Bitmap(40, 80)) image.Save(Path.Combine(pictures, "bild.png"));
+            File.WriteAllText(Path.Combine(pictures, "kaputt.png"), "kein Bild");
+            string saved = Saved("Name: &NAME&, Logo: &LOGO&, Ort: &ORT&\n" +
+                "{picture file=" + pictures + "/bild.png alt=\"FEHLT|5|5\"} {picture file=" + pictures + "/bild.png alt=\"NEU|5|5\"}\n",
+                "NAME|Haus\nLOGO|" + pictures + "/kaputt.png|1\nORT|Bonn\nFEHLT|" + pictures + "/fehlt.png|1\nNEU|" + pictures + "/bild.png|1\n");
+
+            string picture = "{picture file=" + pictures + "/bild.png width=30 height=60";
+            Assert.Equal("Name: Haus, Logo: &LOGO&, Ort: Bonn\n" + picture + " alt=\"FEHLT|5|5\"} " + picture + "}\n", saved);
+        }
+
+        [Fact]
+        public void TablePicturesAreCopiedFromTheirOwnDocument()
+        {
+            foreach (int size in new[] { 20, 40 })
+            {
+                string pictures = Programs.TempFolder();
+                using (var image = new Bitmap(size, size)) image.Save(Path.Combine(pictures, "p.png"));
+                string saved = Saved("| &N_1& | {shape type=picture name=bild file=" + pictures + "/p.png alt=\"BRINERIO|0|P_1\"} |\n",
+                    "N_1|COUNT=2\nN_1|n1\nN_2|n2\n");
+
+                Assert.Contains(" width=" + size * 3 / 4 + " height=" + size * 3 / 4 + " ", saved.Split('\n')[1]);
+            }
+        }
     }
 }
