@@ -38,9 +38,9 @@ namespace MaterialEdit
         {
             Bitmap ReturnBitmap = (Bitmap)bmp.Clone();
 
-            for (int xx = 0; xx < ReturnBitmap.Width - 1; xx++)
+            for (int xx = 0; xx < ReturnBitmap.Width; xx++)
             {
-                for (int yy = 0; yy < ReturnBitmap.Height - 1; yy++)
+                for (int yy = 0; yy < ReturnBitmap.Height; yy++)
                 {
                     Color tempcolour = ReturnBitmap.GetPixel(xx, yy);
                     // Raises the red byte by 100, capped at 255; alpha, green and blue are kept.
