@@ -334,6 +334,51 @@ namespace Program.Tests.ScheduleEdit
         }
 
         [Fact]
+        public void ReorganizeWeeksLetsTheNewerRangeWinAndKeepsValidRanges()
+        {
+            // a newer range starting inside an older one's last month cuts the older one back
+            var sched = Schedule("S", ScheduleType.Temperatur, Range("A", 1, 1, 20, 6, 1), Range("B", 10, 6, 31, 12, 2));
+            sched.ReorganizeWeeks();
+            Assert.Equal("A 1.1-9.6 B 10.6-31.12", Ranges(sched));
+
+            // an older December range under a newer one up to 31 Dec is dropped, not moved to month 13
+            sched = Schedule("S", ScheduleType.Temperatur, Range("A", 1, 1, 31, 12, 2), Range("B", 10, 12, 31, 12, 1));
+            sched.ReorganizeWeeks();
+            Assert.Equal("A 1.1-31.12", Ranges(sched));
+
+            // a gap of whole months is closed
+            sched = Schedule("S", ScheduleType.Temperatur, Range("A", 1, 1, 31, 3, 1), Range("B", 1, 6, 31, 12, 2));
+            sched.ReorganizeWeeks();
+            Assert.Equal("A 1.1-31.3 B 1.4-31.12", Ranges(sched));
+
+            // a range of one day stays
+            sched = Schedule("S", ScheduleType.Temperatur, Range("A", 1, 1, 9, 6, 1), Range("B", 10, 6, 10, 6, 2), Range("C", 11, 6, 31, 12, 1));
+            sched.ReorganizeWeeks();
+            Assert.Equal("A 1.1-9.6 B 10.6-10.6 C 11.6-31.12", Ranges(sched));
+        }
+
+        [Fact]
+        public void SavingKeepsTheOthersWhenOneNameCannotBeAFileName()
+        {
+            NewKData();
+            string basepath = string.Empty;
+            ConvertMain.InitBasePath(ref basepath);
+            ScheduleWeek week = Week("Buero", OfficeSlots);
+            // each failure is shown in a message box
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close(); };
+                timer.Start();
+                ConvertMain.SaveDays(basepath, new System.Collections.Generic.List<ScheduleDay> { Day("Arbeit", "21"), Day("Büro 8/18", "1"), Day("Frei", "0") });
+                ConvertMain.SaveWeeks(basepath, new System.Collections.Generic.List<ScheduleWeek> { week, Week("Büro 8/18", OfficeSlots), Week("Ferien", OfficeSlots) });
+                ConvertMain.SaveSchedules(basepath, new System.Collections.Generic.List<ScheduleDefinition> { Schedule("Jahr", ScheduleType.Temperatur), Schedule("Büro 8/18", ScheduleType.Temperatur), Schedule("Z", ScheduleType.Temperatur) });
+            }
+
+            Assert.Equal(new[] { "Arbeit.xml", "Frei.xml", "Buero.xml", "Ferien.xml", "Jahr.xml", "Z.xml" },
+                new[] { "Edit_Days", "Edit_Weeks", "Edit_Schedules" }.SelectMany(d => Directory.GetFiles(Path.Combine(m_Schedules, d)).Select(Path.GetFileName).OrderBy(n => n)));
+        }
+
+        [Fact]
         public void NamesWithAngleBracketsAreStoredUnderEscapedFileNames()
         {
             NewKData();
