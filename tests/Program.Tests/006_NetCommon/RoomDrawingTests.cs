@@ -50,6 +50,35 @@ namespace Program.Tests.NetCommonPart
         }
 
         [Fact]
+        public void LargeSitesFitAngledTextTurnsAboutItsAnchorAndReplacedImagesAreReleased()
+        {
+            var label = new Label { Size = new Size(200, 160) };
+            var drawer = new DrawerGDI(DrawerView.dvGroud, label);
+            // 1.6 km across a 160 px side: scale 0.1 px/m, three quarters of it for the margin
+            drawer.SetOverview(new System.Collections.Generic.List<DrawerPoint> { new DrawerPoint(0, 0, 0), new DrawerPoint(1600, 400, 0) });
+            Assert.Equal(130, drawer.Convert2DToScreen(new DrawerPoint(1600, 0, 0)).X);
+            Assert.Equal(800, drawer.ConvertScreenTo2D(drawer.Convert2DToScreen(new DrawerPoint(800, 0, 0))).dX, 0);
+
+            var text = new DrawerGDI(DrawerView.dvNone, label);
+            int id = 0;
+            text.StartDraw(true, Color.White);
+            text.DrawText("WAND", new Font(FontFamily.GenericSansSerif, 12), new DrawerPoint(100, 40, 0), Color.Black, 90, ref id);
+            text.EndDraw();
+            // turned a quarter clockwise about (100, 40), the text runs down the label left of x = 100
+            var image = (Bitmap)label.Image;
+            bool inked = false;
+            for (int x = 70; x < 100; x++)
+                for (int y = 40; y < 160; y++)
+                    inked |= image.GetPixel(x, y).ToArgb() != Color.White.ToArgb();
+            Assert.True(inked);
+
+            text.StartDraw(true, Color.White);
+            text.EndDraw();
+            Assert.Throws<ArgumentException>(() => image.Width);   // the image the new one replaced is disposed
+            Assert.Equal(160, label.Image.Height);
+        }
+
+        [Fact]
         public void NorthControlShowsItsNeedleAndReportsTheNewAngle()
         {
             var north = new North();

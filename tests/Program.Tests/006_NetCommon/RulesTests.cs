@@ -70,6 +70,27 @@ namespace Program.Tests.NetCommonPart
             Assert.Equal(60, room.Roomdata.Volume, 3);
         }
 
+        [Fact]
+        public void ConcaveOutlinesAreCutIntoEarsNotFannedFromTheFirstCorner()
+        {
+            // an L of 4 x 4 m less 2 x 2 m, outline starting at (4, 0): 12 m² in plan, under a roof rising 0.5 m per metre of y
+            double[,] l = { { 4, 0 }, { 4, 2 }, { 2, 2 }, { 2, 4 }, { 0, 4 }, { 0, 0 } };
+            var room = new AX3000Room();
+            foreach (int type in new[] { (int)Wall.RD_WFT_TYPES.RD_FUSSBODEN, (int)Wall.RD_WFT_TYPES.RD_DACH })
+            {
+                var w = new Wall { WFTType = type };
+                for (int i = 0; i < 6; i++)
+                    w.Grafic.Add(new Grafic(l[i, 0], l[i, 1], type == 10 ? 0 : 2 + 0.5 * l[i, 1]));
+                room.Wall.Add(w);
+            }
+
+            RoomCalc.akCalcRaumArea(ref room);
+            RoomCalc.akCalcRaumVolume(ref room);
+
+            Assert.Equal(12 * System.Math.Sqrt(1.25), room.Wall[1].Area, 2);   // the sloped roof face
+            Assert.Equal(34, room.Roomdata.Volume, 3);                          // 8 m² under 2.5 m mean, 4 m² under 3.5 m
+        }
+
         [Theory]
         [InlineData(11)]
         [InlineData(13)]
