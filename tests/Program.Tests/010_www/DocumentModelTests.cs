@@ -78,6 +78,20 @@ namespace Program.Tests.Www
             Assert.Equal(7m, message.energie[0].q26photovoltaik);
         }
 
+        [Fact]
+        public void AnEnergySystemWithoutPlantUseIsConverted()
+        {
+            // the file as written, less its plant-use list: the reader leaves nutzunganlage null
+            XDocument file = XDocument.Parse(Write(Certificate()));
+            file.Descendants().Where(e => e.Name.LocalName == "nutzunganlage").Remove();
+            var ea = (XMLStructure.Energieausweis)new XmlSerializer(typeof(XMLStructure.Energieausweis)).Deserialize(new StringReader(file.ToString()));
+
+            V07.Energieausweis message = ToSOAP.Convert(ea);
+
+            Assert.Null(message.energie[0].nutzunganlage);
+            Assert.Equal(7m, message.energie[0].q26photovoltaik);
+        }
+
         static string[] Leaves(string xml) => XDocument.Parse(xml).Root.Descendants().Where(e => !e.HasElements)
             .Select(e => string.Join("/", e.AncestorsAndSelf().Reverse().Skip(1).Select(a => a.Name.LocalName)) + "=" + e.Value)
             .OrderBy(leaf => leaf).ToArray();
