@@ -124,6 +124,24 @@ namespace Program.Tests.ManuSelect
 		}
 
 		[Fact]
+		public void TheStateComboCountsRemovesAndListsItsOwnItems()
+		{
+			using (var states = new ComboxExtended.ComboBoxEx())
+			{
+				foreach (string name in new[] { "Alle", "Bayern", "Sachsen" })
+					states.Items.Add(new ComboxExtended.ComboBoxItem(name));
+				Assert.Equal(3, states.Items.Count);
+				states.Items.RemoveAt(0);
+				List<string> names = new List<string>();
+				foreach (ComboxExtended.ComboBoxItem item in states.Items)
+					names.Add(item.ToString());
+				Assert.Equal(new[] { "Bayern", "Sachsen" }, names);
+				states.Items.Clear();
+				Assert.Equal(0, ((ComboBox)states).Items.Count);
+			}
+		}
+
+		[Fact]
 		public void CreateWritesTheExchangeFile()
 		{
 			string dir;
