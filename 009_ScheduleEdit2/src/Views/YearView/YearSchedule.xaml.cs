@@ -287,8 +287,10 @@ namespace ScheduleEdit2.Views.YearView
         private void r_DragLeave(object sender, DragEventArgs e)
         {
             YearEntryRectangle sender2 = (YearEntryRectangle)sender;
-            // Restores the entry colour after a drag highlight, using Week.Color directly.
-            sender2.Background = new SolidColorBrush(((WeekEntry)sender2.DataContext).Week.Color);
+            // Restores the entry colour after a drag highlight, using Week.Color directly; an entry
+            // without a Week gets no background, as from the converter.
+            WeekEntry we = (WeekEntry)sender2.DataContext;
+            sender2.Background = we.Week == null ? null : new SolidColorBrush(we.Week.Color);
         }
 
         private void r_DragEnter(object sender, DragEventArgs e)
