@@ -273,8 +273,8 @@ namespace ScheduleEdit2.Views.WeekView
 
         private void CopyWeek()
         {
-            // m_CurWeek is passed unchecked, so the behaviour with no selected week depends on the
-            // Week copy constructor.
+            if (m_CurWeek == null)
+                return;
             ScheduleEdit2.Model.Week newWeek = new ScheduleEdit2.Model.Week(m_CurWeek);
             ElementCollection.Instance.Weeks.Add(newWeek);
             this.lstWeeks.SelectedItem = newWeek;
