@@ -183,6 +183,44 @@ ScheduleTypeLimits,
             Assert.Equal(new[] { 15, 8, 16, 8 }, new[] { year.Entries[1].EndDay, year.Entries[1].EndMonth, year.Entries[2].StartDay, year.Entries[2].StartMonth });
         }
 
+        /// <summary>
+        /// Adds a range as the year tab's Add button does.
+        /// </summary>
+        static Year Add(Year year, int startDay, int startMonth, int endDay, int endMonth, string week)
+        {
+            year.InsertEntry(new WeekEntry { StartDay = startDay, StartMonth = startMonth, EndDay = endDay, EndMonth = endMonth, Week = ElementCollection.Instance.GetWeek(week) });
+            return year;
+        }
+
+        static string[] Ranges(Year year)
+        {
+            return year.Entries.Select(e => e.Week.Name + " " + e.StartDay + "." + e.StartMonth + ".-" + e.EndDay + "." + e.EndMonth + ".").ToArray();
+        }
+
+        /// <summary>
+        /// The schedule's year is Arbeitswoche 1.1.-14.7., Ferien 15.7.-31.8., Arbeitswoche 1.9.-31.12.
+        /// </summary>
+        [WpfFact]
+        public void EveryDayOfTheYearKeepsOneEntryAfterAddingRangesAndCleaningUp()
+        {
+            // across a month's end, after an entry that ends earlier in the start month
+            Load();
+            Assert.Equal(new[] { "Arbeitswoche 1.1.-14.7.", "Ferien 15.7.-28.7.", "Arbeitswoche 29.7.-4.8.", "Ferien 5.8.-31.8.", "Arbeitswoche 1.9.-31.12." },
+                Ranges(Add(ElementCollection.Instance.Years[0], 29, 7, 4, 8, "Arbeitswoche")));
+
+            Load();
+            Year year = Add(ElementCollection.Instance.Years[0], 1, 10, 31, 10, "Ferien");
+            // from the start of an entry that it covers into the next entry
+            Assert.Equal(new[] { "Arbeitswoche 1.1.-14.7.", "Ferien 15.7.-31.8.", "Arbeitswoche 1.9.-15.10.", "Ferien 16.10.-31.10.", "Arbeitswoche 1.11.-31.12." },
+                Ranges(Add(year, 1, 9, 15, 10, "Arbeitswoche")));
+            // exactly over whole entries
+            Assert.Equal(new[] { "Arbeitswoche 1.1.-14.7.", "Ferien 15.7.-31.8.", "Ferien 1.9.-31.10.", "Arbeitswoche 1.11.-31.12." },
+                Ranges(Add(year, 1, 9, 31, 10, "Ferien")));
+            // on clean-up a one-day entry goes to the entry before it, and entries of one week join
+            Add(year, 1, 11, 1, 11, "Ferien").CompactEntries();
+            Assert.Equal(new[] { "Arbeitswoche 1.1.-14.7.", "Ferien 15.7.-1.11.", "Arbeitswoche 2.11.-31.12." }, Ranges(year));
+        }
+
         [Fact]
         public void ScheduleLinesSplitIntoValueNameExtensionAndColour()
         {
