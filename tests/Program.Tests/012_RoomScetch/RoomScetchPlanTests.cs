@@ -203,6 +203,73 @@ namespace Program.Tests.RoomScetchPart
         }
 
         [Fact]
+        public void KeypadDigitsTypedOnThePlanGiveTheWallsPoints()
+        {
+            string folder = OnPlan(1, form =>
+            {
+                Click(form, "neueWandToolStripMenuItem");
+                MethodInfo preview = typeof(Control).GetMethod("OnPreviewKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (Keys key in new[] { Keys.NumPad2, Keys.Oemcomma, Keys.NumPad2, Keys.Return, Keys.NumPad8, Keys.Oemcomma, Keys.D2, Keys.Return })
+                    preview.Invoke(Field<Label>(form, "lblGround"), new object[] { new PreviewKeyDownEventArgs(key) });
+            });
+
+            Wall drawn = Read(Path.Combine(folder, "exchange.xml")).AX3000Room[0].Wall.Single(w => w.IsWallFreeDrawn());
+            Assert.Equal(2.0, drawn.Start().dX, 6);
+            Assert.Equal(8.0, drawn.End().dX, 6);
+            Assert.Equal(2.0, drawn.End().dY, 6);
+        }
+
+        [Fact]
+        public void ZoomFrameDraggedUpAndLeftIsDrawn()
+        {
+            int red = 0;
+            OnPlan(1, form =>
+            {
+                Click(form, "splitZoom_Window");
+                Label plan = Field<Label>(form, "lblGround");
+                Point centre = new Point(plan.Width / 2, plan.Height / 2);
+                foreach (var move in new[] { new { name = "OnMouseMove", at = 40 }, new { name = "OnMouseUp", at = 40 }, new { name = "OnMouseMove", at = -40 } })
+                    typeof(Control).GetMethod(move.name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(plan,
+                        new object[] { new MouseEventArgs(MouseButtons.Left, 1, centre.X + move.at, centre.Y + move.at, 0) });
+                using (var bitmap = new Bitmap(plan.Width, plan.Height))
+                {
+                    plan.DrawToBitmap(bitmap, plan.ClientRectangle);
+                    for (int x = 0; x < bitmap.Width; x++)
+                        for (int y = 0; y < bitmap.Height; y++)
+                            if (bitmap.GetPixel(x, y).ToArgb() == Color.Red.ToArgb()) red++;
+                }
+            });
+
+            Assert.True(red > 4 * 60, red.ToString());              // the frame's 2-pixel red border, about 80 pixels a side
+        }
+
+        [Fact]
+        public void DeletingASubFloorKeepsTheNextOneInWorkInTheTree()
+        {
+            Color shown = Color.Empty;
+            OnPlan(1, form =>
+            {
+                TreeView tree = Field<TreeView>(form, "treeView1");
+                foreach (string name in new[] { "A", "B" })
+                {
+                    tree.SelectedNode = tree.Nodes[0].Nodes["01"].Nodes[0];
+                    Answer<frmTeilgeschoss>(d =>
+                    {
+                        Get<TextBox>(d, "txtName").Text = name;
+                        Get<ComboBox>(d, "cmbForm").SelectedIndex = (int)RoomCreator.FormSelection.FreeForm;
+                    });
+                    Click(form, "neuesTeilgeschossToolStripMenuItem");
+                }
+                TreeNodeCollection subFloors = tree.Nodes[0].Nodes["01"].Nodes[0].Nodes;
+                tree.SelectedNode = subFloors[0];                   // A; B is the floor in work
+                Click(form, "raumGeschossLöschenToolStripMenuItem");
+                shown = Assert.Single(subFloors.Cast<TreeNode>()).BackColor;
+            });
+
+            Assert.Equal(RoomScetch.Properties.Settings.Default.ActiveRoomBackColor, shown);
+        }
+
+        [Fact]
         public void PropertyGridEditsWallWindowAndRoomAndUndoRedoStepsThroughThem()
         {
             var undone = new List<string>();
@@ -366,6 +433,21 @@ namespace Program.Tests.RoomScetchPart
             Assert.True(drawer.DeleteObjects(crossing));
             Assert.Equal(5, room.Wall.Count);
             Assert.False(drawer.DeleteObjects(new List<object>()));
+        }
+
+        [Fact]
+        public void CrossingSelectionTakesADiagonalWallThatRunsToTheLeft()
+        {
+            AX3000Room room;
+            Window window;
+            BuildingDrawer drawer = Plan(out room, out window);
+            var wall = new Wall { WFTType = 1, dDicke = 0.2 };
+            foreach (double[] p in new[] { new double[] { 8, 1, 3 }, new double[] { 8, 1, 0 }, new double[] { 2, 7, 0 }, new double[] { 2, 7, 3 }, new double[] { 8, 1, 3 } })
+                wall.Grafic.Add(new Grafic(p[0], p[1], p[2]));
+            wall.Info.SetPoints(BuildingDrawer.GetWallToDraw(true, wall, wall.Length(), 0));
+            room.Wall.Add(wall);
+
+            Assert.Contains(wall, drawer.SelectElements(new DrawerRectangle(new DrawerPoint(3, 7, 0), new DrawerPoint(1, 4, 0)), true));
         }
 
         [Fact]
