@@ -288,8 +288,8 @@ namespace MaterialEdit
                 {
                     List<string> outlist = new List<string>();
                     for (int i = 0; i < lines.Count; i++) outlist.Add(lines[i]);
-                    // MyComparer places comment lines and blank lines before all data lines.
-                    outlist.Sort(new MyComparer());
+                    // DiameterLineComparer places comment lines and blank lines before all data lines.
+                    outlist.Sort(new DiameterLineComparer());
                     FileHelper.WriteArrayToFile(f, outlist.ToArray(), false);
                 }
             }
@@ -312,7 +312,7 @@ namespace MaterialEdit
     /// Orders pipe-table lines by the number in their first '|' field; for example, "50|..." sorts
     /// before "100|...".
     /// </summary>
-    public class MyComparer : IComparer<string>
+    public class DiameterLineComparer : IComparer<string>
     {
         public int Compare(string s1, string s2)
         {

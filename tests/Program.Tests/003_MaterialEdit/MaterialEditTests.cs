@@ -276,10 +276,10 @@ namespace Program.Tests.MaterialEdit
         [Fact]
         public void ExportSortPutsTheHeaderFirstAndOrdersByDiameter()
         {
-            // The last pass of Convert sorts each written file with MyComparer; here a pipe file
+            // The last pass of Convert sorts each written file with DiameterLineComparer; here a pipe file
             // that an export was appended to.
             var lines = new List<string> { "#Norm-DN|Di|Da", "50|1|2|", "40|1|2|", "#Norm-DN|Di|Da", "30|1|2|", "20|1|2|", "10|1|2|" };
-            lines.Sort(new MyComparer());
+            lines.Sort(new DiameterLineComparer());
             Assert.Equal(new[] { "#Norm-DN|Di|Da", "#Norm-DN|Di|Da", "10|1|2|", "20|1|2|", "30|1|2|", "40|1|2|", "50|1|2|" }, lines);
         }
     }
