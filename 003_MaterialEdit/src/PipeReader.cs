@@ -105,10 +105,10 @@ namespace MaterialEdit
         /// </summary>
         private void ReadFnrNames()
         {
-            string[] colors = new string[] { "LUEFTUNG", "HEIZUNG", "SANITAER" };
+            string[] tradeFolders = new string[] { "LUEFTUNG", "HEIZUNG", "SANITAER" };
             int[] Gewerk = new int[] { 1, 2, 4 };
             int n = 0;
-            foreach (string s in colors)
+            foreach (string s in tradeFolders)
             {
                 string fpath = Properties.Settings.Default.K_DATA_S + "\\" + s;
                 List<string> data = new List<string>();
