@@ -7,9 +7,9 @@ namespace ManuSelect
   public partial class Form1 : Form
   {
     ManuSelectPage m_p1 = null;
-    ManuSelectHtmlPage m_p1a = null;
-    ZIPSelectPage m_p2 = null;
-    AddressPage m_p3 = null;
+    ManuSelectHtmlPage m_ManuPage = null;
+    ZIPSelectPage m_ZipPage = null;
+    AddressPage m_AddressPage = null;
 
     int m_CurPageIndex = 0;
     
@@ -48,20 +48,20 @@ namespace ManuSelect
     {
       // Pages are added in wizard order, so pnlTab.Controls index 0, 1 and 2 equals
       // m_CurPageIndex.
-      m_p1a = new ManuSelectHtmlPage();
-      m_p1a.Dock = DockStyle.Fill;
-      m_p1a.Visible = false;
-      pnlTab.Controls.Add(m_p1a);
+      m_ManuPage = new ManuSelectHtmlPage();
+      m_ManuPage.Dock = DockStyle.Fill;
+      m_ManuPage.Visible = false;
+      pnlTab.Controls.Add(m_ManuPage);
 
-      m_p2 = new ZIPSelectPage();
-      m_p2.Dock = DockStyle.Fill;
-      m_p2.Visible = false;
-      pnlTab.Controls.Add(m_p2);
+      m_ZipPage = new ZIPSelectPage();
+      m_ZipPage.Dock = DockStyle.Fill;
+      m_ZipPage.Visible = false;
+      pnlTab.Controls.Add(m_ZipPage);
 
-      m_p3 = new AddressPage();
-      m_p3.Dock = DockStyle.Fill;
-      m_p3.Visible = false;
-      pnlTab.Controls.Add(m_p3);
+      m_AddressPage = new AddressPage();
+      m_AddressPage.Dock = DockStyle.Fill;
+      m_AddressPage.Visible = false;
+      pnlTab.Controls.Add(m_AddressPage);
     }
 
     private void SwitchPage()
@@ -122,7 +122,7 @@ namespace ManuSelect
       }
       else
       {
-        if (m_CurPageIndex == 0 && string.IsNullOrEmpty(m_p1a.SelectedManu))
+        if (m_CurPageIndex == 0 && string.IsNullOrEmpty(m_ManuPage.SelectedManu))
         {
           MessageBox.Show("Bitte zuerst einen Hersteller wählen!");
         }
@@ -175,9 +175,9 @@ namespace ManuSelect
     {
       ManuSelect.Model.ExchangeModel exchange = new ManuSelect.Model.ExchangeModel();
       exchange.ProjName = txtProjectName.Text;
-      this.m_p1a.FillExchangeModel(exchange);
-      this.m_p2.FillExchangeModel(exchange);
-      this.m_p3.FillExchangeModel(exchange);
+      this.m_ManuPage.FillExchangeModel(exchange);
+      this.m_ZipPage.FillExchangeModel(exchange);
+      this.m_AddressPage.FillExchangeModel(exchange);
 
       string fileName = System.IO.Path.Combine(Settings.ProjectSettings.CountryPath, "exchange.txt");
       // Overwrites any existing file and encodes it with the system ANSI code page, not UTF-8.

@@ -62,7 +62,7 @@ namespace Program.Tests.ManuSelect
 		/// <summary>Clicks the logo tile of the manufacturer on page 0.</summary>
 		static Manu Click(Form wizard, ManuType type)
 		{
-			Manu tile = Get<Control>(wizard, "m_p1a").Controls.OfType<Manu>().First(m => m.Type == type);
+			Manu tile = Get<Control>(wizard, "m_ManuPage").Controls.OfType<Manu>().First(m => m.Type == type);
 			typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tile, new object[] { EventArgs.Empty });
 			return tile;
 		}
@@ -103,7 +103,7 @@ namespace Program.Tests.ManuSelect
 			{
 				Click(f, ManuType.Unipor);
 				Forward(f);
-				object page = Get<object>(f, "m_p2");
+				object page = Get<object>(f, "m_ZipPage");
 				ComboBox cities = Get<ComboBox>(page, "cbCity");
 				Fill(page, "txtPLZ", "80331");
 				placeOfCode = ((ClimateCity)cities.SelectedItem).Name;
@@ -149,9 +149,9 @@ namespace Program.Tests.ManuSelect
 			{
 				Click(f, ManuType.Poroton);
 				Forward(f);
-				Fill(Get<object>(f, "m_p2"), "txtPLZ", "80331");
+				Fill(Get<object>(f, "m_ZipPage"), "txtPLZ", "80331");
 				Forward(f);
-				object page = Get<object>(f, "m_p3");
+				object page = Get<object>(f, "m_AddressPage");
 				Fill(page, "txtObjectName", "Einfamilienhaus");
 				Fill(page, "txtObjectCity", "München");
 				Fill(page, "txtBauherrName", "Anna Schmidt");
