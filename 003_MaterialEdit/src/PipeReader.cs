@@ -77,7 +77,7 @@ namespace MaterialEdit
                 ReadFnrNames();
             // Trades 8, 224 and 800 share the name table read for trade 4, which holds only trades
             // 1, 2 and 4.
-            if ((nGewerk == 8) || (nGewerk == 224) || (nGewerk == 800)) nGewerk = 4;
+            if ((nGewerk == Constants.WasteTrade) || (nGewerk == Constants.RainTrade) || (nGewerk == Constants.SprinklerTrade)) nGewerk = Constants.SanTrade;
             // Number 26 takes the name of number 25; the reader also treats them alike.
             if (nFnr == 26) nFnr = 25;
 
@@ -106,7 +106,7 @@ namespace MaterialEdit
         private void ReadFnrNames()
         {
             string[] tradeFolders = new string[] { "LUEFTUNG", "HEIZUNG", "SANITAER" };
-            int[] Gewerk = new int[] { 1, 2, 4 };
+            int[] Gewerk = new int[] { Constants.VentTrade, Constants.HeatTrade, Constants.SanTrade };
             int n = 0;
             foreach (string s in tradeFolders)
             {
@@ -1136,25 +1136,25 @@ namespace MaterialEdit
                 string strName = string.Empty;
                 switch (nGeWerk)
                 {
-                    case 1:
+                    case Constants.VentTrade:
                         strName = Properties.Settings.Default.t_TradeVentilationString;
                         break;
-                    case 16:
+                    case Constants.ElectricTrade:
                         strName = Properties.Settings.Default.t_TradeElectricString;
                         break;
-                    case 2:
+                    case Constants.HeatTrade:
                         strName = Properties.Settings.Default.t_TradeHeatingString;
                         break;
-                    case 4:
+                    case Constants.SanTrade:
                         strName = Properties.Settings.Default.t_TradeSanitaryString;
                         break;
-                    case 8:
+                    case Constants.WasteTrade:
                         strName = Properties.Settings.Default.t_TradeWasteString;
                         break;
-                    case 224:
+                    case Constants.RainTrade:
                         strName = Properties.Settings.Default.t_TradeRainString;
                         break;
-                    case 800:
+                    case Constants.SprinklerTrade:
                         strName = Properties.Settings.Default.t_TradeSprinklerString;
                         break;
                     default:
