@@ -1092,7 +1092,7 @@ namespace Country
 			// Gallalin Gebietslabel setzen
 			if (b_IsGallalin)
 			{
-				if (m_Type == 0)
+				if (m_Type == ConstValues.PlzType.Pelritor)
 					lSMWB.Text = "Pelritor";
 				else if (m_Type == ConstValues.PlzType.Dranedor)
 					lSMWB.Text = "Dranedor";
