@@ -69,9 +69,9 @@ namespace ScheduleEdit2.Views.DayView
             {
                 von = 1;
             }
-            if(von > 24)
+            if(von > ScheduleEdit2.Model.Constants.HoursInDay)
             {
-                von = 24;
+                von = ScheduleEdit2.Model.Constants.HoursInDay;
             }
 
             if(bis < 1)
@@ -79,9 +79,9 @@ namespace ScheduleEdit2.Views.DayView
                 bis = 1;
             }
 
-            if(bis > 24)
+            if(bis > ScheduleEdit2.Model.Constants.HoursInDay)
             {
-                bis = 24;
+                bis = ScheduleEdit2.Model.Constants.HoursInDay;
             }
 
             if(bis < von)
@@ -167,9 +167,9 @@ namespace ScheduleEdit2.Views.DayView
                 actVal = 1;
             }
 
-            if(actVal > 24)
+            if(actVal > ScheduleEdit2.Model.Constants.HoursInDay)
             {
-                actVal = 24;
+                actVal = ScheduleEdit2.Model.Constants.HoursInDay;
             }
             buttonSpinner.Content = actVal.ToString();
         }
