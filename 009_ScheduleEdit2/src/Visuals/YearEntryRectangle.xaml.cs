@@ -38,7 +38,7 @@ namespace ScheduleEdit2.Visuals
 				{
 				return;
 				}
-			if (Converter.ToInt(this.Tag.ToString()) == 365)
+			if (Converter.ToInt(this.Tag.ToString()) == Model.Constants.DaysInYear)
 				{
 				return;
 				}
