@@ -226,7 +226,7 @@ namespace WordSaverEx.WordFiller
                         // Image entries are never written as text into a text box.
                         if (ri.bImage) continue;
                         object oSearch = "&" + search + "&";
-                        object value = (string)ri.csValue;
+                        object value = ri.csValue;
                         // Only one occurrence is replaced per name found, so a placeholder that
                         // occurs twice is replaced once for each time it appears in the split
                         // text.
