@@ -253,7 +253,7 @@ namespace ScheduleEdit2.Views.YearView
             DateTime start = new DateTime(2013, iMonth, 1);
             // Adds the month length minus one to reach the month's last day. For April (30 days),
             // 1 April plus 29 days gives 30 April.
-            DateTime end = start.AddDays((int)(EPHelper.GetMaxDay(iMonth) - 1));
+            DateTime end = start.AddDays(EPHelper.GetMaxDay(iMonth) - 1);
             int iDay, iEndMonth;
             // Converts back through the zero-based day of the year, the same day index used
             // elsewhere for entries.

@@ -235,7 +235,7 @@ namespace ScheduleEdit2.Views.YearView
             DateTime start = new DateTime(2013, iMonth, iDay);
             // Spans one whole month starting from the clicked month's first day, in the fixed year
             // 2013.
-            DateTime end = start.AddDays((int)(EPHelper.GetMaxDay(iMonth) - 1));
+            DateTime end = start.AddDays(EPHelper.GetMaxDay(iMonth) - 1);
             int iEndDay, iEndMonth;
             EPHelper.DayToDayAndMonth(end.DayOfYear - 1, out iEndDay, out iEndMonth);
 
