@@ -397,8 +397,7 @@ namespace ScheduleEdit.Converter {
         private static string RemoveUnwantedChars(string line) {
             // Strips field separators as well as blanks, so "  Office, " gives "Office" and "12;"
             // gives "12".
-            string ret = line.Trim(new char[] { ' ', '\t',',',';'});
-            return ret;
+            return line.Trim(new char[] { ' ', '\t',',',';'});
         }
         /// <summary>
         /// Gets the Type from a string
