@@ -165,11 +165,7 @@ namespace ManuSelect.Model
             else
                 theta = Math.Atan(radiusX * Math.Tan(alpha * Math.PI / 180) / radiusY);
 
-            PointF pt = new PointF(_ptfOrigin.X + radiusX * (float)Math.Cos(theta), _ptfOrigin.Y + radiusY * (float)Math.Sin(theta));
-
-
-
-            return pt;
+            return new PointF(_ptfOrigin.X + radiusX * (float)Math.Cos(theta), _ptfOrigin.Y + radiusY * (float)Math.Sin(theta));
         }
 
 
