@@ -101,11 +101,11 @@ namespace NetCommon.Drawer
         /// </summary>
         public List<DrawCommand> GetCommandsSorted()
         {
-            DrawCommandComparer foo = new DrawCommandComparer();
+            DrawCommandComparer comparer = new DrawCommandComparer();
             // The shared list is replaced by its sorted copy, so GetCommands returns the sorted order
             // after this call. The sort is stable: commands the comparer rates equal (a room and its
             // walls on one level) keep the order they were drawn in.
-            m_Commands = System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(m_Commands, c => c, foo));
+            m_Commands = System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(m_Commands, c => c, comparer));
             return m_Commands;
         }
 
