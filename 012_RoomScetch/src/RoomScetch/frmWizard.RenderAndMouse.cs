@@ -57,18 +57,18 @@ namespace RoomScetch
                             break; // each wall side and winp are built with 2 triangle's
                         // FB and DE elements only count when their animation setting is on, and
                         // the fill pass uses the same settings. Their vertex count comes from
-                        // Triangulator2, so their shape can have more than one quad.
+                        // Triangulator, so their shape can have more than one quad.
                         case Wall.RD_WFT_TYPES.RD_FUSSBODEN: 
                             if (Properties.Settings.Default.AnimationDrawFB != false)
                             {
-                                m_nWallCount += Triangulator2.CountVertices(w);
+                                m_nWallCount += Triangulator.CountVertices(w);
                                 m_nElementLineCount += w.Grafic.Count * 2;
                             }
                             break;
                         case Wall.RD_WFT_TYPES.RD_DECKE:
                             if (Properties.Settings.Default.AnimationDrawDE != false)
                             {
-                                m_nWallCount += Triangulator2.CountVertices(w);
+                                m_nWallCount += Triangulator.CountVertices(w);
                                 m_nElementLineCount += w.Grafic.Count * 2;
                             }
                             break; // each wall side and winp are built with 2 triangle's

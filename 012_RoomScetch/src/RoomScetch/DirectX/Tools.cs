@@ -28,7 +28,7 @@ namespace RoomScetch.DirectX
 
         /// <summary>
         /// A wall as two triangles over its outline points 0 to 3 (top start, bottom start, bottom end, top end); a floor
-        /// or ceiling as the triangles of its outline (Triangulator2). The texture coordinates count texture sizes of
+        /// or ceiling as the triangles of its outline (Triangulator). The texture coordinates count texture sizes of
         /// texW by texH centimetres.
         /// </summary>
         public static void AddArea(MyVertexWall[] verts, ref int i, Color clr, AX3000Room room, Wall w, float texW, float texH)
@@ -46,8 +46,8 @@ namespace RoomScetch.DirectX
             }
             else
             {
-                List<Grafic> corners = Triangulator2.Corners(w);
-                foreach (int k in Triangulator2.Triangulate(w))
+                List<Grafic> corners = Triangulator.Corners(w);
+                foreach (int k in Triangulator.Triangulate(w))
                     points.Add(corners[k]);
             }
 

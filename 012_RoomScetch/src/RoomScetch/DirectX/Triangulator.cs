@@ -8,7 +8,7 @@ namespace RoomScetch.DirectX
     /// corner whose triangle with its two neighbours turns the polygon's way and holds no other corner. An outline of n
     /// corners always gives n - 2 triangles; should no ear be found (points on one line), the rest is cut as a fan.
     /// </summary>
-    internal static class Triangulator2
+    internal static class Triangulator
     {
         public static int CountVertices(Wall w)
         {
