@@ -84,9 +84,9 @@ namespace NetCommon
             double ret = 0;
             double dd = 1000;
             if (dScale > 0)
-                ret = (double)((int)((double)dScale * dd + 0.5)) / dd;
+                ret = (double)((int)(dScale * dd + 0.5)) / dd;
             else
-                ret = (double)((int)((double)dScale * dd - 0.5)) / dd;
+                ret = (double)((int)(dScale * dd - 0.5)) / dd;
 
             return ret;
         }

@@ -91,8 +91,8 @@ namespace NetCommon
                      m_wnd.Parent.Grafic[0].Y,
                      0.0), d, NetMath.DRAD(m_wnd.Parent.Angle()));
 				
-				m_wnd.Mp[0].X = (double)pt.dX;
-				m_wnd.Mp[0].Y = (double)pt.dY;
+				m_wnd.Mp[0].X = pt.dX;
+				m_wnd.Mp[0].Y = pt.dY;
 			}
 		}
 
@@ -139,8 +139,8 @@ namespace NetCommon
 					 d,
 					 NetMath.DRAD(m_wnd.Parent.Angle()));
 				
-				m_wnd.Mp[0].X = (double)pt.dX;
-				m_wnd.Mp[0].Y = (double)pt.dY;
+				m_wnd.Mp[0].X = pt.dX;
+				m_wnd.Mp[0].Y = pt.dY;
 			}
 		
 		}
@@ -165,12 +165,12 @@ namespace NetCommon
 			{
 				// Width and Height pass through float, so precision beyond float is lost before
 				// display.
-				return new ElementSize((float)(double)m_wnd.Width, (float)(double)m_wnd.Height);
+				return new ElementSize((float)m_wnd.Width, (float)m_wnd.Height);
 			}
 			set
 			{
 				PropertyBeforeChange(this, new PropertyBeforceChangeEventArgs());
-				ElementSize dim = (ElementSize)value;
+				ElementSize dim = value;
 				// ElementSize already parsed the values; they are reformatted to three decimals
 				// and then parsed again here.
 				m_wnd.Width = ConvertHelper.ToDouble(dim.Width);

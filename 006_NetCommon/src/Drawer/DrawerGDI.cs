@@ -471,7 +471,7 @@ namespace NetCommon.Drawer
                                 // applied before translation, so the text turns about its anchor
                                 // point.
                                 m_g.TranslateTransform((float)ptTextKoord.X, (float)ptTextKoord.Y);
-                                m_g.RotateTransform((float)DC.Width);
+                                m_g.RotateTransform(DC.Width);
                                 m_g.DrawString(DC.Text, DC.TextFont, brushText, new Point(0, 0));
                                 m_g.EndContainer(c);
                                 break;

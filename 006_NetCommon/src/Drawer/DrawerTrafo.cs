@@ -31,16 +31,16 @@ namespace NetCommon.Drawer
 		    // Row 0 keeps world X and shifts it by -cos(angle)·Y; with the 120 degree default, cos
 		    // is -0.5, so X' = X + 0.5·Y.
 		    m_TrafoXYZ.SetValue((object)((double)(1)),0,0);
-		    m_TrafoXYZ.SetValue((double)(-(double)(c*x)),0,1);
+		    m_TrafoXYZ.SetValue(-(c*x),0,1);
 		    m_TrafoXYZ.SetValue((double)(0),0,2);
 		    m_TrafoXYZ.SetValue((double)(0),1,0);
 		    // Row 1 mixes Y scaled by sin(angle) with Z unscaled; at 120 degrees sin ≈ 0.866, so
 		    // Y' ≈ 0.866·Y + Z.
-		    m_TrafoXYZ.SetValue((double)(d*x),1,1);
+		    m_TrafoXYZ.SetValue(d*x,1,1);
 		    m_TrafoXYZ.SetValue((double)(1),1,2);
 		    m_TrafoXYZ.SetValue((double)(0),2,0);
-		    m_TrafoXYZ.SetValue((double)(-d),2,1);
-		    m_TrafoXYZ.SetValue((double)(-c),2,2);
+		    m_TrafoXYZ.SetValue(-d,2,1);
+		    m_TrafoXYZ.SetValue(-c,2,2);
 	    }
 
         // in Bogenmaß
@@ -50,11 +50,11 @@ namespace NetCommon.Drawer
 		    m_TrafoZ = new object[rows,cols];
 		    double d = Math.Sin(dAngle);
 		    double c = Math.Cos(dAngle);
-		    m_TrafoZ.SetValue((double)(c),0,0);
-		    m_TrafoZ.SetValue((double)(-d),0,1);
+		    m_TrafoZ.SetValue(c,0,0);
+		    m_TrafoZ.SetValue(-d,0,1);
 		    m_TrafoZ.SetValue((double)(0),0,2);
-		    m_TrafoZ.SetValue((double)(d),1,0);
-		    m_TrafoZ.SetValue((double)(c),1,1);
+		    m_TrafoZ.SetValue(d,1,0);
+		    m_TrafoZ.SetValue(c,1,1);
 		    m_TrafoZ.SetValue((double)(0),1,2);
 		    m_TrafoZ.SetValue((double)(0),2,0);
 		    m_TrafoZ.SetValue((double)(0),2,1);
@@ -67,15 +67,15 @@ namespace NetCommon.Drawer
 		    // Rotation about the Y axis; sin sits at (0,2) and -sin at (2,0).
 		    double d = Math.Sin(dAngle);
 		    double c = Math.Cos(dAngle);
-		    m_TrafoY.SetValue((double)(c),0,0);
+		    m_TrafoY.SetValue(c,0,0);
 		    m_TrafoY.SetValue((double)(0),0,1);
-		    m_TrafoY.SetValue((double)(d),0,2);
+		    m_TrafoY.SetValue(d,0,2);
 		    m_TrafoY.SetValue((double)(0),1,0);
 		    m_TrafoY.SetValue((double)(1),1,1);
 		    m_TrafoY.SetValue((double)(0),1,2);
-		    m_TrafoY.SetValue((double)(-d),2,0);
+		    m_TrafoY.SetValue(-d,2,0);
 		    m_TrafoY.SetValue((double)(0),2,1);
-		    m_TrafoY.SetValue((double)(c),2,2);
+		    m_TrafoY.SetValue(c,2,2);
 	    }
 
         // in Bogenmaß
@@ -89,11 +89,11 @@ namespace NetCommon.Drawer
 		    m_TrafoX.SetValue((double)(0),0,1);
 		    m_TrafoX.SetValue((double)(0),0,2);
 		    m_TrafoX.SetValue((double)(0),1,0);
-		    m_TrafoX.SetValue((double)(c),1,1);
-		    m_TrafoX.SetValue((double)(-d),1,2);
+		    m_TrafoX.SetValue(c,1,1);
+		    m_TrafoX.SetValue(-d,1,2);
 		    m_TrafoX.SetValue((double)(0),2,0);
-		    m_TrafoX.SetValue((double)(d),2,1);
-		    m_TrafoX.SetValue((double)(c),2,2);
+		    m_TrafoX.SetValue(d,2,1);
+		    m_TrafoX.SetValue(c,2,2);
 	    }
 
         // in Bogenmaß
