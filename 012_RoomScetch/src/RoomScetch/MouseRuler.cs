@@ -311,7 +311,7 @@ namespace RoomScetch{
       
       private void SelectPaint(object sender, PaintEventArgs e){
         Point ptTemp = new Point(_origin.X, _origin.Y);
-        Size sTemp = new Size((int)Math.Abs(_last.X - _origin.X), (int)Math.Abs(_last.Y - _origin.Y));
+        Size sTemp = new Size(Math.Abs(_last.X - _origin.X), Math.Abs(_last.Y - _origin.Y));
         // Dragging to the left marks a crossing selection, reported in CaptureFinished; the
         // rectangle is normalised because GDI+ needs a positive size.
         if ( _last.X < _origin.X){ ptTemp.X = _last.X; m_bCrossing = true; } else { m_bCrossing = false; }

@@ -600,7 +600,7 @@ namespace RoomScetch
     void ruler_MyPreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
     {
       Keys k = e.KeyCode;
-      switch ((Keys)k)
+      switch (k)
       {
         case Keys.Back:
           // Typed input is collected into txtEnter; Return hands it to EnterInput and then clears

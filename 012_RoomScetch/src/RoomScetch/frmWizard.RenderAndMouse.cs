@@ -194,7 +194,7 @@ namespace RoomScetch
             Matrix mat = new Matrix();
 
             // bauelemente drehen (nicht camera)
-            mat.RotateY((float)m_angleY);
+            mat.RotateY(m_angleY);
             mat.Multiply(Matrix.RotationX(m_angleX));
             mat.Multiply(Matrix.RotationZ(m_angleZ));
             mat.Multiply(Matrix.Scaling(m_Scale, m_Scale ,m_Scale));
