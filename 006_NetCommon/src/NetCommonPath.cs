@@ -32,9 +32,7 @@ namespace NetCommon
         public static string GetTempFolder()
         {
             // Return the value of the TEMP environment variable, else the system's temp folder.
-            string folder = Environment.GetEnvironmentVariable("Temp") ?? Path.GetTempPath().TrimEnd(Path.DirectorySeparatorChar);
-            
-            return folder;
+            return Environment.GetEnvironmentVariable("Temp") ?? Path.GetTempPath().TrimEnd(Path.DirectorySeparatorChar);
         }
     }
 }

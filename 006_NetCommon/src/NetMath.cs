@@ -223,8 +223,7 @@ namespace NetCommon
             double dAngle=0;
             int nRight = 0;
 
-            int ret = LotFus(X1, X2, XH, XLot, ref dAngle, ref nRight);
-            return ret;
+            return LotFus(X1, X2, XH, XLot, ref dAngle, ref nRight);
         }
         public static int LotFus(DrawerPoint pt1, DrawerPoint pt2, DrawerPoint ptH, ref DrawerPoint ptLot)
         {
@@ -921,8 +920,7 @@ namespace NetCommon
         }
         public static double akSeite(double[] xx, double[] yy, double[] zz, int i, int j)
         {
-            double d = Math.Sqrt(Math.Pow((xx[i] - xx[j]), 2.0) + Math.Pow((yy[i] - yy[j]), 2.0) + Math.Pow((zz[i] - zz[j]), 2.0));
-            return d;
+            return Math.Sqrt(Math.Pow((xx[i] - xx[j]), 2.0) + Math.Pow((yy[i] - yy[j]), 2.0) + Math.Pow((zz[i] - zz[j]), 2.0));
         }
         /// <summary>
         /// Cosine of the angle between the vectors; 0 when either has zero length.
@@ -1052,9 +1050,7 @@ namespace NetCommon
             double h1 = Math.Abs(xD[0][2] - xB[0][2]);
             double h2 = Math.Abs(xD[1][2] - xB[1][2]);
             double h3 = Math.Abs(xD[2][2] - xB[2][2]);
-            double volume = flaeche / 3.0 * (h1 + h2 + h3);
-
-            return volume;
+            return flaeche / 3.0 * (h1 + h2 + h3);
         }
         public static double TO_PROZ(double x)
         {

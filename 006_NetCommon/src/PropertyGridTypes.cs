@@ -195,8 +195,7 @@ namespace NetCommon
                 double d = ConvertHelper.ToDouble(propertyValues["X"].ToString());
                 double d1 = ConvertHelper.ToDouble(propertyValues["Y"].ToString());
                 double d2 = ConvertHelper.ToDouble(propertyValues["Z"].ToString());
-				ElementPos es = new ElementPos(d,d1,d2);
-				return es;
+				return new ElementPos(d,d1,d2);
 			}
 
 			public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)

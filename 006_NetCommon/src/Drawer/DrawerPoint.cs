@@ -123,8 +123,7 @@ namespace NetCommon.Drawer
 
         public override string ToString()
         {
-            String s = "X: " + dX.ToString() + " Y: " + dY.ToString() + " Z: " + dZ.ToString();
-            return s;
+            return "X: " + dX.ToString() + " Y: " + dY.ToString() + " Z: " + dZ.ToString();
         }
 
         #region [code public properties]

@@ -254,8 +254,7 @@ namespace NetCommon.Room
             }
             if (bOneHight)
             {
-                Double nVol = flaeB * Math.Abs(dX_FB[0][2] - dX_DE[0][2]);
-                return nVol;
+                return flaeB * Math.Abs(dX_FB[0][2] - dX_DE[0][2]);
             }
 
             // check for tria FB Area sample

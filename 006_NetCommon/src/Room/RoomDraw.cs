@@ -81,8 +81,7 @@ namespace NetCommon.Room
             if (nColor == -1 && ColorRoomTemp.Count >= 1)
                 nColor = ColorRoomTemp[0].nColor;
 
-            System.Drawing.Color color = ConvertHelper.FromAcadColorIndex(nColor);
-            return color;
+            return ConvertHelper.FromAcadColorIndex(nColor);
         }
 
         /// <summary>
