@@ -157,8 +157,8 @@ namespace NetCommon
             // components are snapped to zero so axis-parallel lines give exact coordinates.
             dlx = Math.Sin(dg);
             dly = -Math.Cos(dg);
-            if (Math.Abs(dlx) < 0.000001) dlx = 0;
-            if (Math.Abs(dly) < 0.000001) dly = 0;
+            if (Math.Abs(dlx) < dSchr_0) dlx = 0;
+            if (Math.Abs(dly) < dSchr_0) dly = 0;
 
             // d is the distance of XH from the line; moving XH by d along the normal lands on the
             // foot. Example: line along X, XH=(2,3) gives dg=0, sine>0, normal (0,-1), d=3, foot
