@@ -1201,9 +1201,8 @@ namespace MaterialEdit
                             {
                                 if (item.Deleted)
                                 {
-                                    // This path has no extension, so only a plain-format file is
-                                    // removed for a deleted item.
-                                    File.Delete(item.MatRef.MaterialPath + "\\" + item.Fnr.ToString());
+                                    // The file of an alternate format carries its extension.
+                                    File.Delete(item.MatRef.MaterialPath + "\\" + item.Fnr.ToString() + (item.Poloplast ? ".plo" : item.Alp ? ".alp" : ""));
                                 }
                                 else
                                 {

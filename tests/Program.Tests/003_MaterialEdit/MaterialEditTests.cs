@@ -234,6 +234,21 @@ namespace Program.Tests.MaterialEdit
         }
 
         [Fact]
+        public void DeletedFittingsLoseTheirOwnFiles()
+        {
+            string root = WriteLibrary(Fittings);
+            Settings.Default.K_DATA_S = root;
+            var reader = new PipeReader();
+            foreach (MaterialItem item in reader.Trades.Single().Materials.Single(m => m.Name == "Stahl").Items.Where(i => i.Fnr == 15 && (i.Poloplast || i.Alp)))
+                item.Deleted = true;
+            reader.Save();
+            string stahl = Path.Combine(root, "pipe_data", "2", "Stahl");
+            Assert.False(File.Exists(Path.Combine(stahl, "15.plo")));
+            Assert.False(File.Exists(Path.Combine(stahl, "15.alp")));
+            Assert.Equal(Fittings["15"], Data(Path.Combine(stahl, "15")));
+        }
+
+        [Fact]
         public void FittingsAndTradesTakeTheirNames()
         {
             string root = WriteLibrary(new Dictionary<string, string[]>());
