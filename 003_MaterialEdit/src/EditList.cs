@@ -442,14 +442,15 @@ namespace MaterialEdit
                         this.m_CurItem, ((TextBox)sender).Text, 
                         this.m_CurRow, this.m_CurColumn,
                         EditListEventArgs.EditListEventType.EventChange);
+                    double d0 = this.m_CurItem.Tag is Item_Hosenstuck ? ((Item_Hosenstuck)this.m_CurItem.Tag).Winkel1 : 0;
                     this.ValueChanged(this, ea);
                     // For an Item_Hosenstuck row, Winkel1 is limited to the range 15 to 90. A
-                    // value outside that range, such as 10 or 120, is replaced by 90 in both the
-                    // item and the cell text.
+                    // value outside that range, such as 10 or 120, entered in its cell is replaced
+                    // by 90 in both the item and the cell text.
                     if (this.m_CurItem.Tag is Item_Hosenstuck)
                     {
                         double d = ((Item_Hosenstuck)this.m_CurItem.Tag).Winkel1;
-                        if (d < 15 || d > 90)
+                        if (d != d0 && (d < 15 || d > 90))
                         {
                             ea.NewText = 90.ToString();
                             ((Item_Hosenstuck)this.m_CurItem.Tag).Winkel1 = 90;
@@ -476,11 +477,12 @@ namespace MaterialEdit
                     this.m_CurItem, ((TextBox)sender).Text, 
                     this.m_CurRow, this.m_CurColumn,
                     EditListEventArgs.EditListEventType.EventChange);
+                double d0 = this.m_CurItem.Tag is Item_Hosenstuck ? ((Item_Hosenstuck)this.m_CurItem.Tag).Winkel1 : 0;
                 this.ValueChanged(this, ea);
                 if (this.m_CurItem.Tag is Item_Hosenstuck)
                 {
                     double d = ((Item_Hosenstuck)this.m_CurItem.Tag).Winkel1;
-                    if (d < 15 || d > 90)
+                    if (d != d0 && (d < 15 || d > 90))
                     {
                         ea.NewText = 90.ToString();
                         ((Item_Hosenstuck)this.m_CurItem.Tag).Winkel1 = 90;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using MaterialEdit;
 using MaterialEdit.Properties;
@@ -246,6 +247,33 @@ namespace Program.Tests.MaterialEdit
             Assert.False(File.Exists(Path.Combine(stahl, "15.plo")));
             Assert.False(File.Exists(Path.Combine(stahl, "15.alp")));
             Assert.Equal(Fittings["15"], Data(Path.Combine(stahl, "15")));
+        }
+
+        [Fact]
+        public void EditingACellOfATrouserPieceKeepsItsAngle()
+        {
+            // Catalogue-part trouser pieces whose first angle lies outside 15 to 90 degrees; another
+            // cell is edited, once ended with Return, once by leaving it.
+            string row = "25|20|15|10|30|ART|1|2|3|4|5|6|att|p|img|x";
+            Settings.Default.K_DATA_S = WriteLibrary(new Dictionary<string, string[]> { { "95.plo", new[] { row, row } } });
+            using (var editor = new frmEdit())
+            {
+                editor.Show();
+                var tree = Find<TreeView>(editor, "tvMaterials");
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Stahl");
+                var list = Find<EditList>(editor, "lstItems");
+                for (int i = 0; i < 2; i++)
+                {
+                    ListViewItem item = list.ListItem.Items[i];
+                    typeof(EditList).GetMethod("StartEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { item, item.SubItems[0], true });
+                    var box = (TextBox)list.ListItem.Controls[0];
+                    box.Text = "32";
+                    typeof(Control).GetMethod(i == 0 ? "OnKeyDown" : "OnLeave", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(box, new object[] { i == 0 ? new KeyEventArgs(Keys.Return) : EventArgs.Empty });
+                    Assert.Equal(new[] { "32", "10" }, new[] { item.SubItems[0].Text, item.SubItems[3].Text });
+                    Assert.Equal(10, ((Item_Hosenstuck)item.Tag).Winkel1);
+                }
+            }
         }
 
         [Fact]
