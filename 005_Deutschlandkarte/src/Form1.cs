@@ -51,6 +51,7 @@ namespace Deutschlandkarte
 
             // When arguments are given, splitArguments must run before anything reads
             // arguments[0..2], because it replaces the raw array with the comma-separated parts.
+            // Without arguments there are no icons, no map and no exchange.txt.
             if (arguments.Length > 0)
             {
                 splitArguments();
@@ -62,8 +63,11 @@ namespace Deutschlandkarte
             {
                 fillDataGrid();
                 getParam();
-                loadImgList();
-                loadImg();
+                if (arguments.Length > 0)
+                {
+                    loadImgList();
+                    loadImg();
+                }
                 firstDraw();
             }
             else
@@ -474,11 +478,14 @@ namespace Deutschlandkarte
 
                 // Line order is fixed for the host to read: reference station, postal code, place
                 // name. The postal code is written without leading zeros.
-                StreamWriter sw = new StreamWriter(arguments[0] + "exchange.txt", false, System.Text.Encoding.ASCII);
-                sw.WriteLine(refstadt);
-                sw.WriteLine(plz);
-                sw.WriteLine(cityname); 
-                sw.Close();
+                if (arguments.Length > 0)
+                {
+                    StreamWriter sw = new StreamWriter(arguments[0] + "exchange.txt", false, System.Text.Encoding.ASCII);
+                    sw.WriteLine(refstadt);
+                    sw.WriteLine(plz);
+                    sw.WriteLine(cityname); 
+                    sw.Close();
+                }
 
                 this.Close();
             }

@@ -21,7 +21,7 @@ namespace Program.Tests
         /// <summary>
         /// Starts a Windows Forms program through its entry point and drives it from Application.Idle: <c>act</c> runs once on
         /// the first visible window of type <c>main</c>, which is closed after it; any other window (a dialog, a message box)
-        /// goes to <c>dialog</c>, or is closed.
+        /// goes to <c>dialog</c>, or is closed. A null <c>arg</c> starts it with no argument.
         /// </summary>
         public static void Drive(string assemblyName, Type main, string arg, Action<Form> act, Action<Form> dialog = null)
         {
@@ -72,7 +72,7 @@ namespace Program.Tests
                 }
             };
             Application.Idle += idle;
-            try { Run(assemblyName, arg); }
+            try { Run(assemblyName, arg == null ? new string[0] : new[] { arg }); }
             finally
             {
                 tick.Dispose();

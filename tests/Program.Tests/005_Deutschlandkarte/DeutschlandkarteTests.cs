@@ -185,6 +185,30 @@ namespace Program.Tests.Deutschlandkarte
         }
 
         [Fact]
+        public void WithoutArgumentsThePlacesComeFromTheWorkingFolderAndOkWritesNothing()
+        {
+            string dir = Start(null, out _), cwd = Directory.GetCurrentDirectory();
+            List<string> rows = null, messages;
+            string station = null;
+            Directory.SetCurrentDirectory(dir);
+            try
+            {
+                messages = Run(null, f =>
+                {
+                    rows = Rows(f);
+                    Pick(f, "Dresden");
+                    station = Get<TextBox>(f, "tbRefOrt").Text;
+                    Ok(f);
+                });
+            }
+            finally { Directory.SetCurrentDirectory(cwd); }
+            Assert.Empty(messages);
+            Assert.Equal(7, rows.Count);
+            Assert.Equal("Chemnitz", station);
+            Assert.False(File.Exists(dir + "exchange.txt"));
+        }
+
+        [Fact]
         public void UnreadableInputShowsTheCodesOwnMessages()
         {
             string dir = Start("Dresden", out string flags);
