@@ -139,9 +139,9 @@ namespace Deutschlandkarte
 
             ClimateCountry c;
             
-            // The root node text selects all regions; any other text must equal a region name
-            // exactly, and only the first match is used.
-            if (str.Equals("Deutschland"))
+            // The root node text (flag "d" or "a") selects all regions; any other text must equal a
+            // region name exactly, and only the first match is used.
+            if (str.Equals("Deutschland") || str.Equals("Österreich"))
             {
                 foreach (ClimateCountry x in countries)
                 {
