@@ -285,6 +285,7 @@ namespace Deutschlandkarte
                 }
             }
 
+            tbRefOrt.Text = "";
             if (id != 0)
             {
                 foreach (ClimateCity e in cities)

@@ -88,7 +88,7 @@ namespace Program.Tests.Deutschlandkarte
         {
             string dir = Start("", out string flags);
             List<string> rows = null;
-            string place = null, station = null;
+            string place = null, station = null, noStation = null;
             Run(dir + "," + flags + ",d", f =>
             {
                 Filter(f, "dres");
@@ -96,10 +96,15 @@ namespace Program.Tests.Deutschlandkarte
                 Pick(f, "Dresden");
                 place = Get<TextBox>(f, "tbSuchOrt").Text;
                 station = Get<TextBox>(f, "tbRefOrt").Text;
+                Filter(f, "");
+                Pick(f, "Großräschen");
+                noStation = Get<TextBox>(f, "tbRefOrt").Text;
             });
             Assert.Equal(new[] { "Dresden" }, rows);
             Assert.Equal("Dresden", place);
             Assert.Equal("Chemnitz", station);
+            // A place without a station does not keep the previous place's station.
+            Assert.Equal("", noStation);
         }
 
         [Fact]
