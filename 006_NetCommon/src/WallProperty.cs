@@ -103,7 +103,7 @@ namespace NetCommon
                 double d1 = ConvertHelper.ToDouble(value);
                 NetCommon.Drawer.DrawerPoint pt =
                     NetMath.GetPoint2(m_w.Start(),
-                    ConvertHelper.ToDouble(this.Length),
+                    m_w.Length(),
                     NetMath.DRAD(d1));
 
 

@@ -152,6 +152,14 @@ namespace Program.Tests.NetCommonPart
         }
 
         [Fact]
+        public void WallAngleTurnsTheWallAtItsLength()
+        {
+            Wall wall = RoomBookTests.SampleRoom().Wall[0];   // (0, 0) to (5, 0), point 4 closes the outline
+            wall.Property.Angle = "90";
+            Assert.Equal(new[] { 0.0, 5.0 }, new[] { System.Math.Round(wall.End().dX, 6), System.Math.Round(wall.End().dY, 6) });
+        }
+
+        [Fact]
         public void ColoursComeFromTheRowAtOrBelowTheValue()
         {
             // room_temp.txt: 0|5 16|4 19|3 21|2 23|30 25|1; room_uvalue.txt: 0|3 0.35|2 0.7|30 1.4|1
