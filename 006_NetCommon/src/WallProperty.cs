@@ -160,11 +160,16 @@ namespace NetCommon
 				
 				PropertyBeforeChange(this, new PropertyBeforceChangeEventArgs());
 				// Points 0 and 1 are the top and bottom of the start edge; Z is left as is, so
-				// only the plan position moves.
+				// only the plan position moves. Point 4, where there is one, repeats point 0.
 				m_w.Grafic[0].X = ConvertHelper.ToDouble(value.X);
 				m_w.Grafic[0].Y = ConvertHelper.ToDouble(value.Y);
 				m_w.Grafic[1].X = ConvertHelper.ToDouble(value.X);
 				m_w.Grafic[1].Y = ConvertHelper.ToDouble(value.Y);
+				if (m_w.Grafic.Count > 4)
+				{
+					m_w.Grafic[4].X = m_w.Grafic[0].X;
+					m_w.Grafic[4].Y = m_w.Grafic[0].Y;
+				}
 			}
 		}
 

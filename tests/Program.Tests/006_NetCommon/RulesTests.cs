@@ -152,11 +152,13 @@ namespace Program.Tests.NetCommonPart
         }
 
         [Fact]
-        public void WallAngleTurnsTheWallAtItsLength()
+        public void WallAngleTurnsTheWallAtItsLengthAndItsStartMovesTheClosingPointToo()
         {
             Wall wall = RoomBookTests.SampleRoom().Wall[0];   // (0, 0) to (5, 0), point 4 closes the outline
             wall.Property.Angle = "90";
             Assert.Equal(new[] { 0.0, 5.0 }, new[] { System.Math.Round(wall.End().dX, 6), System.Math.Round(wall.End().dY, 6) });
+            wall.Property.Start = new ElementPos(1, 2, 0);
+            Assert.Equal(new[] { 1.0, 2.0, 2.5 }, new[] { wall.Grafic[4].X, wall.Grafic[4].Y, wall.Grafic[4].Z });
         }
 
         [Fact]
