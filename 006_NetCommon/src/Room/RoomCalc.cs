@@ -523,7 +523,7 @@ namespace NetCommon.Room
                 Int32 ax = nRet - 1;
                 if (ax < 0) ax = n - 1;
                 NetMath.GetDistanceAngle(s[nRet].pt, s[ax].pt, ref dAngle1, ref dAngle2);
-                NetMath.GetDistanceAngle(s[nRet].pt, s[nRet + 1].pt, ref dAngle1, ref dInnen1);
+                NetMath.GetDistanceAngle(s[nRet].pt, s[(nRet + 1) % n].pt, ref dAngle1, ref dInnen1);
                 dAngle2 = NetMath.MODGRAD(NetMath.DGRAD(dAngle2 - dInnen1));
                 if (dAngle2 > 180) bL = false;
             }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using NetCommon;
 using NetCommon.Drawer;
 using NetCommon.Room;
@@ -112,6 +113,16 @@ namespace Program.Tests.NetCommonPart
             RoomCalc.akCalcRaumVolume(ref room);
 
             Assert.Equal(66, room.Roomdata.Volume, 3);
+        }
+
+        [Fact]
+        public void SortingAnOpenOutlineStartsAtItsTopLeftPointAlsoWhenThatIsTheLast()
+        {
+            var s = new List<RoomSortContainer>();
+            foreach (DrawerPoint p in new[] { P(0, 0), P(4, 0), P(4, 4), P(0, 4) })
+                s.Add(new RoomSortContainer { pt = p });
+            Assert.True(RoomCalc.akSortRaum(ref s));
+            Assert.Equal(new[] { 0.0, 4, 0, 0, 4, 0, 4, 4 }, s.SelectMany(c => new[] { c.pt.dX, c.pt.dY }));
         }
 
         [Fact]
