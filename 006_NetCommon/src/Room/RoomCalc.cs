@@ -472,7 +472,7 @@ namespace NetCommon.Room
 
             Boolean bL = true;
 
-            // A closing point that repeats the first is left out of the sort.
+            // A closing point that repeats the first is left out of the sort and then repeats the new first.
             if (s[0].pt.dX == s[n - 1].pt.dX && s[0].pt.dY == s[n - 1].pt.dY)
                 n = n - 1;
 
@@ -543,6 +543,8 @@ namespace NetCommon.Room
                     k = nSorted[n - i];
                 s[i] = t[k];
             }
+            if (n < s.Count)
+                s[n] = s[0];
 
             return bL;
         }

@@ -116,13 +116,16 @@ namespace Program.Tests.NetCommonPart
         }
 
         [Fact]
-        public void SortingAnOpenOutlineStartsAtItsTopLeftPointAlsoWhenThatIsTheLast()
+        public void SortingAnOutlineStartsAtItsTopLeftPointAlsoWhenThatIsTheLastAndKeepsAClosedOneClosed()
         {
-            var s = new List<RoomSortContainer>();
-            foreach (DrawerPoint p in new[] { P(0, 0), P(4, 0), P(4, 4), P(0, 4) })
-                s.Add(new RoomSortContainer { pt = p });
-            Assert.True(RoomCalc.akSortRaum(ref s));
-            Assert.Equal(new[] { 0.0, 4, 0, 0, 4, 0, 4, 4 }, s.SelectMany(c => new[] { c.pt.dX, c.pt.dY }));
+            foreach (int nPoints in new[] { 4, 5 })   // open, and closed by a point that repeats the first
+            {
+                var s = new List<RoomSortContainer>();
+                foreach (DrawerPoint p in new[] { P(0, 0), P(4, 0), P(4, 4), P(0, 4), P(0, 0) }.Take(nPoints))
+                    s.Add(new RoomSortContainer { pt = p });
+                Assert.True(RoomCalc.akSortRaum(ref s));
+                Assert.Equal(new[] { 0.0, 4, 0, 0, 4, 0, 4, 4, 0, 4 }.Take(2 * nPoints), s.SelectMany(c => new[] { c.pt.dX, c.pt.dY }));
+            }
         }
 
         [Fact]
