@@ -14,19 +14,19 @@ namespace NetCommon
 
 
         /// <summary>
-        /// Msg is declared long, so any message constant must fit its type; LParam carries the
+        /// Msg is the 32-bit UINT of user32's SendMessage; LParam carries the
         /// marshalled string.
         /// </summary>
         [DllImport("user32", EntryPoint = "SendMessage", CharSet = CharSet.Unicode)]
-        public static extern int SendMessage(IntPtr hwnd, long Msg, IntPtr WParam, [MarshalAs(UnmanagedType.LPWStr)] string LParam);
+        public static extern int SendMessage(IntPtr hwnd, int Msg, IntPtr WParam, [MarshalAs(UnmanagedType.LPWStr)] string LParam);
 
 
-        public const long ECM_FIRST = 0x1500;     // Edit control messages
+        public const int ECM_FIRST = 0x1500;     // Edit control messages
 
         /// <summary>
         /// This evaluates to 0x1501, the offset one past ECM_FIRST.
         /// </summary>
-        public const long EM_SETCUEBANNER = (ECM_FIRST + 1);// Set the cue banner with the lParam = LPCWSTR
+        public const int EM_SETCUEBANNER = (ECM_FIRST + 1);// Set the cue banner with the lParam = LPCWSTR
 
 
         public const int WM_KEYDOWN = 0x100;
