@@ -1060,12 +1060,19 @@ namespace MaterialLib
 		/// </summary>
 		private void CloseMatKat()
 		{
-			StreamWriter sw = new StreamWriter(csCommandLineArg + "\\matlibex.txt", false, Encoding.Unicode);
+			StreamWriter sw = null;
 			try
 			{
+				sw = new StreamWriter(csCommandLineArg + "\\matlibex.txt", false, Encoding.Unicode);
 				sw.WriteLine("abort");
 				sw.Close();
-
+			}
+			catch (Exception)
+			{
+				if (sw != null) sw.Close();
+			}
+			try
+			{
 				string csFileNameTemp = Path.GetTempPath() + "matlibex.txt";
 				sw = new StreamWriter(csFileNameTemp, false, Encoding.Unicode);
 				sw.WriteLine("abort");
