@@ -1193,9 +1193,10 @@ namespace MaterialLib
 			MaterialToSelect = ((Material)dgMain.SelectedItem).Nummer;
 			// The hand-over file holds three UTF-16 lines: catalog, group and material number. It
 			// is written to the argument folder and again to the temp folder.
-			StreamWriter sw = new StreamWriter(csCommandLineArg + "\\matlibex.txt", false, Encoding.Unicode);
+			StreamWriter sw = null;
 			try
 			{
+				sw = new StreamWriter(csCommandLineArg + "\\matlibex.txt", false, Encoding.Unicode);
 				sw.WriteLine(csC);
 				sw.WriteLine(csSc);
 				sw.WriteLine(MaterialToSelect);
@@ -1207,9 +1208,9 @@ namespace MaterialLib
 			}
 
 			string csFileNameTemp = Path.GetTempPath() + "matlibex.txt";
-			sw = new StreamWriter(csFileNameTemp, false, Encoding.Unicode);
 			try
 			{
+				sw = new StreamWriter(csFileNameTemp, false, Encoding.Unicode);
 				sw.WriteLine(csC);
 				sw.WriteLine(csSc);
 				sw.WriteLine(MaterialToSelect);
