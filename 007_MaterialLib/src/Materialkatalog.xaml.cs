@@ -991,7 +991,7 @@ namespace MaterialLib
 			dgMain.Columns[1].Visibility = Visibility.Hidden;
 			foreach (System.Windows.Controls.DataGridColumn c in dgMain.Columns)
 			{
-				c.IsReadOnly = false;
+				c.IsReadOnly = true;
 			}
 		}
 

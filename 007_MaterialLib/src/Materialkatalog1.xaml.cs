@@ -135,7 +135,7 @@ namespace MaterialLib
             }
         }
         /// <summary>
-        /// Read mode currently has the same effect as write mode.
+        /// Read mode hides the first two columns and makes every column read-only.
         /// </summary>
         private void SetDatagridReadColumns()
         {
@@ -144,7 +144,7 @@ namespace MaterialLib
 
             foreach (System.Windows.Controls.DataGridColumn dc in dgMain.Columns)
             {
-                dc.IsReadOnly = false;
+                dc.IsReadOnly = true;
             }
         }
 
