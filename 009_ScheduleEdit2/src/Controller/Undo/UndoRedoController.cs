@@ -58,8 +58,8 @@ namespace ScheduleEdit2.Controller.Undo
         }
 
         /// <summary>
-        /// Reads snapshot nStep; on a read error it shows the message and returns null instead of
-        /// throwing.
+        /// Reads snapshot nStep; on a read error it shows the message and throws on, so the caller
+        /// keeps the current data and step.
         /// </summary>
         private static ScheduleData Load(int nStep)
         {
@@ -78,7 +78,7 @@ namespace ScheduleEdit2.Controller.Undo
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
-                return null;
+                throw;
             }
 
             // Hour parent links are rebuilt after deserializing, since each hour must point back
