@@ -125,12 +125,11 @@ namespace ScheduleEdit2.Views.YearView
             int iMonth = 1;
 
             // Second pass, drawn over the entries. Hit testing is disabled on the lines so clicks
-            // still reach the entries. Week labels are placed on day 0 and on every day where (i +
-            // 1) is a multiple of 7, for example i = 6 and i = 13. The labels are numbered
-            // consecutively from 1.
+            // still reach the entries. Week labels are placed on every day where i is a multiple
+            // of 7, for example i = 0, 7 and 14. The labels are numbered consecutively from 1.
             for (int i = 0; i < Constants.DaysInYear; i++)
             {
-                if ((i + 1) % 7 == 0 || i == 0)
+                if (i % 7 == 0)
                 {
                     Rectangle rect = new Rectangle();
                     rect.Stroke = Brushes.DarkGray;
