@@ -620,10 +620,12 @@ namespace WordSaverEx.WordFiller
                 {
                     start = bookmark.Start;
                 }
+                object docStart = start;
 
                 foreach (string key in ReplacementCopyCount.Keys)
                 {
                     RepInfo info = ReplacementCopyCount[key];
+                    start = docStart;
                     if (info.bCopyCount)
                     {
                         if (info.nCopyCount > 0)

@@ -138,6 +138,9 @@ namespace Program.Tests.WordSaverEx
                 "\nR x2 y3 {shape type=textbox left=0 top=0 width=0 height=0 text=t2}\n\n" +
                 "\nR x3 y3 {shape type=textbox left=0 top=0 width=0 height=0 text=t3}\n\n" +
                 "\nS x1\n\n", saved);
+
+            Assert.Equal("\nP x1\n\n\nP x2\n\n\nQ y1\n\nEnde\n", Saved("%P%\nP &X_1&\n%P_ENDE%\n%Q%\nQ &Y_1&\n%Q_ENDE%\nEnde\n",
+                "Q|COPYCOUNT=1|x|Q_ENDE\nP|COPYCOUNT=2|x|P_ENDE\nX_1|x1\nX_2|x2\nY_1|y1\n"));
         }
 
         [Fact]
