@@ -262,15 +262,15 @@ namespace WordSaverEx.WordFiller
                                             nCopyCount = 0;
                                             nCopyCountEAZ = 0;
                                             Regex r = new Regex("\\D");
-                                            Regex r1 = new Regex("\\d");
+                                            Regex r1 = new Regex("\\d+");
                                             string sStartValue = startValue;
                                             sStartValue = r.Replace(sStartValue, "");
                                             if (int.TryParse(sStartValue, out int val))
                                             {
                                                 val += 1;
-                                                // Every digit in the key is replaced by the new
-                                                // number, so a key like "T1" becomes "T2"; keys with
-                                                // several digits get each digit replaced.
+                                                // The number in the key is replaced by the new
+                                                // number, so a key like "T1" becomes "T2" and
+                                                // "T10" becomes "T11".
                                                 startValue = r1.Replace(startValue, val.ToString());
                                                 bFreeCountCheck = GetRepInfo(startValue, out rinf, ref ReplacementInfoCount);
                                             }

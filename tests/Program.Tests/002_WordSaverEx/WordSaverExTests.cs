@@ -160,6 +160,14 @@ namespace Program.Tests.WordSaverEx
                 "EAZ_UBER_G1_1|120\nEAZ_UBER_G2_1|95\nEAZ_UBER_G3_1|60\n");
 
             Assert.Equal("| Geschoss |  | Fläche |\n| EG | n1 | 120 |\n| OG |  | 95 |\n| DG |  | 60 |\n", saved);
+
+            string exchange = "H1|COUNT=11\nN_1|n1\n", expected = "| Geschoss |  | Fläche |\n";
+            for (int i = 1; i <= 11; i++)
+            {
+                exchange += "H" + i + "|FREECOUNT=1\nH" + i + "|h" + i + "\nEAZ_UBER_H" + i + "_1|" + i + "\n";
+                expected += "| h" + i + " | " + (i == 1 ? "n1" : "") + " | " + i + " |\n";
+            }
+            Assert.Equal(expected, Saved("| Geschoss | | Fläche |\n| &H1& | &N_1& | &EAZ_UBER_H1_1& |\n", exchange));
         }
 
         [Fact]
