@@ -3,6 +3,7 @@ using Microsoft.Office.Interop.Word;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using WordSaverEx.HelpClasses;
 
@@ -78,9 +79,9 @@ namespace WordSaverEx.WordFiller
                                     sNewR = sNewR.Replace(".", "");
                                 }
 
-                                // TryParse uses the current culture, so the result depends on the
+                                // The dot form is parsed with the invariant culture, whatever the
                                 // system locale; if parsing fails, the text is written unchanged.
-                                if (Double.TryParse(sNewR, out nR))
+                                if (Double.TryParse(sNewR, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out nR))
                                 {
                                     d.Cells[r, c] = nR;
                                 }

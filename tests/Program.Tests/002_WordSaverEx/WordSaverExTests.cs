@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading;
 using WordSaverEx;
 using WordSaverEx.HelpClasses;
 using Xunit;
@@ -168,6 +170,19 @@ namespace Program.Tests.WordSaverEx
                 expected += "| h" + i + " | " + (i == 1 ? "n1" : "") + " | " + i + " |\n";
             }
             Assert.Equal(expected, Saved("| Geschoss | | Fläche |\n| &H1& | &N_1& | &EAZ_UBER_H1_1& |\n", exchange));
+        }
+
+        [Fact]
+        public void ChartValuesKeepTheirDecimalsUnderAGermanCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal("{chart width=0 height=0 sheet=\"Ist\\t3.5\\t1000\"}\n",
+                    Saved("{chart sheet=\"Ist\\t&IST&\\t&N&\"}\n", "IST|3,5\nN|1.000\n"));
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         [Fact]
