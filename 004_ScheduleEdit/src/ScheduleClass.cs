@@ -435,8 +435,8 @@ namespace ScheduleEdit
     }
 
     /// <summary>
-    /// Orders by start month, then by end date. Start day is used only to tell the equal and
-    /// unequal cases apart, not for ordering, so same-month entries are ranked by their end date.
+    /// Orders by start date, then by end date, so of two entries starting in the same month the
+    /// one starting first comes first even when it ends later.
     /// </summary>
     class WeekDefinitionComparer : IComparer<ScheduleDefinition.WeekDefinition>
     {
@@ -460,16 +460,9 @@ namespace ScheduleEdit
                 }
                 else
                 {
-                    if (c1.EndMonth < c2.EndMonth)
+                    if (c1.StartDay < c2.StartDay)
                         return -1;
-                    else if (c1.EndMonth == c2.EndMonth)
-                    {
-                        if (c1.EndDay < c2.EndDay)
-                            return -1;
-                        return 1;
-                    }
-                    else if (c1.EndMonth > c2.EndMonth)
-                        return 1;
+                    return 1;
                 }
             }
             else

@@ -231,6 +231,21 @@ namespace Program.Tests.ScheduleEdit
             }
 
             Assert.Equal("Buero 1.1-28.2 Ferien 1.3-31.3 Buero 1.4-31.12", Ranges(Read<ScheduleDefinition>("Edit_Schedules", "Ganz")));
+
+            // a range inside one month of another, which ends later but starts earlier
+            using (var form = new Form1())
+            {
+                form.Show();
+                Find<TabControl>(form, "tabMain").SelectedTab = Find<TabPage>(form, "tpSchedules");
+                Find<ListView>(form, "lvSchedules").Items.Cast<ListViewItem>().Single(i => i.Text == "Ganz").Selected = true;
+                Find<ComboBox>(form, "cbSchedWeek").SelectedItem = "Buero";
+                Find<DateTimePicker>(form, "dtpStart").Value = new DateTime(2001, 3, 10);
+                Find<DateTimePicker>(form, "dtpEnd").Value = new DateTime(2001, 3, 20);
+                Find<Button>(form, "btnAssign").PerformClick();
+                Find<Button>(form, "btnOK").PerformClick();
+            }
+
+            Assert.Equal("Buero 1.1-28.2 Ferien 1.3-9.3 Buero 10.3-20.3 Ferien 21.3-31.3 Buero 1.4-31.12", Ranges(Read<ScheduleDefinition>("Edit_Schedules", "Ganz")));
         }
 
         [Fact]
