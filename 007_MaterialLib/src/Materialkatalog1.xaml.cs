@@ -856,7 +856,7 @@ namespace MaterialLib
 
         private void btnAuswahl_Click(object sender, RoutedEventArgs e)
         {
-            if(this.dgMain.SelectedItem == null)
+            if(!(this.dgMain.SelectedItem is Material))
             {
                 return;
             }
