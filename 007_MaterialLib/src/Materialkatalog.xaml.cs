@@ -1555,7 +1555,15 @@ namespace MaterialLib
 					string ka = KatalogPfad + "\\" + root + "\\" + dlg.NewGroupName;
 
 					//umbenennen
-					File.Move(k, ka);
+					try
+					{
+						File.Move(k, ka);
+					}
+					catch (Exception msg)
+					{
+						MessageBox.Show(msg.Message);
+						return;
+					}
 					sc.Name = dlg.NewGroupName;
 					sc.FullPath = ka;
 					if (sc.ReadValid)

@@ -624,7 +624,15 @@ namespace MaterialLib
             }
             // The group file is renamed on disk before the model changes.
             string newPath = sc.ParentRef.FullPath + "\\" + subcatalog;
-            File.Move(sc.FullPath, newPath);
+            try
+            {
+                File.Move(sc.FullPath, newPath);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
             // in Katalog umbenennen
             sc.Name = subcatalog;
             sc.FullPath = newPath;
