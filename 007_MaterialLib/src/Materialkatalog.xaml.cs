@@ -286,17 +286,26 @@ namespace MaterialLib
 									var localFile = dir + ".zip";
 									var remFile = path + "/" + zippedCatalog.ZipFileName;
 
-									// The old folder is deleted before the download starts. If the
-									// download or extraction then fails, the catalog is gone
-									// locally.
-									Directory.Delete(dir, true);
 									using (var client = new WebClient())
 									{
 										client.DownloadFile(remFile, localFile);
 									}
 									// The downloaded zip sits next to the catalog folder. It is
-									// removed once extraction succeeds.
-									ExtractCatalogArchive(localFile, dir);
+									// unpacked beside the old folder, which is replaced only once
+									// that succeeded, and the zip is removed then.
+									var newDir = dir + ".new";
+									try
+									{
+										ExtractCatalogArchive(localFile, newDir);
+									}
+									catch
+									{
+										if (Directory.Exists(newDir))
+											Directory.Delete(newDir, true);
+										throw;
+									}
+									Directory.Delete(dir, true);
+									Directory.Move(newDir, dir);
 									if (File.Exists(localFile))
 									{
 										File.Delete(localFile);

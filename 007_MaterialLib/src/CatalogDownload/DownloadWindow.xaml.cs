@@ -65,7 +65,8 @@ namespace MaterialLib.CatalogDownload
         }
 
         /// <summary>
-        /// A catalogue that is already there is replaced only when the user agrees.
+        /// A catalogue that is already there is replaced only when the user agrees, and only once
+        /// the download has been unpacked beside it.
         /// </summary>
         private void bDownload_Click(object sender, RoutedEventArgs e)
         {
@@ -80,16 +81,19 @@ namespace MaterialLib.CatalogDownload
                     {
                         continue;
                     }
-                    Directory.Delete(dir, true);
                 }
                 string localFile = dir + ".zip";
+                string newDir = dir + ".new";
                 try
                 {
                     using (WebClient client = new WebClient())
                     {
                         client.DownloadFile(m_path + "/" + entry.ZipFileName, localFile);
                     }
-                    Materialkatalog.ExtractCatalogArchive(localFile, dir);
+                    Materialkatalog.ExtractCatalogArchive(localFile, newDir);
+                    if (Directory.Exists(dir))
+                        Directory.Delete(dir, true);
+                    Directory.Move(newDir, dir);
                     count++;
                 }
                 catch (Exception ex)
@@ -103,6 +107,8 @@ namespace MaterialLib.CatalogDownload
                     {
                         File.Delete(localFile);
                     }
+                    if (Directory.Exists(newDir))
+                        Directory.Delete(newDir, true);
                 }
             }
             tbStatus.Text = string.Format(TranslateHelper.Get("Downloaded"), count);
