@@ -266,7 +266,7 @@ namespace ScheduleEdit
                         else
                             wd2.StartDay = wd1.EndDay + 1;
                     }
-                    else if(wd1.EndDay>wd2.StartDay)
+                    else if(wd1.EndDay>=wd2.StartDay)
                     {
                         // The overlap is resolved in favour of the newer entry. If wd1 is kept and
                         // ends on the month's last day, wd2 moves to the 1st of the next month.

@@ -366,6 +366,11 @@ namespace Program.Tests.ScheduleEdit
             sched.ReorganizeWeeks();
             Assert.Equal("A 1.1-31.3 B 1.4-31.12", Ranges(sched));
 
+            // a newer range ending on the day an older one starts keeps that day
+            sched = Schedule("S", ScheduleType.Temperatur, Range("A", 1, 1, 16, 3, 2), Range("B", 16, 3, 31, 12, 1));
+            sched.ReorganizeWeeks();
+            Assert.Equal("A 1.1-16.3 B 17.3-31.12", Ranges(sched));
+
             // a range of one day stays
             sched = Schedule("S", ScheduleType.Temperatur, Range("A", 1, 1, 9, 6, 1), Range("B", 10, 6, 10, 6, 2), Range("C", 11, 6, 31, 12, 1));
             sched.ReorganizeWeeks();
