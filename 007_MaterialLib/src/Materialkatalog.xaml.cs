@@ -291,21 +291,8 @@ namespace MaterialLib
 										client.DownloadFile(remFile, localFile);
 									}
 									// The downloaded zip sits next to the catalog folder. It is
-									// unpacked beside the old folder, which is replaced only once
-									// that succeeded, and the zip is removed then.
-									var newDir = dir + ".new";
-									try
-									{
-										ExtractCatalogArchive(localFile, newDir);
-									}
-									catch
-									{
-										if (Directory.Exists(newDir))
-											Directory.Delete(newDir, true);
-										throw;
-									}
-									Directory.Delete(dir, true);
-									Directory.Move(newDir, dir);
+									// removed once it has replaced the folder.
+									ReplaceCatalogFolder(localFile, dir);
 									if (File.Exists(localFile))
 									{
 										File.Delete(localFile);
@@ -353,6 +340,29 @@ namespace MaterialLib
 					entry.ExtractToFile(target, false);
 				}
 			}
+		}
+
+		/// <summary>
+		/// This puts the catalogue of zipPath in place of the folder destination. It is unpacked
+		/// beside that folder first, which is replaced only once that succeeded, so a broken archive
+		/// leaves the old catalogue as it was.
+		/// </summary>
+		internal static void ReplaceCatalogFolder(string zipPath, string destination)
+		{
+			string unpacked = destination + ".new";
+			try
+			{
+				ExtractCatalogArchive(zipPath, unpacked);
+			}
+			catch
+			{
+				if (Directory.Exists(unpacked))
+					Directory.Delete(unpacked, true);
+				throw;
+			}
+			if (Directory.Exists(destination))
+				Directory.Delete(destination, true);
+			Directory.Move(unpacked, destination);
 		}
 
 		#region UserControl_Initialized

@@ -83,17 +83,13 @@ namespace MaterialLib.CatalogDownload
                     }
                 }
                 string localFile = dir + ".zip";
-                string newDir = dir + ".new";
                 try
                 {
                     using (WebClient client = new WebClient())
                     {
                         client.DownloadFile(m_path + "/" + entry.ZipFileName, localFile);
                     }
-                    Materialkatalog.ExtractCatalogArchive(localFile, newDir);
-                    if (Directory.Exists(dir))
-                        Directory.Delete(dir, true);
-                    Directory.Move(newDir, dir);
+                    Materialkatalog.ReplaceCatalogFolder(localFile, dir);
                     count++;
                 }
                 catch (Exception ex)
@@ -107,8 +103,6 @@ namespace MaterialLib.CatalogDownload
                     {
                         File.Delete(localFile);
                     }
-                    if (Directory.Exists(newDir))
-                        Directory.Delete(newDir, true);
                 }
             }
             tbStatus.Text = string.Format(TranslateHelper.Get("Downloaded"), count);
