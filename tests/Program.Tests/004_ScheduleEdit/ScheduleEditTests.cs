@@ -218,32 +218,28 @@ namespace Program.Tests.ScheduleEdit
             Write("Edit_Weeks", "Ferien", Week("Ferien", Enumerable.Repeat("Frei", 12).ToArray()));
             Write("Edit_Schedules", "Ganz", Schedule("Ganz", ScheduleType.Temperatur, new ScheduleDefinition.WeekDefinition(week, 1, 1, 31, 12)));
 
-            using (var form = new Form1())
+            // the year tab: the schedule Ganz, the week and dates, Zuweisen, OK
+            void Assign(string weekName, DateTime start, DateTime end)
             {
-                form.Show();
-                Find<TabControl>(form, "tabMain").SelectedTab = Find<TabPage>(form, "tpSchedules");
-                Find<ListView>(form, "lvSchedules").Items.Cast<ListViewItem>().Single(i => i.Text == "Ganz").Selected = true;
-                Find<ComboBox>(form, "cbSchedWeek").SelectedItem = "Ferien";
-                Find<DateTimePicker>(form, "dtpStart").Value = new DateTime(2001, 3, 1);
-                Find<DateTimePicker>(form, "dtpEnd").Value = new DateTime(2001, 3, 31);
-                Find<Button>(form, "btnAssign").PerformClick();
-                Find<Button>(form, "btnOK").PerformClick();
+                using (var form = new Form1())
+                {
+                    form.Show();
+                    Find<TabControl>(form, "tabMain").SelectedTab = Find<TabPage>(form, "tpSchedules");
+                    Find<ListView>(form, "lvSchedules").Items.Cast<ListViewItem>().Single(i => i.Text == "Ganz").Selected = true;
+                    Find<ComboBox>(form, "cbSchedWeek").SelectedItem = weekName;
+                    Find<DateTimePicker>(form, "dtpStart").Value = start;
+                    Find<DateTimePicker>(form, "dtpEnd").Value = end;
+                    Find<Button>(form, "btnAssign").PerformClick();
+                    Find<Button>(form, "btnOK").PerformClick();
+                }
             }
+
+            Assign("Ferien", new DateTime(2001, 3, 1), new DateTime(2001, 3, 31));
 
             Assert.Equal("Buero 1.1-28.2 Ferien 1.3-31.3 Buero 1.4-31.12", Ranges(Read<ScheduleDefinition>("Edit_Schedules", "Ganz")));
 
             // a range inside one month of another, which ends later but starts earlier
-            using (var form = new Form1())
-            {
-                form.Show();
-                Find<TabControl>(form, "tabMain").SelectedTab = Find<TabPage>(form, "tpSchedules");
-                Find<ListView>(form, "lvSchedules").Items.Cast<ListViewItem>().Single(i => i.Text == "Ganz").Selected = true;
-                Find<ComboBox>(form, "cbSchedWeek").SelectedItem = "Buero";
-                Find<DateTimePicker>(form, "dtpStart").Value = new DateTime(2001, 3, 10);
-                Find<DateTimePicker>(form, "dtpEnd").Value = new DateTime(2001, 3, 20);
-                Find<Button>(form, "btnAssign").PerformClick();
-                Find<Button>(form, "btnOK").PerformClick();
-            }
+            Assign("Buero", new DateTime(2001, 3, 10), new DateTime(2001, 3, 20));
 
             Assert.Equal("Buero 1.1-28.2 Ferien 1.3-9.3 Buero 10.3-20.3 Ferien 21.3-31.3 Buero 1.4-31.12", Ranges(Read<ScheduleDefinition>("Edit_Schedules", "Ganz")));
         }
